@@ -1,0 +1,9 @@
+namespace ReklamacjeBRALEFEN
+{
+    /// <summary>
+    /// Empty type, with no members.
+    /// </summary>
+    class SGTpozcja
+    {
+    }
+}
