@@ -10,8 +10,6 @@ using System.Data;
 using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Management;
-using ManagerRejestuAPI;
-using ReklamacjeGT;
 
 namespace ReklamacjeBRALEFEN
 {
@@ -746,7 +744,7 @@ namespace ReklamacjeBRALEFEN
             }
             finally
             {
-                if (o != null)
+                if (o != null && System.Runtime.InteropServices.Marshal.IsComObject(o))
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(o);
                 }
@@ -775,7 +773,7 @@ namespace ReklamacjeBRALEFEN
             }
             finally
             {
-                if (k != null)
+                if (k != null && System.Runtime.InteropServices.Marshal.IsComObject(k))
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(k);
                 }

@@ -77,7 +77,7 @@ namespace ReklamacjeBRALEFEN
                             }
                             finally
                             {
-                                if (csc != null)
+                                if (csc != null && Marshal.IsComObject(csc))
                                     Marshal.ReleaseComObject(csc);
                             }
                         }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ReklamacjeBRALEFEN;
-using Microsoft.Reporting.WinForms;
 using System.Net.Mail;
 using System.Security;
 using System.Security.Principal;
@@ -315,7 +314,7 @@ namespace ReklamacjeBRALEFEN
     // saved.
     if (sdok != null)
         {
-            this.sdok.Wyswietl(true);
+            sdok.Wyswietl(true);
             int idNDok = -1;
             try
             {
@@ -347,7 +346,7 @@ namespace ReklamacjeBRALEFEN
             {
                 // Failures while closing are ignored, so a close error cannot undo the status
                 // change that follows.
-                this.sdok.Zamknij();
+                sdok.Zamknij();
             }
             catch (Exception ex)
             {

@@ -603,8 +603,8 @@ namespace ReklamacjeBRALEFEN
 
                 // On failure, whatever COM objects were created are released, so a retry starts
                 // with fresh ones.
-                if (SubiektSession != null) Marshal.ReleaseComObject(SubiektSession);
-                if (GtSession != null) Marshal.ReleaseComObject(GtSession);
+                if (SubiektSession != null && Marshal.IsComObject(SubiektSession)) Marshal.ReleaseComObject(SubiektSession);
+                if (GtSession != null && Marshal.IsComObject(GtSession)) Marshal.ReleaseComObject(GtSession);
 
 
                 if (pokazKomunikat)
@@ -643,7 +643,7 @@ namespace ReklamacjeBRALEFEN
             catch (Exception exg)
             {
                 r = false;
-                if (nav != null) Marshal.ReleaseComObject(nav);
+                if (nav != null && Marshal.IsComObject(nav)) Marshal.ReleaseComObject(nav);
                 
 
                 if (pokazKomunikat)

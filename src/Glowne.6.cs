@@ -1,4 +1,3 @@
-using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;

@@ -149,7 +149,7 @@ namespace ReklamacjeBRALEFEN
 
             ComplaintsGrid.Columns["id"].Tag = "0";
             ComplaintsGrid.Columns["baza"].Tag = "0";
-            ComplaintsGrid.Columns["statusId"].Tag = "0";
+            ComplaintsGrid.Columns["statusID"].Tag = "0";
             ComplaintsGrid.Columns["dok_typ"].Tag = "0";
             ComplaintsGrid.Columns["rekl_dokumentSGTid"].Tag = "0";
             ComplaintsGrid.Columns["rekl_dokumentSGTid"].Tag = "0";

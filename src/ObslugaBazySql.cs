@@ -43,7 +43,7 @@ namespace ReklamacjeBRALEFEN
                 // gives "Data Source=host" and the default instance port is used. Values are
                 // inserted as-is, so a password containing a semicolon would split the connection
                 // string.
-                polaczenie = new SqlConnection($"Network Library=DBMSSOCN;Data Source={host}{(port.Trim().Length > 0 ? "," + port : "")};database={baza};User id={user};Password={haslo};Connection Timeout={conTimeout.ToString()}");
+                polaczenie = new SqlConnection($"Data Source=tcp:{host}{(port.Trim().Length > 0 ? "," + port : "")};database={baza};User id={user};Password={haslo};Connection Timeout={conTimeout.ToString()}");
                 czyBlad = false;
                 nazwaBazy = baza;
             }
@@ -60,7 +60,7 @@ namespace ReklamacjeBRALEFEN
             {
                 // Unlike PolaczenieDoBazy, this variant enables MultipleActiveResultSets and fixes
                 // the timeout at 30 seconds, and it leaves nazwaBazy unchanged.
-                polaczenie = new SqlConnection($"Network Library=DBMSSOCN;Data Source={host}{(port.Trim().Length > 0?"," + port:"")};database={baza};Integrated security=true;Connection Timeout=30;MultipleActiveResultSets=true");
+                polaczenie = new SqlConnection($"Data Source=tcp:{host}{(port.Trim().Length > 0?"," + port:"")};database={baza};Integrated security=true;Connection Timeout=30;MultipleActiveResultSets=true");
                 czyBlad = false;
             }
             catch (Exception ex)

@@ -357,9 +357,9 @@ namespace ReklamacjeBRALEFEN
 			}
 
 			// Runs after the defaults above are written, so a newly created "firstRun" value of
-			// "1" gives true. The read goes through wartoscKlucza, which opens its own handles for
-			// the same idFirmy.
-			if (wartoscKlucza("firstRun") == "1")
+			// "1" gives true. The read goes through klucz0 itself: on Mono, closing another handle
+			// of the same key (as wartoscKlucza does) leaves klucz0 unusable.
+			if (klucz0.GetValue("firstRun").ToString() == "1")
             {
                 firstRun = true;
             }

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
-using pl.pelromex.Excel;
 
 namespace ReklamacjeBRALEFEN
 {
@@ -393,6 +392,10 @@ namespace ReklamacjeBRALEFEN
                 // Reads the client name as ANSI text from the returned buffer; the call's return
                 // value is not checked.
                 clientName = Marshal.PtrToStringAnsi(buffer);
+            }
+            catch (DllNotFoundException)
+            {
+                // no Wtsapi32.dll (Mono): no terminal server
             }
             finally
             {
