@@ -746,7 +746,7 @@ namespace ReklamacjeBRALEFEN
             }
             finally
             {
-                if (o != null)
+                if (o != null && System.Runtime.InteropServices.Marshal.IsComObject(o))
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(o);
                 }
@@ -775,7 +775,7 @@ namespace ReklamacjeBRALEFEN
             }
             finally
             {
-                if (k != null)
+                if (k != null && System.Runtime.InteropServices.Marshal.IsComObject(k))
                 {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(k);
                 }

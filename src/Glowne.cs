@@ -361,7 +361,7 @@ namespace ReklamacjeBRALEFEN
                 dwieBazy = true;
             }
 
-            if (rejestr.wartoscPodklucza("Polaczenia", "baza2").Trim().ToUpper().Equals(rejestr.wartoscPodklucza("Polaczenia", "baza2")))
+            if (rejestr.wartoscPodklucza("Polaczenia", "baza2").Trim().ToUpper().Equals(rejestr.wartoscPodklucza("Polaczenia", "baza").Trim().ToUpper()))
             {
                 dwieBazy = false;
             }
@@ -571,7 +571,7 @@ namespace ReklamacjeBRALEFEN
             // sprawdzenie wersji
 
             fmPodgladHtml fmWersja = new fmPodgladHtml("#reklamacje");
-            fmWersja.sprawdzWersje("http://updates.example/whatsnew/whatsnew.html", "reklamacje_wersja", wersja);
+            fmWersja.sprawdzWersje(Properties.Settings.Default.adresStronyCoNowego, "reklamacje_wersja", wersja);
 
             juzOdswiezacSql = true;
             odswiezSql();

@@ -10,5 +10,14 @@ namespace ReklamacjeBRALEFEN {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/whatsnew/whatsnew.html")]
+        public string adresStronyCoNowego {
+            get {
+                return ((string)(this["adresStronyCoNowego"]));
+            }
+        }
     }
 }
