@@ -5,40 +5,6 @@ using System.Windows.Forms;
 
 namespace ReklamacjeBRALEFEN
 {
-    public static class struktury
-    {
-        public static obslugaBazySql baza;
-        public static string[,,] tabliceSQL = new string[0, 1, 3];
-        public static void inicjujTablice() { }
-        public static void zalozZerowe() { }
-        public static void common() { }
-    }
-
-    public class fmPolaczenie : Form
-    {
-        public void zaladujDaneZRejestru() { }
-    }
-
-    public class LoginForm : Form
-    {
-        public string nazwaUsera = "", hasloRozkodowane = "";
-        public int wybranyUserId = -1, magazynDomyslnyId = -1;
-        public bool czySzef, czyPomocnikSzefa;
-        public LoginForm(obslugaBazySql db) { }
-    }
-
-    public class fmLicencja : Form
-    {
-        public fmLicencja(SqlConnection polaczenie, Glowne glowne) { }
-    }
-
-    public class fmPodgladHtml : Form
-    {
-        public fmPodgladHtml(string kotwica) { }
-        public void sprawdzWersje(string url, string klucz, string wersja) { }
-        public void nieSprawdzajWersji() { }
-    }
-
     public class reklamacjeKontroler
     {
         public string ostatniBladText = "";
