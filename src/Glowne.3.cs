@@ -883,7 +883,7 @@ namespace ReklamacjeBRALEFEN
 
         }
 
-        public int idStatusuOtwarcia(obslugaBazySql _ob)
+        public static int idStatusuOtwarcia(obslugaBazySql _ob)
         {
             obslugaBazySql ob = _ob;
             int _idStatusuOtwarcia = 0;

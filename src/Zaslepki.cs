@@ -39,15 +39,6 @@ namespace ReklamacjeBRALEFEN
         public void nieSprawdzajWersji() { }
     }
 
-    public class reklamacjeKontroler
-    {
-        public string ostatniBladText = "";
-        public reklamacjeKontroler(obslugaBazySql ob) { }
-        public int dodajKontrahenta(ReklKontrahent k) { return -1; }
-        public int dodajNaglowekReklamacji(ReklNaglowek n) { return -1; }
-        public int dodajPozycjeDoReklamacji(int reklNagId, ReklDol d) { return -1; }
-    }
-
     public class fmPrzyjmijReklamacjeSzczegoly : Form
     {
         public enum tryb { dodawanie, edycja }
