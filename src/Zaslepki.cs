@@ -46,23 +46,6 @@ namespace ReklamacjeBRALEFEN
         public fmPrzyjmijReklamacjeSzczegoly(int nrPodmiotu, obslugaBazySql ob, tryb t, int rekordId, Glowne glowne) { }
     }
 
-    public class fmWybierzPodmiot : Form
-    {
-        public int wybranyPodmiot = 1;
-    }
-
-    public class fmZakresDat : Form
-    {
-        public DateTime _dataOd, _dataDo;
-        public fmZakresDat(DateTime od, DateTime doDaty) { _dataOd = od; _dataDo = doDaty; }
-    }
-
-    public class fmMiesiacWybor : Form
-    {
-        public int _wybranyMiesiac, _wybranyRok;
-        public void ustawMiesiac(int miesiac, int rok) { _wybranyMiesiac = miesiac; _wybranyRok = rok; }
-    }
-
     public class fmRaporty : Form
     {
         public fmRaporty(obslugaBazySql ob) { }

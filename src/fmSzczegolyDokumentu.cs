@@ -141,7 +141,7 @@ namespace ReklamacjeBRALEFEN
                                         "dol.ob_IloscMag as 'Ilość',\r\n" +
                                         "dol.ob_CenaNetto as 'Cena netto',\r\n" +
                                         "dol.ob_CenaBrutto as 'Cena brutto',\r\n" +
-                                        "t.tw_Rodzaj,\r\n" +
+                                        "t.tw_rodzaj,\r\n" +
                                         "0.00 as cena,\r\n" +
                                         "'-' as dst,\r\n" +
                                         "'-' as nrDokumentu,\r\n" +

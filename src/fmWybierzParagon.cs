@@ -59,7 +59,7 @@ namespace ReklamacjeBRALEFEN
             string zapytanieSql = "select dok_id,\r\n" +
                                     "cast (dok_typ as varchar) + ' ' + cast(dok_podtyp as varchar) 'dok_typ',\r\n"+
                                     "dok_podTyp,\r\n" +
-                                    "dok_NrPelny,\r\n" +
+                                    "dok_nrPelny,\r\n" +
                                     "dok_DataWyst,\r\n" +
                                     kontrahent+"\r\n"+
                                     "dok_WartNetto,\r\n" +
