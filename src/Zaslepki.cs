@@ -39,13 +39,6 @@ namespace ReklamacjeBRALEFEN
         public void nieSprawdzajWersji() { }
     }
 
-    public class fmPrzyjmijReklamacjeSzczegoly : Form
-    {
-        public enum tryb { dodawanie, edycja }
-        public int _rekordId = -1;
-        public fmPrzyjmijReklamacjeSzczegoly(int nrPodmiotu, obslugaBazySql ob, tryb t, int rekordId, Glowne glowne) { }
-    }
-
     public class fmRaporty : Form
     {
         public fmRaporty(obslugaBazySql ob) { }
