@@ -82,5 +82,14 @@ namespace ReklamacjeBRALEFEN.Properties {
                 this["miejscePowstaniaKosztuDHL"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/whatsnew/whatsnew.html")]
+        public string adresStronyCoNowego {
+            get {
+                return ((string)(this["adresStronyCoNowego"]));
+            }
+        }
     }
 }
