@@ -90,6 +90,7 @@ CREATE TABLE dbo.dok__Dokument (
     dok_NrPelny varchar(30) NOT NULL,
     dok_DataWyst datetime NOT NULL,
     dok_MagId int NULL,
+    dok_MagDocelowyId int NULL, -- the target warehouse of an MM (stubs/lib/InsERT.cs)
     dok_KatId int NULL,
     dok_OdbiorcaId int NULL,
     dok_PlatnikId int NULL,
