@@ -10,16 +10,6 @@ namespace ReklamacjeBRALEFEN
         public fmRaporty(obslugaBazySql ob) { }
     }
 
-    public class TransferForm : Form
-    {
-        public TransferForm(Glowne glowne, int reklNagId) { }
-    }
-
-    public class fmWysylaniePowiadomienia : Form
-    {
-        public fmWysylaniePowiadomienia(string emailTo, string html, ReklNaglowek naglowek, string towarNazwa) { }
-    }
-
     public class fmEwidencjaKontrahentowSzczegoly : Form
     {
         public int _idRekordu = -1;
