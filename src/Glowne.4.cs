@@ -69,7 +69,7 @@ namespace ReklamacjeBRALEFEN
         {
         try
         {
-        int kart_id = int.Parse(ComplaintsGrid.CurrentRow.Cells["rekl_ob_id"].Value.ToString());
+        int kart_id = Convert.ToInt32(new reklamacjeKontroler(SqlService).wykonaj("select rekl_ob_id from pelromex_rekl_dol where rekl_nag_id=@id", reklamacjeKontroler.liczba("@id", int.Parse(ComplaintsGrid.CurrentRow.Cells["id"].Value.ToString()))));
         
         if (obslugaPrzeSfereSGT == 1)
         {
@@ -167,7 +167,6 @@ namespace ReklamacjeBRALEFEN
         return;
 
         }
-        }
         // The Sfera connection is opened before reading the correction data, so every early exit
         // below has to close it again.
         bool sferaWlaczona = false;
@@ -245,6 +244,7 @@ namespace ReklamacjeBRALEFEN
 
 
 
+        sdok = null;
         switch (rodzajInfor)
         {
         // For type 2, a correction is built from the source document. Each position's quantity is
@@ -302,8 +302,8 @@ namespace ReklamacjeBRALEFEN
                 break;
            
 
-            // For other types no document is created. Whatever document the sdok field already
-            // holds, if any, is still checked and used below.
+            // For other types no document is created: sdok stays null and the status is
+            // not changed.
             default:
                 MessageBox.Show("Nie da się skorygować tego typu dokumentu", "Informacja", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
@@ -375,6 +375,7 @@ namespace ReklamacjeBRALEFEN
             MessageBox.Show("Ten dokument był już korygowany!!!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Error);
             fOpcjaZakonczona = false;
             interakacja = false;
+        }
         }
         }
         }
@@ -505,6 +506,7 @@ namespace ReklamacjeBRALEFEN
             {
 
                 int rekla_id = int.Parse(ComplaintsGrid.CurrentRow.Cells["id"].Value.ToString());
+                string tw_nazwa = ComplaintsGrid.CurrentRow.Cells["tw_nazwa"].Value.ToString();
 
 
 
@@ -630,7 +632,7 @@ namespace ReklamacjeBRALEFEN
                     if (MessageBox.Show("Czy wysłać powiadomienie poprzez e-mail??", "Zapytanie",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        CurrentComplaint = odczytajNaglowek(SqlService.polaczenie, int.Parse(ComplaintsGrid.CurrentRow.Cells[0].Value.ToString()));
+                        CurrentComplaint = odczytajNaglowek(SqlService.polaczenie, rekla_id);
                             
                         if (CurrentComplaint.rekl_kl_email.Length > 0)
                             {
@@ -639,7 +641,7 @@ namespace ReklamacjeBRALEFEN
                             if (CurrentComplaint.rekl_status_opis_html == null)
                             {
                                 fmWysylaniePowiadomienia fWys = new fmWysylaniePowiadomienia(CurrentComplaint.rekl_kl_email, naglowek + zawartosc + stopka, CurrentComplaint,
-                                ComplaintsGrid.CurrentRow.Cells["tw_nazwa"].Value.ToString());
+                                tw_nazwa);
                             fWys.ShowDialog();
 
 
@@ -647,7 +649,7 @@ namespace ReklamacjeBRALEFEN
                             else
                             {
                                 fmWysylaniePowiadomienia fWys = new fmWysylaniePowiadomienia(CurrentComplaint.rekl_kl_email, CurrentComplaint.rekl_status_opis_html,CurrentComplaint,
-                                ComplaintsGrid.CurrentRow.Cells["tw_nazwa"].Value.ToString()
+                                tw_nazwa
                                 );
 
                                 fWys.ShowDialog();
