@@ -47,7 +47,7 @@ wait_port() {   # port seconds
 # Starts a command in the background with its output in $STATE/NAME.log.
 run_background() {   # name command...
     local name="$1"; shift
-    nohup setsid "$@" >>"$STATE/$name.log" 2>&1 </dev/null &
+    nohup setsid "$@" >>"$STATE/$name.log" 2>&1 </dev/null 9>&- &
     echo $! >"$STATE/$name.pid"
 }
 
@@ -63,7 +63,7 @@ stop_background() {   # name
 }
 
 # ---------------------------------------------------------------- PostgreSQL
-psql_su() { runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 -p "$PG_PORT" "$@"; }
+psql_su() { PGOPTIONS="-c client_min_messages=warning" runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 -p "$PG_PORT" "$@"; }
 
 start_postgres() {
     [ -n "$PG_VERSION" ] && command -v pg_createcluster >/dev/null ||
@@ -87,7 +87,9 @@ start_postgres() {
     fi
     if [ -z "$(psql_su -d postgres -tAc "select 1 from pg_database where datname = '$PG_DATABASE'")" ]; then
         log "creating the database $PG_DATABASE"
-        psql_su -d postgres -c "create database \"$PG_DATABASE\" owner \"$SQL_USER\" encoding 'UTF8' template template0"
+        # Sorted the Polish way (ICU), as the Polish_CI_AS of a Subiekt GT server sorts.
+        psql_su -d postgres -c "create database \"$PG_DATABASE\" owner \"$SQL_USER\" encoding 'UTF8' template template0
+            locale_provider icu icu_locale 'pl-PL' lc_collate 'C.UTF-8' lc_ctype 'C.UTF-8'"
         psql_su -d postgres -c "alter database \"$PG_DATABASE\" set datestyle = 'ISO, DMY'"
     fi
     # SQL Server's functions and catalog views, again whenever tsql.sql changes.
@@ -150,6 +152,8 @@ reset_samples() {
 }
 
 # ---------------------------------------------------------------- main
+exec 9>"${TMPDIR:-/tmp}/reklamacje-stubs-start.lock"     # one run at a time on this machine
+flock 9
 case "${1:-start}" in
     start)
         start_postgres
@@ -160,13 +164,15 @@ case "${1:-start}" in
         for s in $STANDINS; do "stop_$s"; done
         ;;
     restart)
-        "$0" stop
-        exec "$0" start
+        for s in $STANDINS; do "stop_$s"; done
+        exec 9>&-
+        exec bash "$STUBS/start.sh" start
         ;;
     reset)
         for s in $STANDINS; do "stop_$s"; done
         reset_samples
-        exec "$0" start
+        exec 9>&-
+        exec bash "$STUBS/start.sh" start
         ;;
     *)
         die "usage: $0 [start|stop|restart|reset]"

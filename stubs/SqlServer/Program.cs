@@ -5,6 +5,7 @@
 //
 //   SqlServerStandIn [--port 1433] [--pg-host 127.0.0.1] [--pg-port 5433] [--pg-database sqlserver] [--log-sql]
 //   SqlServerStandIn load --database NAME --user USER --password PASSWORD FILE.sql...
+//   SqlServerStandIn translate < FILE.sql      (prints the PostgreSQL each statement becomes)
 //
 // The environment may give the same: SQLSERVER_PORT, PG_HOST, PG_PORT, PG_DATABASE,
 // SQLSERVER_LOG_SQL=1. The load form runs T-SQL files through the same translation (the
@@ -39,6 +40,7 @@ namespace SqlServerStandIn
             Session.PgPort = EnvInt("PG_PORT", Session.PgPort);
             Session.PgDatabase = Environment.GetEnvironmentVariable("PG_DATABASE") ?? Session.PgDatabase;
             Session.LogSql = Environment.GetEnvironmentVariable("SQLSERVER_LOG_SQL") == "1";
+            if (args.Length > 0 && args[0] == "translate") return Translate(Console.In.ReadToEnd());
             bool load = args.Length > 0 && args[0] == "load";
             string database = null, user = null, password = null;
             var files = new List<string>();
@@ -82,6 +84,45 @@ namespace SqlServerStandIn
                 var client = listener.AcceptTcpClient();
                 var t = new Thread(() => new TdsConnection(client).Run()) { IsBackground = true, Name = "tds" };
                 t.Start();
+            }
+        }
+
+        private static int Translate(string sql)
+        {
+            try
+            {
+                foreach (var s in Sql.Parser.Parse(sql)) Print(s, "");
+                return 0;
+            }
+            catch (Sql.SqlSyntaxException e)
+            {
+                Console.Error.WriteLine(e.Message);
+                return 1;
+            }
+        }
+
+        private static void Print(Sql.Stmt s, string indent)
+        {
+            var tr = new Sql.Translator(null);
+            if (s is Sql.SimpleStmt simple)
+            {
+                var t = tr.Translate(simple.Tokens);
+                foreach (var p in t.Pre) Console.WriteLine(indent + p + ";");
+                Console.WriteLine(indent + (t.Sql ?? "-- " + t.Kind + " " + t.Arg) + (t.Sql != null ? ";" : ""));
+                if (t.Columns != null)
+                    Console.WriteLine(indent + "-- result columns: " + string.Join(", ", t.Columns.ConvertAll(c => c.Star ? "*" : "[" + c.Name + "]")));
+            }
+            else if (s is Sql.BlockStmt block)
+                foreach (var b in block.Body) Print(b, indent);
+            else if (s is Sql.IfStmt ifs)
+            {
+                Console.WriteLine(indent + "-- if " + tr.Expression(ifs.Condition));
+                Print(ifs.Then, indent + "  ");
+                if (ifs.Else != null)
+                {
+                    Console.WriteLine(indent + "-- else");
+                    Print(ifs.Else, indent + "  ");
+                }
             }
         }
 

@@ -55,9 +55,10 @@ namespace SqlServerStandIn.Sql
             return new Token(TokKind.Symbol, text, text) { Lead = lead };
         }
 
+        // A keyword put in by the translator; it passes the rewriting as it is.
         public static Token Word(string text, string lead = " ")
         {
-            return new Token(TokKind.Word, text, text) { Lead = lead };
+            return new Token(TokKind.Symbol, text, text) { Lead = lead };
         }
 
         public static Token Str(string value, string lead = " ")

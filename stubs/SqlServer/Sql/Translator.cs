@@ -34,6 +34,8 @@ namespace SqlServerStandIn.Sql
         public List<OutName> Columns;
         public string Arg;
         public Dictionary<string, string> ExecParams;
+        public string DropWhat;                              // "table" or "view" for DROP TABLE/VIEW
+        public List<string> DropNames = new List<string>();  // their names, as schema.name or name
     }
 
     // Gives the SQL literal for a variable (@p of a parameterised command, @@ROWCOUNT, ...).
@@ -274,6 +276,7 @@ namespace SqlServerStandIn.Sql
             for (int k = items.Count - 1; k >= 0; k--)
                 names.Add(Item(t, items[k][0], items[k][1]));
             names.Reverse();
+            ForXmlPath(t, p, end);
             if (limit != null)
             {
                 int qe = s;
@@ -292,6 +295,48 @@ namespace SqlServerStandIn.Sql
                 t.InsertRange(qe, limit);
             }
             return names;
+        }
+
+        // SELECT expr FROM ... [ORDER BY ...] FOR XML PATH(''), SQL Server's way of joining
+        // strings, becomes SELECT string_agg(expr, '' ORDER BY ...) FROM ...
+        private static void ForXmlPath(List<Token> t, int listStart, int listEnd)
+        {
+            int f = -1, order = -1, depth = 0, i = listEnd;
+            for (; i < t.Count; i++)
+            {
+                var x = t[i];
+                if (x.IsSym("(")) depth++;
+                else if (x.IsSym(")")) { if (depth == 0) break; depth--; }
+                else if (depth == 0 && (x.IsSym(";") || x.Is("UNION") || x.Is("EXCEPT") || x.Is("INTERSECT"))) break;
+                else if (depth == 0 && x.Is("ORDER") && f < 0) order = i;
+                else if (depth == 0 && x.Is("FOR") && i + 2 < t.Count && t[i + 1].Is("XML") && t[i + 2].Is("PATH")) { f = i; break; }
+            }
+            if (f < 0) return;
+            int clauseEnd = f + 3;
+            if (clauseEnd < t.Count && t[clauseEnd].IsSym("(")) clauseEnd = Match(t, clauseEnd) + 1;
+            if (clauseEnd + 1 < t.Count && t[clauseEnd].IsSym(",") && t[clauseEnd + 1].Is("TYPE")) clauseEnd += 2;
+            t.RemoveRange(f, clauseEnd - f);
+            List<Token> orderBy = new List<Token>();
+            if (order >= 0)
+            {
+                orderBy = Slice(t, order, f);
+                t.RemoveRange(order, f - order);
+            }
+            int exprEnd = listEnd;
+            depth = 0;
+            for (int k = listStart; k < listEnd; k++)
+            {
+                if (t[k].IsSym("(")) depth++;
+                else if (t[k].IsSym(")")) depth--;
+                else if (depth == 0 && t[k].Is("AS")) { exprEnd = k; break; }
+            }
+            t.RemoveRange(exprEnd, listEnd - exprEnd);
+            // Each parenthesis its own token, so that later scans of t see them balanced.
+            var tail = new List<Token> { Token.Raw(")", ""), Token.Raw("::text", ""), Token.Raw(",", ""), Token.Str("") };
+            tail.AddRange(orderBy);
+            tail.Add(Token.Raw(")", ""));
+            t.InsertRange(exprEnd, tail);
+            t.InsertRange(listStart, new[] { Token.Raw("string_agg"), Token.Raw("(", ""), Token.Raw("(", "") });
         }
 
         private static bool IsValueEnd(Token x)
@@ -927,6 +972,9 @@ namespace SqlServerStandIn.Sql
                 case "TABLE":
                 case "VIEW":
                     tr.Sql = "drop " + what.ToLowerInvariant() + " " + ie + Text(Rewrite(t, i, t.Count)) + " cascade";
+                    tr.DropWhat = what.ToLowerInvariant();
+                    foreach (var r in Split(t, i, t.Count))
+                        tr.DropNames.Add(Text(Rewrite(t, r[0], r[1])).Replace("\"", "").ToLowerInvariant());
                     return tr;
                 case "DATABASE":
                     tr.Sql = "drop schema " + ie + Names.Pg(t[i].Value, true) + " cascade";

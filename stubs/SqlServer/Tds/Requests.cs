@@ -327,10 +327,12 @@ namespace SqlServerStandIn.Tds
                 case decimal m: return m.ToString(inv);
                 case double x: return double.IsFinite(x) ? x.ToString("R", inv) : "'" + x.ToString(inv) + "'::float8";
                 case float f: return float.IsFinite(f) ? f.ToString("R", inv) : "'" + f.ToString(inv) + "'::float4";
-                case DateTime t: return "cast('" + t.ToString("yyyy-MM-dd HH:mm:ss.ffffff", inv) + "' as timestamp)";
-                case DateTimeOffset o: return "cast('" + o.ToString("yyyy-MM-dd HH:mm:ss.ffffffzzz", inv) + "' as timestamptz)";
-                case TimeSpan ts: return "cast('" + ts.ToString("c", inv) + "' as time)";
-                case Guid g: return "cast('" + g.ToString() + "' as uuid)";
+                // Dates, times and GUIDs go as untyped literals, which PostgreSQL reads as the type
+                // of the column they meet, as SQL Server converts them.
+                case DateTime t: return "'" + t.ToString(t.Millisecond == 0 ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm:ss.fff", inv) + "'";
+                case DateTimeOffset o: return "'" + o.ToString("yyyy-MM-dd HH:mm:ss.fffzzz", inv) + "'";
+                case TimeSpan ts: return "'" + ts.ToString("c", inv) + "'";
+                case Guid g: return "'" + g.ToString() + "'";
                 case byte[] bytes: return "'\\x" + Convert.ToHexString(bytes) + "'::bytea";
                 default: return "'" + Convert.ToString(v, inv).Replace("'", "''") + "'";
             }

@@ -84,6 +84,7 @@ namespace SqlServerStandIn.Tds
                     if (m == null) break;
                     if (m.Type == PacketType.Attention)
                     {
+                        Program.Log("attention (cancel) from spid " + spid);
                         Interlocked.Exchange(ref attentionPending, 1);
                         session.Attention();
                     }
@@ -93,6 +94,8 @@ namespace SqlServerStandIn.Tds
             catch (Exception)
             {
             }
+            // The client is gone: a statement still running is of no use.
+            session.Attention();
             queue.CompleteAdding();
         }
 

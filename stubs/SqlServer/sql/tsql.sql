@@ -192,19 +192,24 @@ exception when others then
   return null;
 end $$;
 
--- SET IDENTITY_INSERT t OFF: the identity goes on after the largest value inserted.
+-- SET IDENTITY_INSERT t OFF: the identity goes on after the largest value in the table, if
+-- that is past the value it had reached.
 create or replace function tsql.identity_sync(tbl text) returns void language plpgsql as $$
 declare
   col text;
   seq text;
   top bigint;
+  cur bigint;
+  called boolean;
 begin
   select a.attname into col from pg_attribute a
    where a.attrelid = tbl::regclass and a.attidentity <> '' and not a.attisdropped;
   if col is null then return; end if;
   seq := pg_get_serial_sequence(tbl, col);
   execute format('select max(%I) from %s', col, tbl::regclass) into top;
-  if top is not null then perform setval(seq, top); end if;
+  execute format('select last_value, is_called from %s', seq) into cur, called;
+  if not called then cur := cur - 1; end if;
+  if top is not null and top > cur then perform setval(seq, top); end if;
 end $$;
 
 -- OBJECT_ID('name' [, 'type']): the oid of a table or view of the current database, or of
@@ -235,11 +240,12 @@ create or replace function tsql.object_name(id integer) returns text language sq
 
 -- ---------------------------------------------------------------- catalog views
 create or replace view sys.objects as
-  select c.relname::tsql.citext as name, c.oid::integer as object_id,
+  select coalesce(n.name, c.relname)::tsql.citext as name, c.oid::integer as object_id,
          (case c.relkind when 'v' then 'V' else 'U' end)::char(2) as type,
          (case c.relkind when 'v' then 'VIEW' else 'USER_TABLE' end)::text as type_desc,
          1 as schema_id
     from pg_class c
+    left join tsql.names n on n.lower_name = c.relname::text
    where c.relnamespace = (select oid from pg_namespace where nspname = current_schema())
      and c.relkind in ('r', 'p', 'v');
 
@@ -247,9 +253,10 @@ create or replace view sys.tables as select name, object_id, type, type_desc, sc
 create or replace view sys.views as select name, object_id, type, type_desc, schema_id from sys.objects where type = 'V';
 
 create or replace view sys.columns as
-  select a.attrelid::integer as object_id, a.attname::tsql.citext as name, a.attnum::integer as column_id,
+  select a.attrelid::integer as object_id, coalesce(n.name, a.attname)::tsql.citext as name, a.attnum::integer as column_id,
          not a.attnotnull as is_nullable, (a.attidentity <> '') as is_identity
     from pg_attribute a
+    left join tsql.names n on n.lower_name = a.attname::text
    where a.attnum > 0 and not a.attisdropped;
 
 create or replace view sys.databases as
@@ -266,8 +273,8 @@ create or replace view sys.information_schema_tables as
     from sys.objects;
 
 create or replace view sys.information_schema_columns as
-  select current_schema()::text as table_catalog, 'dbo'::text as table_schema, c.table_name::tsql.citext as table_name,
-         c.column_name::tsql.citext as column_name, c.ordinal_position::integer as ordinal_position,
+  select current_schema()::text as table_catalog, 'dbo'::text as table_schema, coalesce(t.name, c.table_name)::tsql.citext as table_name,
+         coalesce(n.name, c.column_name)::tsql.citext as column_name, c.ordinal_position::integer as ordinal_position,
          c.column_default::text as column_default, c.is_nullable::text as is_nullable,
          (case c.data_type when 'integer' then 'int' when 'boolean' then 'bit' when 'character varying' then 'varchar'
                            when 'timestamp without time zone' then 'datetime' when 'double precision' then 'float'
@@ -275,6 +282,8 @@ create or replace view sys.information_schema_columns as
          c.character_maximum_length::integer as character_maximum_length,
          c.numeric_precision::integer as numeric_precision, c.numeric_scale::integer as numeric_scale
     from information_schema.columns c
+    left join tsql.names n on n.lower_name = c.column_name::text
+    left join tsql.names t on t.lower_name = c.table_name::text
    where c.table_schema = current_schema();
 
 create or replace view sys.information_schema_views as
@@ -289,3 +298,7 @@ grant select on master.sysdatabases to public;
 
 grant select on all tables in schema sys to public;
 grant select on tsql.sysobjects to public;
+
+-- STUFF(text, start, length, insert), with FOR XML PATH('') the usual way to join strings.
+create or replace function tsql.stuff(text, integer, integer, text) returns text language sql immutable
+  as 'select overlay($1 placing $4 from $2 for $3)';
