@@ -197,6 +197,10 @@ namespace SqlServerStandIn.Engine
                 PgFail(e, sql);
                 return;
             }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             if (Convert.ToInt32(v) == 1) Run(ifs.Then);
             else if (ifs.Else != null) Run(ifs.Else);
         }
@@ -276,7 +280,7 @@ namespace SqlServerStandIn.Engine
                                     for (int i = 0; i < vals.Length; i++) vals[i] = TypeMap.Value(r, i);
                                     rows.Add(vals);
                                 }
-                                meta = TypeMap.Columns(r, rows, tr.Columns);
+                                meta = TypeMap.Columns(r, rows, tr.Columns, tr.StarTable);
                             }
                             else
                                 count = r.RecordsAffected;
@@ -287,11 +291,11 @@ namespace SqlServerStandIn.Engine
                         lock (cmdLock) current = null;
                     }
                 }
-                string upsert = Names.UpsertSql(tr.Spelled);
+                string upsert = Names.UpsertSql(tr.Spelled, tr.SpelledIn);
                 if (upsert != null)
                 {
                     NonQuery(upsert);
-                    Names.Remember(tr.Spelled);
+                    Names.Remember(tr.Spelled, tr.SpelledIn);
                 }
                 if (savepoint) NonQuery("release savepoint tds_stmt");
                 lastError = 0;
@@ -309,7 +313,7 @@ namespace SqlServerStandIn.Engine
                 bool counted = !noCount && count >= 0 && cmdCode != 0;
                 w.StatementDone(counted ? Done.Count : (ushort)0, cmdCode, counted ? count : 0);
             }
-            catch (PostgresException e)
+            catch (Exception e) when (e is PostgresException || e is OperationCanceledException)
             {
                 if (savepoint)
                 {
@@ -320,7 +324,13 @@ namespace SqlServerStandIn.Engine
                     }
                     catch { }
                 }
-                if (e.SqlState == "42P01" && tr.DropWhat == "view" && tr.DropNames.Count == 1)
+                var pe = e as PostgresException ?? e.InnerException as PostgresException;
+                if (pe == null)
+                {
+                    if (!attention) Fail(50000, e.Message);
+                    return;
+                }
+                if (pe.SqlState == "42P01" && tr.DropWhat == "view" && tr.DropNames.Count == 1)
                 {
                     lock (droppedWithTable)
                         if (droppedWithTable.Remove(Qualified(tr.DropNames[0])))
@@ -329,7 +339,7 @@ namespace SqlServerStandIn.Engine
                             return;
                         }
                 }
-                PgFail(e, original.ToString() + "\n  as: " + tr.Sql);
+                PgFail(pe, original.ToString() + "\n  as: " + tr.Sql);
             }
         }
 

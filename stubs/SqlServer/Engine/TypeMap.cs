@@ -30,7 +30,7 @@ namespace SqlServerStandIn.Engine
             return v;
         }
 
-        public static List<ColumnMeta> Columns(NpgsqlDataReader r, List<object[]> rows, List<OutName> names)
+        public static List<ColumnMeta> Columns(NpgsqlDataReader r, List<object[]> rows, List<OutName> names, string starTable)
         {
             int n = r.FieldCount;
             var cols = new List<ColumnMeta>(n);
@@ -38,7 +38,7 @@ namespace SqlServerStandIn.Engine
             {
                 var c = Column(r.GetDataTypeName(i), rows, i);
                 string pgName = r.GetName(i);
-                c.Name = pgName == "?column?" ? "" : Names.Spell(pgName);
+                c.Name = pgName == "?column?" ? "" : Names.Spell(starTable, pgName);
                 cols.Add(c);
             }
             if (names != null)

@@ -20,32 +20,43 @@ namespace SqlServerStandIn.Sql
             spelled[lower] = name;
         }
 
-        public static string Spell(string pgName)
+        // The spelling of a result column: as a column of table when that is known, else as
+        // any name declared so.
+        public static string Spell(string table, string pgName)
         {
             string s;
+            if (table != null && spelled.TryGetValue(table.ToLowerInvariant() + "." + pgName, out s)) return s;
             return spelled.TryGetValue(pgName, out s) ? s : pgName;
         }
 
-        // The statement that keeps the given spellings; null when none needs keeping.
-        public static string UpsertSql(IEnumerable<string> names)
+        // The statement that keeps the spellings of names, each as a column of table (when given)
+        // and as a name; the table's own name too. Null when there is nothing to keep.
+        public static string UpsertSql(IEnumerable<string> names, string table)
         {
-            var sb = new StringBuilder();
-            var seen = new HashSet<string>();
-            foreach (var n in names)
-            {
-                if (string.IsNullOrEmpty(n) || n == n.ToLowerInvariant() || !seen.Add(n.ToLowerInvariant())) continue;
-                sb.Append(sb.Length == 0 ? "insert into tsql.names (lower_name, name) values " : ", ");
-                sb.Append("(" + Token.Quote(n.ToLowerInvariant()) + ", " + Token.Quote(n) + ")");
-            }
-            if (sb.Length == 0) return null;
+            var rows = Entries(names, table);
+            if (rows.Count == 0) return null;
+            var sb = new StringBuilder("insert into tsql.names (lower_name, name) values ");
+            sb.Append(string.Join(", ", rows.ConvertAll(r => "(" + Token.Quote(r.Key) + ", " + Token.Quote(r.Value) + ")")));
             sb.Append(" on conflict (lower_name) do update set name = excluded.name");
             return sb.ToString();
         }
 
-        public static void Remember(IEnumerable<string> names)
+        public static void Remember(IEnumerable<string> names, string table)
         {
+            foreach (var r in Entries(names, table)) Set(r.Key, r.Value);
+        }
+
+        private static List<KeyValuePair<string, string>> Entries(IEnumerable<string> names, string table)
+        {
+            var rows = new Dictionary<string, string>();
+            if (!string.IsNullOrEmpty(table) && table != table.ToLowerInvariant()) rows[table.ToLowerInvariant()] = table;
             foreach (var n in names)
-                if (!string.IsNullOrEmpty(n)) Set(n.ToLowerInvariant(), n);
+            {
+                if (string.IsNullOrEmpty(n)) continue;
+                if (n != n.ToLowerInvariant()) rows[n.ToLowerInvariant()] = n;
+                if (!string.IsNullOrEmpty(table)) rows[table.ToLowerInvariant() + "." + n.ToLowerInvariant()] = n;
+            }
+            return new List<KeyValuePair<string, string>>(rows);
         }
 
         // A name as PostgreSQL is to see it: plain ASCII names stay as written (PostgreSQL folds

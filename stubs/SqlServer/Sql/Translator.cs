@@ -31,7 +31,9 @@ namespace SqlServerStandIn.Sql
         public List<string> Pre = new List<string>();
         public string Sql;
         public List<string> Spelled = new List<string>();   // names whose spelling is to be kept
+        public string SpelledIn;                             // the table or view they are columns of
         public List<OutName> Columns;
+        public string StarTable;                             // SELECT * FROM this one table
         public string Arg;
         public Dictionary<string, string> ExecParams;
         public string DropWhat;                              // "table" or "view" for DROP TABLE/VIEW
@@ -70,12 +72,14 @@ namespace SqlServerStandIn.Sql
                 case "WITH":
                     tr.Columns = SelectPass(t);
                     tr.Kind = HasInto(t) ? Kind.SelectInto : Kind.Query;
-                    tr.Sql = Text(Rewrite(t));
+                    tr.StarTable = SingleTable(t, "FROM");
                     if (tr.Kind == Kind.SelectInto)
                     {
                         tr.Spelled.AddRange(tr.Columns.Where(c => !c.Star).Select(c => c.Name));
+                        tr.SpelledIn = SingleTable(t, "INTO");
                         tr.Columns = null;
                     }
+                    tr.Sql = Text(Rewrite(t));
                     return tr;
                 case "INSERT": return Insert(t);
                 case "UPDATE":
@@ -389,6 +393,34 @@ namespace SqlServerStandIn.Sql
             return new OutName();
         }
 
+        // The table after FROM (or INTO) outside parentheses when it is the only one there: no
+        // join, no comma. Its name as written, without database and schema.
+        private static string SingleTable(List<Token> t, string word)
+        {
+            int depth = 0, i = 0;
+            for (; i < t.Count; i++)
+            {
+                if (t[i].IsSym("(")) depth++;
+                else if (t[i].IsSym(")")) depth--;
+                else if (depth == 0 && t[i].Is(word)) break;
+            }
+            if (++i >= t.Count || !t[i].IsName) return null;
+            string name = t[i].Value;
+            for (i++; i < t.Count && (t[i].IsSym(".") || t[i].IsName && i > 0 && t[i - 1].IsSym(".")); i++)
+                if (t[i].IsName) name = t[i].Value;
+            if (i < t.Count && t[i].Is("AS")) i++;
+            if (i < t.Count && t[i].Kind == TokKind.Word && !ListEndOrClause(t[i])) i++;
+            if (i < t.Count && t[i].Is("WITH") && i + 1 < t.Count && t[i + 1].IsSym("(")) i = Match(t, i + 1) + 1;
+            if (i < t.Count && t[i].IsSym("(") && IsHintList(t, i)) i = Match(t, i) + 1;
+            return i >= t.Count || t[i].IsSym(";") || t[i].IsSym(")") || ListEndOrClause(t[i]) ? name : null;
+        }
+
+        private static bool ListEndOrClause(Token x)
+        {
+            return x.Is("WHERE") || x.Is("GROUP") || x.Is("HAVING") || x.Is("ORDER") || x.Is("UNION") || x.Is("EXCEPT") ||
+                   x.Is("INTERSECT") || x.Is("OPTION") || x.Is("FROM") || x.Is("FOR");
+        }
+
         private static bool HasInto(List<Token> t)
         {
             int depth = 0;
@@ -442,7 +474,7 @@ namespace SqlServerStandIn.Sql
                         o.Add(Token.Raw("'\\x" + t.Value + "'::bytea", t.Lead));
                         break;
                     case TokKind.Symbol:
-                        if (t.IsSym("(") && IsHintList(src, i) && o.Count > 0 && o[o.Count - 1].IsName)
+                        if (t.IsSym("(") && IsHintList(src, i) && i > s && src[i - 1].IsName)
                         {
                             i = Match(src, i) + 1;
                             continue;
@@ -745,7 +777,8 @@ namespace SqlServerStandIn.Sql
             if (temp) nameToks[0] = new Token(TokKind.Word, nameToks[0].Value.TrimStart('#'), nameToks[0].Value.TrimStart('#'));
             string table = Text(Rewrite(nameToks));
             int close = Match(t, open);
-            var spelled = new List<string> { nameToks[nameToks.Count - 1].Value };
+            var spelled = new List<string>();
+            tr.SpelledIn = nameToks[nameToks.Count - 1].Value;
             var defs = new List<string>();
             foreach (var r in Split(t, open + 1, close))
             {
@@ -849,7 +882,7 @@ namespace SqlServerStandIn.Sql
             else if (cols != null)
                 spelled.AddRange(cols.Where(c => !c.Star).Select(c => c.Name));
             int nameEnd = paren >= 0 ? paren : head.Count;
-            spelled.Add(head.Take(nameEnd).Where(x => x.IsName).Select(x => x.Value).LastOrDefault());
+            tr.SpelledIn = head.Take(nameEnd).Where(x => x.IsName).Select(x => x.Value).LastOrDefault();
             tr.Spelled = spelled;
             return tr;
         }
@@ -898,6 +931,7 @@ namespace SqlServerStandIn.Sql
                    t[i].Is("WITH") || t[i].Is("NOCHECK") || t[i].Is("CHECK"))))
                 i++;
             string table = Text(Rewrite(t, 2, i));
+            tr.SpelledIn = Slice(t, 2, i).Where(x => x.IsName).Select(x => x.Value).LastOrDefault();
             if (i + 1 < t.Count && t[i].Is("WITH") && (t[i + 1].Is("CHECK") || t[i + 1].Is("NOCHECK"))) i += 2;
             if (i >= t.Count) throw Fail("Incorrect syntax in ALTER TABLE.");
             var actions = new List<string>();
@@ -1047,8 +1081,11 @@ namespace SqlServerStandIn.Sql
                 var parts = Lexer.Tokenize(from).Where(x => x.IsName).ToList();
                 tr.Kind = Kind.Ddl;
                 if (column)
+                {
                     tr.Sql = "alter table " + MapName(parts.Take(parts.Count - 1).ToList()) + " rename column " +
                              Names.Pg(parts.Last().Value, true) + " to " + Names.Pg(to);
+                    tr.SpelledIn = parts[parts.Count - 2].Value;
+                }
                 else
                     tr.Sql = "alter table " + MapName(parts) + " rename to " + Names.Pg(to);
                 tr.Spelled.Add(to);

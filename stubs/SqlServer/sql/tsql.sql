@@ -253,9 +253,11 @@ create or replace view sys.tables as select name, object_id, type, type_desc, sc
 create or replace view sys.views as select name, object_id, type, type_desc, schema_id from sys.objects where type = 'V';
 
 create or replace view sys.columns as
-  select a.attrelid::integer as object_id, coalesce(n.name, a.attname)::tsql.citext as name, a.attnum::integer as column_id,
+  select a.attrelid::integer as object_id, coalesce(s.name, n.name, a.attname)::tsql.citext as name, a.attnum::integer as column_id,
          not a.attnotnull as is_nullable, (a.attidentity <> '') as is_identity
     from pg_attribute a
+    join pg_class c on c.oid = a.attrelid
+    left join tsql.names s on s.lower_name = c.relname || '.' || a.attname
     left join tsql.names n on n.lower_name = a.attname::text
    where a.attnum > 0 and not a.attisdropped;
 
@@ -274,7 +276,7 @@ create or replace view sys.information_schema_tables as
 
 create or replace view sys.information_schema_columns as
   select current_schema()::text as table_catalog, 'dbo'::text as table_schema, coalesce(t.name, c.table_name)::tsql.citext as table_name,
-         coalesce(n.name, c.column_name)::tsql.citext as column_name, c.ordinal_position::integer as ordinal_position,
+         coalesce(s.name, n.name, c.column_name)::tsql.citext as column_name, c.ordinal_position::integer as ordinal_position,
          c.column_default::text as column_default, c.is_nullable::text as is_nullable,
          (case c.data_type when 'integer' then 'int' when 'boolean' then 'bit' when 'character varying' then 'varchar'
                            when 'timestamp without time zone' then 'datetime' when 'double precision' then 'float'
@@ -282,6 +284,7 @@ create or replace view sys.information_schema_columns as
          c.character_maximum_length::integer as character_maximum_length,
          c.numeric_precision::integer as numeric_precision, c.numeric_scale::integer as numeric_scale
     from information_schema.columns c
+    left join tsql.names s on s.lower_name = c.table_name || '.' || c.column_name
     left join tsql.names n on n.lower_name = c.column_name::text
     left join tsql.names t on t.lower_name = c.table_name::text
    where c.table_schema = current_schema();
