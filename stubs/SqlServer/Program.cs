@@ -101,9 +101,15 @@ namespace SqlServerStandIn
             }
         }
 
+        // In the translate form a variable stays as it is written.
+        private sealed class AsWritten : Sql.IVariables
+        {
+            public string Lookup(string name) { return name; }
+        }
+
         private static void Print(Sql.Stmt s, string indent)
         {
-            var tr = new Sql.Translator(null);
+            var tr = new Sql.Translator(new AsWritten());
             if (s is Sql.SimpleStmt simple)
             {
                 var t = tr.Translate(simple.Tokens);

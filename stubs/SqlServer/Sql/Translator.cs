@@ -519,7 +519,8 @@ namespace SqlServerStandIn.Sql
 
         public static string MapName(List<Token> parts)
         {
-            var names = parts.Select(p => p == null ? "" : p.Value).ToList();
+            // #temp tables are PostgreSQL's temporary tables, which are found first anyway.
+            var names = parts.Select(p => p == null ? "" : p.Value.TrimStart('#')).ToList();
             var quote = parts.Select(p => p != null && p.Kind == TokKind.QuotedName).ToList();
             if (names.Count >= 2 && names[0].Equals("dbo", StringComparison.OrdinalIgnoreCase))
             {
@@ -605,7 +606,7 @@ namespace SqlServerStandIn.Sql
                     return close + 1;
                 case "IIF":
                     if (args.Count != 3) throw Fail("The iif function requires 3 arguments.");
-                    o.Add(Token.Raw("(case when", lead));
+                    o.Add(Token.Raw("(case when ", lead));
                     o.AddRange(Rewrite(src, args[0][0], args[0][1]));
                     o.Add(Token.Raw("then"));
                     o.AddRange(Rewrite(src, args[1][0], args[1][1]));
