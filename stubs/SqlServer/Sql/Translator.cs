@@ -31,9 +31,13 @@ namespace SqlServerStandIn.Sql
         public List<string> Pre = new List<string>();
         public string Sql;
         public List<string> Spelled = new List<string>();   // names whose spelling is to be kept
+        public string SpelledIn;                             // the table or view they are columns of
         public List<OutName> Columns;
+        public string StarTable;                             // SELECT * FROM this one table
         public string Arg;
         public Dictionary<string, string> ExecParams;
+        public string DropWhat;                              // "table" or "view" for DROP TABLE/VIEW
+        public List<string> DropNames = new List<string>();  // their names, as schema.name or name
     }
 
     // Gives the SQL literal for a variable (@p of a parameterised command, @@ROWCOUNT, ...).
@@ -68,12 +72,14 @@ namespace SqlServerStandIn.Sql
                 case "WITH":
                     tr.Columns = SelectPass(t);
                     tr.Kind = HasInto(t) ? Kind.SelectInto : Kind.Query;
-                    tr.Sql = Text(Rewrite(t));
+                    tr.StarTable = SingleTable(t, "FROM");
                     if (tr.Kind == Kind.SelectInto)
                     {
                         tr.Spelled.AddRange(tr.Columns.Where(c => !c.Star).Select(c => c.Name));
+                        tr.SpelledIn = SingleTable(t, "INTO");
                         tr.Columns = null;
                     }
+                    tr.Sql = Text(Rewrite(t));
                     return tr;
                 case "INSERT": return Insert(t);
                 case "UPDATE":
@@ -274,6 +280,7 @@ namespace SqlServerStandIn.Sql
             for (int k = items.Count - 1; k >= 0; k--)
                 names.Add(Item(t, items[k][0], items[k][1]));
             names.Reverse();
+            ForXmlPath(t, p, end);
             if (limit != null)
             {
                 int qe = s;
@@ -292,6 +299,48 @@ namespace SqlServerStandIn.Sql
                 t.InsertRange(qe, limit);
             }
             return names;
+        }
+
+        // SELECT expr FROM ... [ORDER BY ...] FOR XML PATH(''), SQL Server's way of joining
+        // strings, becomes SELECT string_agg(expr, '' ORDER BY ...) FROM ...
+        private static void ForXmlPath(List<Token> t, int listStart, int listEnd)
+        {
+            int f = -1, order = -1, depth = 0, i = listEnd;
+            for (; i < t.Count; i++)
+            {
+                var x = t[i];
+                if (x.IsSym("(")) depth++;
+                else if (x.IsSym(")")) { if (depth == 0) break; depth--; }
+                else if (depth == 0 && (x.IsSym(";") || x.Is("UNION") || x.Is("EXCEPT") || x.Is("INTERSECT"))) break;
+                else if (depth == 0 && x.Is("ORDER") && f < 0) order = i;
+                else if (depth == 0 && x.Is("FOR") && i + 2 < t.Count && t[i + 1].Is("XML") && t[i + 2].Is("PATH")) { f = i; break; }
+            }
+            if (f < 0) return;
+            int clauseEnd = f + 3;
+            if (clauseEnd < t.Count && t[clauseEnd].IsSym("(")) clauseEnd = Match(t, clauseEnd) + 1;
+            if (clauseEnd + 1 < t.Count && t[clauseEnd].IsSym(",") && t[clauseEnd + 1].Is("TYPE")) clauseEnd += 2;
+            t.RemoveRange(f, clauseEnd - f);
+            List<Token> orderBy = new List<Token>();
+            if (order >= 0)
+            {
+                orderBy = Slice(t, order, f);
+                t.RemoveRange(order, f - order);
+            }
+            int exprEnd = listEnd;
+            depth = 0;
+            for (int k = listStart; k < listEnd; k++)
+            {
+                if (t[k].IsSym("(")) depth++;
+                else if (t[k].IsSym(")")) depth--;
+                else if (depth == 0 && t[k].Is("AS")) { exprEnd = k; break; }
+            }
+            t.RemoveRange(exprEnd, listEnd - exprEnd);
+            // Each parenthesis its own token, so that later scans of t see them balanced.
+            var tail = new List<Token> { Token.Raw(")", ""), Token.Raw("::text", ""), Token.Raw(",", ""), Token.Str("") };
+            tail.AddRange(orderBy);
+            tail.Add(Token.Raw(")", ""));
+            t.InsertRange(exprEnd, tail);
+            t.InsertRange(listStart, new[] { Token.Raw("string_agg"), Token.Raw("(", ""), Token.Raw("(", "") });
         }
 
         private static bool IsValueEnd(Token x)
@@ -342,6 +391,34 @@ namespace SqlServerStandIn.Sql
             }
             if (chain && n % 2 == 1) return new OutName { Name = last.Value };
             return new OutName();
+        }
+
+        // The table after FROM (or INTO) outside parentheses when it is the only one there: no
+        // join, no comma. Its name as written, without database and schema.
+        private static string SingleTable(List<Token> t, string word)
+        {
+            int depth = 0, i = 0;
+            for (; i < t.Count; i++)
+            {
+                if (t[i].IsSym("(")) depth++;
+                else if (t[i].IsSym(")")) depth--;
+                else if (depth == 0 && t[i].Is(word)) break;
+            }
+            if (++i >= t.Count || !t[i].IsName) return null;
+            string name = t[i].Value;
+            for (i++; i < t.Count && (t[i].IsSym(".") || t[i].IsName && i > 0 && t[i - 1].IsSym(".")); i++)
+                if (t[i].IsName) name = t[i].Value;
+            if (i < t.Count && t[i].Is("AS")) i++;
+            if (i < t.Count && t[i].Kind == TokKind.Word && !ListEndOrClause(t[i])) i++;
+            if (i < t.Count && t[i].Is("WITH") && i + 1 < t.Count && t[i + 1].IsSym("(")) i = Match(t, i + 1) + 1;
+            if (i < t.Count && t[i].IsSym("(") && IsHintList(t, i)) i = Match(t, i) + 1;
+            return i >= t.Count || t[i].IsSym(";") || t[i].IsSym(")") || ListEndOrClause(t[i]) ? name : null;
+        }
+
+        private static bool ListEndOrClause(Token x)
+        {
+            return x.Is("WHERE") || x.Is("GROUP") || x.Is("HAVING") || x.Is("ORDER") || x.Is("UNION") || x.Is("EXCEPT") ||
+                   x.Is("INTERSECT") || x.Is("OPTION") || x.Is("FROM") || x.Is("FOR");
         }
 
         private static bool HasInto(List<Token> t)
@@ -397,7 +474,7 @@ namespace SqlServerStandIn.Sql
                         o.Add(Token.Raw("'\\x" + t.Value + "'::bytea", t.Lead));
                         break;
                     case TokKind.Symbol:
-                        if (t.IsSym("(") && IsHintList(src, i) && o.Count > 0 && o[o.Count - 1].IsName)
+                        if (t.IsSym("(") && IsHintList(src, i) && i > s && src[i - 1].IsName)
                         {
                             i = Match(src, i) + 1;
                             continue;
@@ -442,7 +519,8 @@ namespace SqlServerStandIn.Sql
 
         public static string MapName(List<Token> parts)
         {
-            var names = parts.Select(p => p == null ? "" : p.Value).ToList();
+            // #temp tables are PostgreSQL's temporary tables, which are found first anyway.
+            var names = parts.Select(p => p == null ? "" : p.Value.TrimStart('#')).ToList();
             var quote = parts.Select(p => p != null && p.Kind == TokKind.QuotedName).ToList();
             if (names.Count >= 2 && names[0].Equals("dbo", StringComparison.OrdinalIgnoreCase))
             {
@@ -528,7 +606,7 @@ namespace SqlServerStandIn.Sql
                     return close + 1;
                 case "IIF":
                     if (args.Count != 3) throw Fail("The iif function requires 3 arguments.");
-                    o.Add(Token.Raw("(case when", lead));
+                    o.Add(Token.Raw("(case when ", lead));
                     o.AddRange(Rewrite(src, args[0][0], args[0][1]));
                     o.Add(Token.Raw("then"));
                     o.AddRange(Rewrite(src, args[1][0], args[1][1]));
@@ -700,7 +778,8 @@ namespace SqlServerStandIn.Sql
             if (temp) nameToks[0] = new Token(TokKind.Word, nameToks[0].Value.TrimStart('#'), nameToks[0].Value.TrimStart('#'));
             string table = Text(Rewrite(nameToks));
             int close = Match(t, open);
-            var spelled = new List<string> { nameToks[nameToks.Count - 1].Value };
+            var spelled = new List<string>();
+            tr.SpelledIn = nameToks[nameToks.Count - 1].Value;
             var defs = new List<string>();
             foreach (var r in Split(t, open + 1, close))
             {
@@ -804,7 +883,7 @@ namespace SqlServerStandIn.Sql
             else if (cols != null)
                 spelled.AddRange(cols.Where(c => !c.Star).Select(c => c.Name));
             int nameEnd = paren >= 0 ? paren : head.Count;
-            spelled.Add(head.Take(nameEnd).Where(x => x.IsName).Select(x => x.Value).LastOrDefault());
+            tr.SpelledIn = head.Take(nameEnd).Where(x => x.IsName).Select(x => x.Value).LastOrDefault();
             tr.Spelled = spelled;
             return tr;
         }
@@ -853,6 +932,7 @@ namespace SqlServerStandIn.Sql
                    t[i].Is("WITH") || t[i].Is("NOCHECK") || t[i].Is("CHECK"))))
                 i++;
             string table = Text(Rewrite(t, 2, i));
+            tr.SpelledIn = Slice(t, 2, i).Where(x => x.IsName).Select(x => x.Value).LastOrDefault();
             if (i + 1 < t.Count && t[i].Is("WITH") && (t[i + 1].Is("CHECK") || t[i + 1].Is("NOCHECK"))) i += 2;
             if (i >= t.Count) throw Fail("Incorrect syntax in ALTER TABLE.");
             var actions = new List<string>();
@@ -927,6 +1007,9 @@ namespace SqlServerStandIn.Sql
                 case "TABLE":
                 case "VIEW":
                     tr.Sql = "drop " + what.ToLowerInvariant() + " " + ie + Text(Rewrite(t, i, t.Count)) + " cascade";
+                    tr.DropWhat = what.ToLowerInvariant();
+                    foreach (var r in Split(t, i, t.Count))
+                        tr.DropNames.Add(Text(Rewrite(t, r[0], r[1])).Replace("\"", "").ToLowerInvariant());
                     return tr;
                 case "DATABASE":
                     tr.Sql = "drop schema " + ie + Names.Pg(t[i].Value, true) + " cascade";
@@ -999,8 +1082,11 @@ namespace SqlServerStandIn.Sql
                 var parts = Lexer.Tokenize(from).Where(x => x.IsName).ToList();
                 tr.Kind = Kind.Ddl;
                 if (column)
+                {
                     tr.Sql = "alter table " + MapName(parts.Take(parts.Count - 1).ToList()) + " rename column " +
                              Names.Pg(parts.Last().Value, true) + " to " + Names.Pg(to);
+                    tr.SpelledIn = parts[parts.Count - 2].Value;
+                }
                 else
                     tr.Sql = "alter table " + MapName(parts) + " rename to " + Names.Pg(to);
                 tr.Spelled.Add(to);
