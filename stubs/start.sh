@@ -57,6 +57,8 @@ stop_background() {   # name
     local pid; pid="$(cat "$pidfile")"
     if kill -0 "$pid" 2>/dev/null; then
         kill "$pid"
+        local i
+        for ((i = 0; i < 40; i++)); do kill -0 "$pid" 2>/dev/null || break; sleep 0.25; done
         log "stopped $1 (pid $pid)"
     fi
     rm -f "$pidfile"
@@ -114,17 +116,23 @@ build_sqlserver() {
     fi
 }
 
-schema_exists() { [ -n "$(psql_su -d "$PG_DATABASE" -tAc "select 1 from pg_namespace where nspname = '$1'")" ]; }
-
+# A sample database is loaded once; again (dropped first, with all in it) when its files change.
 load_database() {   # database files...
     local db="$1"; shift
-    schema_exists "$db" && return 0
+    local sum; sum="$(cat "$@" | md5sum | cut -c1-32)"
+    local loaded; loaded="$(psql_su -d "$PG_DATABASE" -tAc "select coalesce(obj_description(oid, 'pg_namespace'), '-') from pg_namespace where nspname = '$db'")"
+    [ "$loaded" = "$sum" ] && return 0
+    if [ -n "$loaded" ]; then
+        log "the sample files of $db changed: loading it again"
+        psql_su -d "$PG_DATABASE" -c "drop schema \"$db\" cascade"
+    fi
     log "loading Subiekt GT's tables and sample data into $db"
     if ! PG_PORT="$PG_PORT" PG_DATABASE="$PG_DATABASE" dotnet "$SQLSERVER_DLL" load --database "$db" \
             --user "$SQL_USER" --password "$SQL_PASSWORD" "$@"; then
         psql_su -d "$PG_DATABASE" -c "drop schema if exists \"$db\" cascade"
         die "loading $db failed"
     fi
+    psql_su -d "$PG_DATABASE" -c "comment on schema \"$db\" is '$sum'"
 }
 
 start_sqlserver() {
