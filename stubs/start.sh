@@ -74,12 +74,12 @@ start_postgres() {
     if ! pg_lsclusters -h | awk '{print $1"/"$2}' | grep -qx "$PG_VERSION/$PG_CLUSTER"; then
         log "creating PostgreSQL cluster $PG_VERSION/$PG_CLUSTER on port $PG_PORT"
         pg_createcluster "$PG_VERSION" "$PG_CLUSTER" --port "$PG_PORT" --start-conf manual \
-            -- --encoding=UTF8 --locale=C.UTF-8 --auth-local=peer --auth-host=scram-sha-256 >/dev/null
+            -- --encoding=UTF8 --locale=C.UTF-8 --auth-local=peer --auth-host=scram-sha-256 >/dev/null 9>&-
         echo "listen_addresses = '127.0.0.1'" >"/etc/postgresql/$PG_VERSION/$PG_CLUSTER/conf.d/standin.conf"
     fi
     if [ "$(pg_lsclusters -h | awk -v v="$PG_VERSION" -v c="$PG_CLUSTER" '$1 == v && $2 == c {print $4}')" != online ]; then
         log "starting PostgreSQL $PG_VERSION/$PG_CLUSTER"
-        pg_ctlcluster "$PG_VERSION" "$PG_CLUSTER" start
+        pg_ctlcluster "$PG_VERSION" "$PG_CLUSTER" start 9>&-
     fi
     wait_port "$PG_PORT" 30 || die "PostgreSQL does not answer on port $PG_PORT"
 
@@ -111,7 +111,7 @@ build_sqlserver() {
     if [ ! -f "$SQLSERVER_DLL" ] || [ -n "$(find "$SQLSERVER_DIR" \( -path '*/bin' -o -path '*/obj' \) -prune -o \
             \( -name '*.cs' -o -name '*.csproj' \) -newer "$SQLSERVER_DLL" -print | head -1)" ]; then
         log "building the SQL Server stand-in"
-        dotnet build "$SQLSERVER_DIR/SqlServer.csproj" -c Release --nologo -v quiet >"$STATE/sqlserver-build.log" 2>&1 ||
+        dotnet build "$SQLSERVER_DIR/SqlServer.csproj" -c Release --nologo -v quiet >"$STATE/sqlserver-build.log" 2>&1 9>&- ||
             { cat "$STATE/sqlserver-build.log" >&2; die "building the SQL Server stand-in failed"; }
     fi
 }
@@ -128,7 +128,7 @@ load_database() {   # database files...
     fi
     log "loading Subiekt GT's tables and sample data into $db"
     if ! PG_PORT="$PG_PORT" PG_DATABASE="$PG_DATABASE" dotnet "$SQLSERVER_DLL" load --database "$db" \
-            --user "$SQL_USER" --password "$SQL_PASSWORD" "$@"; then
+            --user "$SQL_USER" --password "$SQL_PASSWORD" "$@" 9>&-; then
         psql_su -d "$PG_DATABASE" -c "drop schema if exists \"$db\" cascade"
         die "loading $db failed"
     fi
@@ -160,7 +160,9 @@ reset_samples() {
 }
 
 # ---------------------------------------------------------------- main
-exec 9>"${TMPDIR:-/tmp}/reklamacje-stubs-start.lock"     # one run at a time on this machine
+# One run at a time on this machine. Whatever is started from here and lives on (PostgreSQL,
+# the stand-ins, dotnet's build servers) is started without the lock's descriptor 9.
+exec 9>"${TMPDIR:-/tmp}/reklamacje-stubs-start.lock"
 flock 9
 case "${1:-start}" in
     start)
