@@ -119,6 +119,9 @@ namespace SqlServerStandIn.Engine
             w = writer;
             prms = parameters;
             attention = false;
+            if (LogSql)
+                Log("batch: " + sql + (parameters == null ? "" : "\n  parameters: " +
+                    string.Join(", ", parameters.Select(p => p.Key + " = " + p.Value))));
             List<Stmt> stmts;
             try
             {
