@@ -28,7 +28,8 @@ SQL_PASSWORD="${SQL_PASSWORD:-Demo.2024}"
 SQL_DATABASE="${SQL_DATABASE:-subiekt_demo}"
 SQL_DATABASE2="${SQL_DATABASE2:-subiekt_demo2}"
 
-STANDINS="sqlserver"
+STANDINS="sqlserver whatsnew"
+WHATSNEW_PORT="${WHATSNEW_PORT:-8765}"
 
 log() { echo "start.sh: $*"; }
 die() { echo "start.sh: $*" >&2; exit 1; }
@@ -150,6 +151,16 @@ start_sqlserver() {
 }
 
 stop_sqlserver() { stop_background sqlserver; }
+
+# ---------------------------------------------------------------- what's-new page
+start_whatsnew() {
+    port_open "$WHATSNEW_PORT" && return 0
+    log "serving stubs/whatsnew on 127.0.0.1:$WHATSNEW_PORT"
+    run_background whatsnew python3 -m http.server "$WHATSNEW_PORT" --bind 127.0.0.1 --directory "$STUBS"
+    wait_port "$WHATSNEW_PORT" 10 || die "the what's-new page did not start"
+}
+
+stop_whatsnew() { stop_background whatsnew; }
 
 reset_samples() {
     start_postgres
