@@ -45,6 +45,7 @@ namespace ReklamacjeBRALEFEN.Tests
             ob.PolaczenieDoBazy("127.0.0.1", Env("SQLSERVER_PORT", "1433"),
                 Env("SQL_DATABASE", "subiekt_demo"), Env("SQL_USER", "sa"), Env("SQL_PASSWORD", "Demo.2024"));
             struktury.baza = ob;
+            struktury.pokazujBledy = false;
             struktury.inicjujTablice();
             struktury.zalozZerowe();
             struktury.common();
