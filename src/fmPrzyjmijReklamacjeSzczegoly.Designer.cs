@@ -347,7 +347,6 @@ namespace ReklamacjeBRALEFEN
             this.nmKoszt.Name = "nmKoszt";
             this.nmKoszt.Size = new System.Drawing.Size(150, 20);
             this.nmKoszt.TabIndex = 12;
-            this.nmKoszt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label13
             // 

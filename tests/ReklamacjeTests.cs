@@ -158,6 +158,10 @@ namespace ReklamacjeBRALEFEN.Tests
                 ((TextBox)f.Controls.Find("txOpisNiezgodnosci", true)[0]).Text = "nie działa";
                 ((TextBox)f.Controls.Find("txUwaga", true)[0]).Text = "klient dzwonił";
                 ((Button)f.Controls.Find("btnDodajUwage", true)[0]).PerformClick();
+                // zdjęcie z telefonu tak, jak je zostawia Glowne.komunikuj (z bajtem końca strumienia)
+                Assert.True(Glowne.czyDodawanie);
+                Glowne.obrazekOdebrany = "iVBORw0KGgo=\uFFFD";
+                for (int i = 0; i < 30 && Glowne.obrazekOdebrany.Length > 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
 
                 int id = Zapisana(f);
                 Assert.Equal(klient, Ile(ob, "select rekl_klId from pelromex_rekl_nag where rekl_opis_niezgodnosci='nie działa' and rekl_nag_id=" + id));
@@ -165,8 +169,10 @@ namespace ReklamacjeBRALEFEN.Tests
                 Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_uwagi where rekl_uwaga_nag_id=" + id));
                 Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id));
                 Assert.Equal(120, Ile(ob, "select cast(rekl_koszt as int) from pelromex_rekl_nag where rekl_nag_id=" + id));
+                Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_zdjecia where rekl_zdj_obraz like 'iVBORw0KGgo=' and rekl_zdj_nag_id=" + id));
                 f.Close();
             }
+            Assert.False(Glowne.czyDodawanie);
         }
 
         [Fact]
