@@ -19,7 +19,7 @@ namespace ReklamacjeBRALEFEN.Tests
     {
         // Baza przykładowa jest wspólna (i w wersji demo mieści 5 reklamacji): każdy test usuwa
         // reklamacje i klientów, których ślad tu zostawił; jego dokument sprzedaży ma własny numer.
-        readonly obslugaBazySql ob = Baza();
+        readonly obslugaBazySql ob = Stand.Baza();
         readonly List<int> reklamacje = new List<int>();
         readonly List<int> klienci = new List<int>();
         readonly int dokument = 900000 + new Random().Next(99999);
@@ -37,52 +37,6 @@ namespace ReklamacjeBRALEFEN.Tests
             {
                 kon.wykonaj("delete from pelromex_rekl_klienci where rekl_kl_id=@id", reklamacjeKontroler.liczba("@id", id));
             }
-        }
-
-        static obslugaBazySql Baza()
-        {
-            var ob = new obslugaBazySql();
-            ob.PolaczenieDoBazy("127.0.0.1", Env("SQLSERVER_PORT", "1433"),
-                Env("SQL_DATABASE", "subiekt_demo"), Env("SQL_USER", "sa"), Env("SQL_PASSWORD", "Demo.2024"));
-            struktury.baza = ob;
-            struktury.pokazujBledy = false;
-            struktury.inicjujTablice();
-            struktury.zalozZerowe();
-            struktury.common();
-            return ob;
-        }
-
-        static string Env(string nazwa, string domyslna)
-        {
-            return Environment.GetEnvironmentVariable(nazwa) ?? domyslna;
-        }
-
-        static int Ile(obslugaBazySql ob, string sql)
-        {
-            return ob.wykonajZapytanieSkalarInt(sql);
-        }
-
-        /// <summary>
-        /// Uruchamia akcję, zamykając każde modalne okno, które się przy niej otworzy; zwraca
-        /// "typ|tytuł|treść" każdego z nich (treść komunikatu Mono trzyma w msgbox_text).
-        /// </summary>
-        static List<string> ZamykajOkna(Action akcja)
-        {
-            var okna = new List<string>();
-            var zegar = new Timer { Interval = 200 };
-            zegar.Tick += (s, e) =>
-            {
-                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                {
-                    if (!f.Modal) continue;
-                    var tresc = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    okna.Add(f.GetType().Name + "|" + f.Text + "|" + tresc?.GetValue(f));
-                    f.Close();
-                }
-            };
-            zegar.Start();
-            try { akcja(); } finally { zegar.Stop(); }
-            return okna;
         }
 
         int NowyKlient()
@@ -113,7 +67,7 @@ namespace ReklamacjeBRALEFEN.Tests
 
         fmPrzyjmijReklamacjeSzczegoly NoweOkno()
         {
-            Glowne._wybranyMagazynId = Ile(ob, "select min(mag_id) from sl_magazyn where mag_status=1");
+            Glowne._wybranyMagazynId = Stand.Ile(ob, "select min(mag_id) from sl_magazyn where mag_status=1");
             var f = new fmPrzyjmijReklamacjeSzczegoly(1, ob, fmPrzyjmijReklamacjeSzczegoly.tryb.dodawanie, -1, null);
             f.ustawDokument(dokument, "PA " + dokument + "/2024", -1);
             f.ustawPozycje(DwiePozycje(), 350, 430.5, DateTime.Today, 120);
@@ -133,18 +87,18 @@ namespace ReklamacjeBRALEFEN.Tests
             var kon = new reklamacjeKontroler(ob);
             int klient = NowyKlient();
             Assert.True(klient > 0, kon.ostatniBladText);
-            Assert.Equal(999, Ile(ob, "select rekl_kl_sgt_id from pelromex_rekl_klienci where rekl_kl_aktywny=1 and rekl_kl_id=" + klient));
+            Assert.Equal(999, Stand.Ile(ob, "select rekl_kl_sgt_id from pelromex_rekl_klienci where rekl_kl_aktywny=1 and rekl_kl_id=" + klient));
 
-            int licznik = Ile(ob, "select max(rekl_numer_kolejny) from pelromex_rekl_numery");
+            int licznik = Stand.Ile(ob, "select max(rekl_numer_kolejny) from pelromex_rekl_numery");
             int id = NowaReklamacja(kon, new ReklNaglowek { rekl_klientId = klient, rekl_dokumentSgtID = dokument, rekl_magazynId = 1 });
             int status = Glowne.idStatusuOtwarcia(ob);
             Assert.Equal((licznik + 1) + "/" + DateTime.Now.Year, ob.wykonajZapytanieSkalar("select rekl_nr_zgloszenia from pelromex_rekl_nag where rekl_nag_id=" + id));
-            Assert.Equal(status, Ile(ob, "select rekl_status from pelromex_rekl_nag where rekl_nag_id=" + id));
-            Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id + " and rekl_status_nowy_id=" + status));
+            Assert.Equal(status, Stand.Ile(ob, "select rekl_status from pelromex_rekl_nag where rekl_nag_id=" + id));
+            Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id + " and rekl_status_nowy_id=" + status));
 
             int dol = kon.dodajPozycjeDoReklamacji(id, DwiePozycje()[0]);
             Assert.True(dol > 0, kon.ostatniBladText);
-            Assert.Equal(9001, Ile(ob, "select rekl_ob_id from pelromex_rekl_dol where rekl_nag_id=" + id));
+            Assert.Equal(9001, Stand.Ile(ob, "select rekl_ob_id from pelromex_rekl_dol where rekl_nag_id=" + id));
         }
 
         [Fact]
@@ -164,12 +118,12 @@ namespace ReklamacjeBRALEFEN.Tests
                 for (int i = 0; i < 30 && Glowne.obrazekOdebrany.Length > 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
 
                 int id = Zapisana(f);
-                Assert.Equal(klient, Ile(ob, "select rekl_klId from pelromex_rekl_nag where rekl_opis_niezgodnosci='nie działa' and rekl_nag_id=" + id));
-                Assert.Equal(2, Ile(ob, "select count(*) from pelromex_rekl_dol where rekl_nag_id=" + id));
-                Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_uwagi where rekl_uwaga_nag_id=" + id));
-                Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id));
-                Assert.Equal(120, Ile(ob, "select cast(rekl_koszt as int) from pelromex_rekl_nag where rekl_nag_id=" + id));
-                Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_zdjecia where rekl_zdj_obraz like 'iVBORw0KGgo=' and rekl_zdj_nag_id=" + id));
+                Assert.Equal(klient, Stand.Ile(ob, "select rekl_klId from pelromex_rekl_nag where rekl_opis_niezgodnosci='nie działa' and rekl_nag_id=" + id));
+                Assert.Equal(2, Stand.Ile(ob, "select count(*) from pelromex_rekl_dol where rekl_nag_id=" + id));
+                Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_uwagi where rekl_uwaga_nag_id=" + id));
+                Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id));
+                Assert.Equal(120, Stand.Ile(ob, "select cast(rekl_koszt as int) from pelromex_rekl_nag where rekl_nag_id=" + id));
+                Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_zdjecia where rekl_zdj_obraz like 'iVBORw0KGgo=' and rekl_zdj_nag_id=" + id));
                 f.Close();
             }
             Assert.False(Glowne.czyDodawanie);
@@ -191,8 +145,8 @@ namespace ReklamacjeBRALEFEN.Tests
                 f.ustawPozycje(DwiePozycje().Skip(1).ToList(), 350, 430.5, DateTime.Today, 0);
                 Assert.Equal(id, Zapisana(f));
             }
-            Assert.Equal(1, Ile(ob, "select count(*) from pelromex_rekl_nag where rekl_opis_zadaniaNabywcy='wymiana' and rekl_nag_id=" + id));
-            Assert.Equal(9002, Ile(ob, "select rekl_ob_id from pelromex_rekl_dol where rekl_nag_id=" + id));
+            Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_nag where rekl_opis_zadaniaNabywcy='wymiana' and rekl_nag_id=" + id));
+            Assert.Equal(9002, Stand.Ile(ob, "select rekl_ob_id from pelromex_rekl_dol where rekl_nag_id=" + id));
         }
 
         [Fact]
@@ -201,11 +155,11 @@ namespace ReklamacjeBRALEFEN.Tests
             using (var f = NoweOkno())
             {
                 bool zapisana = true;
-                var okna = ZamykajOkna(() => zapisana = f.zapisz());
+                var okna = Stand.ZamykajOkna(() => zapisana = f.zapisz());
                 Assert.False(zapisana);
                 Assert.Contains(okna, o => o.Contains("Wybierz klienta"));
             }
-            Assert.Equal(0, Ile(ob, "select count(*) from pelromex_rekl_nag where rekl_dokumentSGTid=" + dokument));
+            Assert.Equal(0, Stand.Ile(ob, "select count(*) from pelromex_rekl_nag where rekl_dokumentSGTid=" + dokument));
         }
 
         static Glowne GlowneBezOkna(obslugaBazySql ob)
@@ -219,7 +173,7 @@ namespace ReklamacjeBRALEFEN.Tests
         public void WersjaDemoOdmawiaSzostejReklamacji()
         {
             var kon = new reklamacjeKontroler(ob);
-            while (Ile(ob, "select count(*) from pelromex_rekl_nag") < 5)
+            while (Stand.Ile(ob, "select count(*) from pelromex_rekl_nag") < 5)
             {
                 NowaReklamacja(kon, new ReklNaglowek { rekl_klientId = 1, rekl_magazynId = 1 });
             }
@@ -233,7 +187,7 @@ namespace ReklamacjeBRALEFEN.Tests
             try
             {
                 var klik = typeof(Glowne).GetMethod("btnNowa_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                var okna = ZamykajOkna(() => klik.Invoke(g, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }));
+                var okna = Stand.ZamykajOkna(() => klik.Invoke(g, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }));
                 Assert.Equal(new[] { "MessageBoxForm|Informacja|Uwaga!!! Wersja demo, obsługuje tylko 5 dokumentów" }, okna);
             }
             finally
@@ -254,11 +208,11 @@ namespace ReklamacjeBRALEFEN.Tests
             var usun = typeof(Glowne).GetMethod("usunReklamacje", BindingFlags.NonPublic | BindingFlags.Instance);
             Assert.Equal("", usun.Invoke(GlowneBezOkna(ob), new object[] { (long)id }));
 
-            Assert.Equal(0, Ile(ob, "select count(*) from pelromex_rekl_nag where rekl_nag_id=" + id)
-                + Ile(ob, "select count(*) from pelromex_rekl_dol where rekl_nag_id=" + id)
-                + Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id)
-                + Ile(ob, "select count(*) from pelromex_rekl_zdjecia where rekl_zdj_nag_id=" + id)
-                + Ile(ob, "select count(*) from pelromex_rekl_uwagi where rekl_uwaga_nag_id=" + id));
+            Assert.Equal(0, Stand.Ile(ob, "select count(*) from pelromex_rekl_nag where rekl_nag_id=" + id)
+                + Stand.Ile(ob, "select count(*) from pelromex_rekl_dol where rekl_nag_id=" + id)
+                + Stand.Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id)
+                + Stand.Ile(ob, "select count(*) from pelromex_rekl_zdjecia where rekl_zdj_nag_id=" + id)
+                + Stand.Ile(ob, "select count(*) from pelromex_rekl_uwagi where rekl_uwaga_nag_id=" + id));
         }
     }
 }

@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using ReklamacjeBRALEFEN;
+using Xunit;
+
+namespace ReklamacjeBRALEFEN.Tests
+{
+    /// <summary>
+    /// Start programu: tablice programu (struktury), logowanie operatora, "co nowego", dwie bazy.
+    /// </summary>
+    [Collection("baza")]
+    public class StartTests
+    {
+        static int IleTablicProgramu(obslugaBazySql ob)
+        {
+            return Stand.Ile(ob, "select count(*) from INFORMATION_SCHEMA.TABLES where TABLE_NAME like 'pelromex%'");
+        }
+
+        static string Stan(obslugaBazySql ob)
+        {
+            return string.Join(",", new[] { "pelromex_rekl_status", "pelromex_rekl_kategoria", "pelromex_carriers", "pelromex_rekl_numery", "pelromex_rekl_par" }
+                .Select(t => Stand.Ile(ob, "select count(*) from " + t)));
+        }
+
+        [Fact]
+        public void StrukturyZakladajaTablicePustejBazyIDrugiRazNicNieZmieniaja()
+        {
+            var ob = Stand.Polaczenie(Stand.BazaDruga);
+            for (int i = struktury.tabliceSQL.GetLength(0) - 1; i >= 0; i--)
+            {
+                string nazwa = struktury.tabliceSQL[i, 0, 1];
+                if (nazwa == null) continue;
+                ob.wykonajNonQuery((struktury.tabliceSQL[i, 0, 2] == "tablica" ? "drop table " : "drop view ") + nazwa);
+            }
+            Assert.Equal(0, IleTablicProgramu(ob));
+
+            Stand.Baza(Stand.BazaDruga);
+            Assert.Empty(struktury.bledy);
+            int tablic = IleTablicProgramu(ob);
+            Assert.True(tablic >= 15, "tablic: " + tablic);
+            Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_status where rekl_status_id = 0 and rekl_status_aktywny = 1"));
+            Assert.Equal(0, Stand.Ile(ob, "select top 1 rekl_status_id from pelromex_rekl_status order by rekl_status_kolejnosc"));
+            Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_kategoria where _id = 1"));
+            Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_carriers where car_id = 1"));
+            Assert.False(ob.czyBlad, ob.ostatniBladText);
+            ob.wykonajZapytanieDataTable("select * from pelromex_rekl_dokument");
+            Assert.False(ob.czyBlad, ob.ostatniBladText);
+            string stan = Stan(ob);
+
+            Stand.Baza(Stand.BazaDruga);
+            Assert.Equal(tablic, IleTablicProgramu(ob));
+            Assert.Equal(stan, Stan(ob));
+        }
+
+        static LoginForm Zaloguj(string operatorId, string haslo, out System.Collections.Generic.List<string> okna)
+        {
+            Glowne.idFirmy = 97;
+            Registry().Close();
+            var f = new LoginForm(Stand.Baza());
+            var combo = (ComboBox)f.GetType().GetField("cmOperator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            var tx = (TextBox)f.GetType().GetField("txHaslo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            combo.SelectedItem = combo.Items.Cast<object>().First(o => o.ToString().StartsWith(operatorId + " "));
+            tx.Text = haslo;
+            var klik = f.GetType().GetMethod("btnZaloguj_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            okna = Stand.ZamykajOkna(() => klik.Invoke(f, new object[] { null, EventArgs.Empty }));
+            return f;
+        }
+
+        static Microsoft.Win32.RegistryKey Registry()
+        {
+            return Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\PELROMEX\ReklamacjeBRALEFEN\97");
+        }
+
+        [Fact]
+        public void LogowanieSprawdzaHasloOperatoraSubiekta()
+        {
+            System.Collections.Generic.List<string> okna;
+            var zle = Zaloguj("Szef", "zle", out okna);
+            Assert.NotEqual(DialogResult.OK, zle.DialogResult);
+            Assert.Contains(okna, o => o.Contains("Błędne hasło"));
+            Assert.Equal(-1, zle.wybranyUserId);
+
+            var dobre = Zaloguj("Szef", "szef123", out okna);
+            Assert.Empty(okna);
+            Assert.Equal(DialogResult.OK, dobre.DialogResult);
+            Assert.Equal("Szef", dobre.nazwaUsera);
+            Assert.Equal("szef123", dobre.hasloRozkodowane);
+            Assert.True(dobre.czySzef);
+            Assert.Equal(1, dobre.wybranyUserId);
+
+            var pomocnik = Zaloguj("ANowak", "anna123", out okna);
+            Assert.Equal(DialogResult.OK, pomocnik.DialogResult);
+            Assert.False(pomocnik.czySzef);
+        }
+
+        [Fact]
+        public void CoNowegoPokazujeStroneTylkoDlaNowszejWersji()
+        {
+            string adres = "http://127.0.0.1:" + Stand.Env("WHATSNEW_PORT", "8765") + "/whatsnew/whatsnew.html";
+            Assert.Contains(Stand.ZamykajOkna(() => new fmPodgladHtml("#reklamacje").sprawdzWersje(adres, "reklamacje_wersja", "1.113")),
+                o => o.StartsWith("fmPodgladHtml|"));
+            Assert.Empty(Stand.ZamykajOkna(() => new fmPodgladHtml("#reklamacje").sprawdzWersje(adres, "reklamacje_wersja", "1.114")));
+            Assert.Empty(Stand.ZamykajOkna(() => new fmPodgladHtml("#reklamacje").sprawdzWersje(adres, "reklamacje_wersja", "1.115")));
+            Assert.Empty(Stand.ZamykajOkna(() => new fmPodgladHtml("#reklamacje").sprawdzWersje("http://127.0.0.1:9/", "reklamacje_wersja", "1.0")));
+        }
+
+        [Fact]
+        public void DwieBazyDostajaStatusyPierwszej()
+        {
+            var ob1 = Stand.Baza();
+            var ob2 = Stand.Baza(Stand.BazaDruga);
+            ob2.wykonajNonQuery("delete from pelromex_rekl_status where rekl_status_id <> 0");
+            string roznica = "select count(*) from (select * from [" + Stand.BazaGlowna + "].dbo.pelromex_rekl_status except select * from [" +
+                Stand.BazaDruga + "].dbo.pelromex_rekl_status) r";
+            Assert.True(Stand.Ile(ob1, roznica) > 0);
+
+            var g = (Glowne)FormatterServices.GetUninitializedObject(typeof(Glowne));
+            g.SqlService = ob1;
+            typeof(Glowne).GetField("dbConnection2", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(g, ob2);
+            Glowne.podmioty = new[] { Stand.BazaGlowna, Stand.BazaDruga };
+            typeof(Glowne).GetMethod("sprawdzStatusyBaz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, null);
+
+            Assert.Equal(0, Stand.Ile(ob1, roznica));
+            Assert.Equal(Stand.Ile(ob1, "select count(*) from pelromex_rekl_status"), Stand.Ile(ob2, "select count(*) from pelromex_rekl_status"));
+            Stand.Baza(Stand.BazaDruga);
+        }
+    }
+}
