@@ -7,7 +7,8 @@
 --   1 Szef       Stefan Szef     szef123   (the boss)
 --   2 ANowak     Anna Nowak      anna123
 --   3 PKowalski  Piotr Kowalski  piotr123
--- The company: Demo AGD Sp. z o.o., NIP 679-312-45-84.
+-- The company: Demo AGD Sp. z o.o., NIP 100-000-00-01 (one that Glowne.cs:553-556 names, so that
+-- btnImportWZ shows).
 
 INSERT INTO pd__Podmiot (pd_Id, pd_Symbol) VALUES (1, N'DEMO')
 
@@ -43,7 +44,7 @@ SET IDENTITY_INSERT kh__Kontrahent OFF
 
 -- Addresses: the company (8), the warehouses (7), customers and suppliers (1).
 INSERT INTO adr__Ewid (adr_IdObiektu, adr_TypAdresu, adr_Symbol, adr_Nazwa, adr_NazwaPelna, adr_NIP, adr_Kod, adr_Miejscowosc, adr_Ulica, adr_NrDomu, adr_NrLokalu, adr_Adres, adr_Telefon)
-  VALUES (1, 8, N'DEMO', N'Demo AGD Sp. z o.o.', N'Przedsiębiorstwo Handlowe Demo AGD Spółka z o.o.', N'679-312-45-84', N'30-001', N'Kraków', N'Przykładowa', N'12', N'3', N'ul. Przykładowa 12/3', N'12 345 67 89')
+  VALUES (1, 8, N'DEMO', N'Demo AGD Sp. z o.o.', N'Przedsiębiorstwo Handlowe Demo AGD Spółka z o.o.', N'100-000-00-01', N'30-001', N'Kraków', N'Przykładowa', N'12', N'3', N'ul. Przykładowa 12/3', N'12 345 67 89')
 INSERT INTO adr__Ewid (adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_Kod, adr_Miejscowosc, adr_Ulica, adr_NrDomu, adr_Adres, adr_Telefon)
   VALUES (1, 7, N'Magazyn główny', N'30-720', N'Kraków', N'Składowa', N'5', N'ul. Składowa 5', N'12 345 67 00')
 INSERT INTO adr__Ewid (adr_IdObiektu, adr_TypAdresu, adr_Nazwa, adr_Kod, adr_Miejscowosc, adr_Ulica, adr_NrDomu, adr_Adres, adr_Telefon)
@@ -104,6 +105,8 @@ INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWys
   VALUES (11, 16, 0, N'ZK 2/' + cast(year(getdate()) AS varchar(4)), dateadd(day, -1, cast(getdate() AS date)), 2, 2, 3, 3, 89.00, 89.00, 20.47, 109.47, N'Anna Nowak', NULL)
 INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_KatId, dok_OdbiorcaId, dok_PlatnikId, dok_WartTwNetto, dok_WartNetto, dok_WartVat, dok_WartBrutto, dok_Wystawil, dok_InformacjeDodatkowe)
   VALUES (12, 2, 0, N'FS 3/' + cast(year(getdate()) AS varchar(4)), dateadd(day, -35, cast(getdate() AS date)), 1, 2, 2, 2, 327.00, 327.00, 75.21, 402.21, N'Stefan Szef', N'Sprzedaż hurtowa')
+INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_KatId, dok_OdbiorcaId, dok_PlatnikId, dok_WartTwNetto, dok_WartNetto, dok_WartVat, dok_WartBrutto, dok_Wystawil, dok_InformacjeDodatkowe)
+  VALUES (13, 11, 0, N'WZ 4/' + cast(year(getdate()) AS varchar(4)), dateadd(day, -1, cast(getdate() AS date)), 1, 1, 2, 2, 238.00, 238.00, 54.74, 292.74, N'Anna Nowak', N'Wydanie bez faktury, dwie sztuki')
 SET IDENTITY_INSERT dok__Dokument OFF
 
 SET IDENTITY_INSERT dok_Pozycja ON
@@ -132,4 +135,5 @@ INSERT INTO dok_Pozycja (ob_Id, ob_DoId, ob_DokHanId, ob_DokMagId, ob_TowId, ob_
 INSERT INTO dok_Pozycja (ob_Id, ob_DoId, ob_DokHanId, ob_DokMagId, ob_TowId, ob_TowRodzaj, ob_Opis, ob_IloscMag, ob_CenaMag, ob_CenaNetto, ob_CenaBrutto) VALUES (23, 11, 11, NULL, 1, 1, N'Czajnik elektryczny Aurora 1,7 l', 1, 89.00, 89.00, 109.47)
 INSERT INTO dok_Pozycja (ob_Id, ob_DoId, ob_DokHanId, ob_DokMagId, ob_TowId, ob_TowRodzaj, ob_Opis, ob_IloscMag, ob_CenaMag, ob_CenaNetto, ob_CenaBrutto) VALUES (24, 12, 12, NULL, 1, 1, N'Czajnik elektryczny Aurora 1,7 l', 2, 89.00, 89.00, 109.47)
 INSERT INTO dok_Pozycja (ob_Id, ob_DoId, ob_DokHanId, ob_DokMagId, ob_TowId, ob_TowRodzaj, ob_Opis, ob_IloscMag, ob_CenaMag, ob_CenaNetto, ob_CenaBrutto) VALUES (25, 12, 12, NULL, 6, 1, N'Mikser ręczny Wir 500 W', 1, 149.00, 149.00, 183.27)
+INSERT INTO dok_Pozycja (ob_Id, ob_DoId, ob_DokHanId, ob_DokMagId, ob_TowId, ob_TowRodzaj, ob_Opis, ob_IloscMag, ob_CenaMag, ob_CenaNetto, ob_CenaBrutto) VALUES (26, 13, NULL, 13, 3, 1, N'Toster Ranek 2-kromkowy', 2, 119.00, 119.00, 146.37)
 SET IDENTITY_INSERT dok_Pozycja OFF
