@@ -337,6 +337,7 @@ namespace ReklamacjeBRALEFEN
                                 rk.nrDomu = dtKo.Rows[0]["adr_nrdomu"].ToString();
                                 rk.nrLokalu = dtKo.Rows[0]["adr_nrlokalu"].ToString();
                                 rk.miejscowosc = dtKo.Rows[0]["adr_miejscowosc"].ToString();
+                                rk.kodPocztowy = dtKo.Rows[0]["adr_kod"].ToString();
                                 rk.khSGTid = dok_odbiorca_id;
                                 rk.opiekunIdSGT = int.Parse(dtKo.Rows[0]["kh_idOpiekun"].ToString());
                                 // The account-manager id found here overwrites the value read
