@@ -5,11 +5,6 @@ using System.Windows.Forms;
 
 namespace ReklamacjeBRALEFEN
 {
-    public class fmRaporty : Form
-    {
-        public fmRaporty(obslugaBazySql ob) { }
-    }
-
     public class TransferForm : Form
     {
         public TransferForm(Glowne glowne, int reklNagId) { }
