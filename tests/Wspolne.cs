@@ -3,6 +3,11 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using ReklamacjeBRALEFEN;
+using Xunit;
+
+// The sample database is one for all tests, and a worker that Invokes onto a form hangs while
+// another test shows one: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ReklamacjeBRALEFEN.Tests
 {
