@@ -5,11 +5,6 @@ using System.Windows.Forms;
 
 namespace ReklamacjeBRALEFEN
 {
-    public class fmRaporty : Form
-    {
-        public fmRaporty(obslugaBazySql ob) { }
-    }
-
     public class fmEwidencjaKontrahentowSzczegoly : Form
     {
         public int _idRekordu = -1;
