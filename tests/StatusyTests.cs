@@ -15,21 +15,19 @@ namespace ReklamacjeBRALEFEN.Tests
 {
     /// <summary>
     /// The main window as the program starts it, under its own registry key (firma=71), on the SQL
-    /// Server stand-in (stubs/start.sh; REKL_TEST_* name another one) with the mail sink
+    /// Server stand-in (stubs/start.sh, the one Stand names) with the mail sink
     /// (stubs/mailsink/start.sh) as the SMTP server: the operator ANowak (not the boss) logged in,
     /// Sfera checked at start, the test's own statuses in the status menu.
     /// </summary>
     public class GlowneStatusow : IDisposable
     {
         public const int Firma = 71;
-        static string Env(string nazwa, string domyslna) { return Environment.GetEnvironmentVariable(nazwa) ?? domyslna; }
-
-        public static readonly string serwer = Env("REKL_TEST_SERWER", "127.0.0.1"), port = Env("REKL_TEST_PORT", "1433"),
-            baza = Env("REKL_TEST_BAZA", "subiekt_demo"), uzytkownik = Env("REKL_TEST_USER", "sa"), haslo = Env("REKL_TEST_HASLO", "Demo.2024");
-        public static readonly string skrzynka = Env("MAILSINK_DIR", "/tmp/mailsink");
+        public static readonly string port = Stand.Env("SQLSERVER_PORT", "1433"), baza = Stand.BazaGlowna,
+            uzytkownik = Stand.Env("SQL_USER", "sa"), haslo = Stand.Env("SQL_PASSWORD", Stand.Haslo);
+        public static readonly string skrzynka = Stand.Env("MAILSINK_DIR", "/tmp/mailsink");
 
         public readonly Glowne g;
-        public readonly obslugaBazySql ob = new obslugaBazySql();
+        public readonly obslugaBazySql ob;
         public readonly Dictionary<string, int> statusy = new Dictionary<string, int>();
         public readonly List<int> reklamacje = new List<int>(), klienci = new List<int>(), dokumenty = new List<int>();
 
@@ -46,14 +44,9 @@ namespace ReklamacjeBRALEFEN.Tests
             }
 
             // The program's tables and the statuses of these tests, before the window reads them.
-            ob.PolaczenieDoBazy(serwer, port, baza, uzytkownik, haslo);
+            ob = Stand.Baza();
             ob.otworzPolaczenie();
             Assert.False(ob.czyBlad, ob.ostatniBladText);
-            struktury.baza = ob;
-            struktury.pokazujBledy = false;
-            struktury.inicjujTablice();
-            struktury.zalozZerowe();
-            struktury.common();
             Status("T zwykły", "");
             Status("T korekta", "rekl_status_korekta_sprzedazy");
             Status("T WZ z ZK", "rekl_status_wz_gdy_zk");
@@ -68,11 +61,11 @@ namespace ReklamacjeBRALEFEN.Tests
             r.zapiszDoRejestru("firstRun", "0");
             r.zapiszDoRejestru("magMM1", "1");
             r.zapiszDoRejestru("magMM2", "2");
-            foreach (var w in new[] { new[] { "serwer", serwer + "," + port }, new[] { "port", "" }, new[] { "baza", baza },
+            foreach (var w in new[] { new[] { "serwer", "127.0.0.1," + port }, new[] { "port", "" }, new[] { "baza", baza },
                 new[] { "userSa", uzytkownik }, new[] { "hasloSa", Glowne.zakodujHaslo(haslo) } })
                 r.zapiszDoRejestruPodklucz("Polaczenia", w[0], w[1]);
             foreach (var w in new[] { new[] { "uzywacPowiadomien", "true" }, new[] { "serwerSMTP", "127.0.0.1" },
-                new[] { "portSMTP", Env("MAILSINK_PORT", "2525") }, new[] { "uzywacSSL", "false" }, new[] { "userSMTP", "reklamacje@demo-agd.example.com" },
+                new[] { "portSMTP", Stand.Env("MAILSINK_PORT", "2525") }, new[] { "uzywacSSL", "false" }, new[] { "userSMTP", "reklamacje@demo-agd.example.com" },
                 new[] { "naglowek", "<p>Dzień dobry,</p>" }, new[] { "stopka", "<p>Demo AGD</p>" },
                 new[] { "tresc", "<p>Reklamacja [NR_REKLAMACJI] z [DATA_PRZYJECIA] ma status [STATUS]. Dokument [DOK_SUBIEKTA_NR] z [DOK_SUBIEKTA_DATAWYST].</p>" } })
                 r.zapiszDoRejestruPodklucz("Powiadomienia", w[0], w[1]);
@@ -110,7 +103,7 @@ namespace ReklamacjeBRALEFEN.Tests
 
         public static object Sql(string sql, params object[] parametry)
         {
-            using (var c = new SqlConnection($"Data Source=tcp:{serwer},{port};database={baza};User id={uzytkownik};Password={haslo}"))
+            using (var c = new SqlConnection($"Data Source=tcp:127.0.0.1,{port};database={baza};User id={uzytkownik};Password={haslo}"))
             using (var k = new SqlCommand(sql, c))
             {
                 for (int i = 0; i < parametry.Length; i += 2)
