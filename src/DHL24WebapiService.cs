@@ -52,7 +52,7 @@ public class DHL24WebapiService : System.Web.Services.Protocols.SoapHttpClientPr
     private System.Threading.SendOrPostCallback getLabelsDataOperationCompleted;
     
     public DHL24WebapiService() {
-        this.Url = "https://dhl24.com.pl/webapi2/provider/service.html?ws=1";
+        this.Url = ReklamacjeBRALEFEN.Properties.Settings.Default.adresUslugiDHL24;
     }
     
     public event getVersionCompletedEventHandler getVersionCompleted;

@@ -82,5 +82,14 @@ namespace ReklamacjeBRALEFEN.Properties {
                 this["miejscePowstaniaKosztuDHL"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://dhl24.com.pl/webapi2/provider/service.html?ws=1")]
+        public string adresUslugiDHL24 {
+            get {
+                return ((string)(this["adresUslugiDHL24"]));
+            }
+        }
     }
 }
