@@ -91,5 +91,14 @@ namespace ReklamacjeBRALEFEN.Properties {
                 return ((string)(this["adresUslugiDHL24"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/whatsnew/whatsnew.html")]
+        public string adresStronyCoNowego {
+            get {
+                return ((string)(this["adresStronyCoNowego"]));
+            }
+        }
     }
 }
