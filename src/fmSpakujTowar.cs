@@ -476,6 +476,7 @@ namespace ReklamacjeBRALEFEN
             ODB.ulica = txUlica.Text;
             ODB.nrDomu=txNrDomu.Text;
             ODB.nrLokalu=txNrLokalu.Text;
+            ODB.telefon=txTelefon.Text;
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -829,7 +830,13 @@ namespace ReklamacjeBRALEFEN
 
         private void bg1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
+            // An exception in wyslijPaczke (SOAP call, parsing, opening the label) lands here.
+            if (e.Error != null)
+            {
+                if (!over.IsDisposed) over.Close();
+                this.Cursor = Cursors.Default;
+                MessageBox.Show((paczkaWyslana ? "" : "Błąd wysyłania paczki.\n") + e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
