@@ -835,7 +835,7 @@ namespace ReklamacjeBRALEFEN
             {
                 if (!over.IsDisposed) over.Close();
                 this.Cursor = Cursors.Default;
-                MessageBox.Show((paczkaWyslana ? "" : "Błąd wysyłania paczki.\n") + e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show((paczkaWyslana ? "Paczka wysłana, ale nie udało się otworzyć etykiety.\n" : "Błąd wysyłania paczki.\n") + e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

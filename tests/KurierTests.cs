@@ -1,8 +1,18 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
+using System.Threading;
 using System.Web.Services.Protocols;
+using System.Windows.Forms;
+using pl.pelromex.Carriers;
 using Xunit;
 
 namespace ReklamacjeBRALEFEN.Tests
@@ -35,47 +45,279 @@ namespace ReklamacjeBRALEFEN.Tests
         }
     }
 
-    public class KurierTests : IClassFixture<StandInDhl>
+    /// <summary>
+    /// Sending complaint goods by DHL against the DHL24 stand-in and the SQL Server stand-in
+    /// (stubs/start.sh): carrierInterface, fmSpakujTowar's send and the grid menu's subscription gate.
+    /// </summary>
+    [Collection("baza")]
+    public class KurierTests : IClassFixture<StandInDhl>, IDisposable
     {
-        static CreateShipmentRequest Zadanie(string kodOdbiorcy)
+        readonly List<int> reklamacje = new List<int>();
+
+        /// <summary>Deletes the complaints the test made, with their customers, lines, products' sizes and notes.</summary>
+        public void Dispose()
         {
-            return new CreateShipmentRequest
+            foreach (int id in reklamacje)
+                foreach (string sql in new[] {
+                    "delete from pelromex_rekl_uwagi where rekl_uwaga_nag_id=@id",
+                    "delete from pelromex_rekl_cechy_pozycji where ce_twid in (select rekl_tw_id from pelromex_rekl_dol where rekl_nag_id=@id)",
+                    "delete from pelromex_rekl_dol where rekl_nag_id=@id",
+                    "delete from pelromex_rekl_klienci where rekl_kl_id in (select rekl_klId from pelromex_rekl_nag where rekl_nag_id=@id)",
+                    "delete from pelromex_rekl_nag where rekl_nag_id=@id" })
+                    Sql(sql, "@id", id);
+        }
+
+        static string Env(string nazwa, string domyslna)
+        {
+            return Environment.GetEnvironmentVariable(nazwa) ?? domyslna;
+        }
+
+        static readonly string serwer = Env("REKL_TEST_SERWER", "127.0.0.1"), port = Env("REKL_TEST_PORT", "1433"),
+            baza = Env("REKL_TEST_BAZA", "subiekt_demo"), uzytkownik = Env("REKL_TEST_USER", "sa"), haslo = Env("REKL_TEST_HASLO", "Demo.2024");
+
+        /// <summary>The program's connection with its own tables made, and the DHL row (car_id 1)
+        /// holding the stand-in's login and a sender.</summary>
+        static obslugaBazySql Baza()
+        {
+            var ob = new obslugaBazySql();
+            ob.PolaczenieDoBazy(serwer, port, baza, uzytkownik, haslo);
+            struktury.baza = ob;
+            struktury.pokazujBledy = false;
+            struktury.inicjujTablice();
+            struktury.zalozZerowe();
+            Sql(@"update pelromex_carriers set car_api_login=@l, car_api_password=@h, car_clientNumber='6000000', car_paymentType=2,
+                    car_send_nazwa='BRALEFEN Sp. z o.o.', car_send_kod='00-950', car_send_miejscowosc='Warszawa', car_send_ulica='Prosta',
+                    car_send_nrDomu='1', car_send_nrLokalu='', car_send_telefon='221234567' where car_id=1",
+                "@l", StandInDhl.Login, "@h", StandInDhl.Haslo);
+            return ob;
+        }
+
+        static object Sql(string sql, params object[] parametry)
+        {
+            using (var c = new SqlConnection($"Data Source=tcp:{serwer},{port};database={baza};User id={uzytkownik};Password={haslo}"))
+            using (var k = new SqlCommand(sql, c))
             {
-                content = "elektronika",
-                shipmentInfo = new ShipmentInfo
+                for (int i = 0; i < parametry.Length; i += 2)
+                    k.Parameters.AddWithValue((string)parametry[i], parametry[i + 1]);
+                c.Open();
+                return k.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A customer with a shipping address and phone, a complaint of hers and two lines
+        /// not yet sent (products without weights and sizes yet); the complaint's id.</summary>
+        int Reklamacja(string kodWysylki)
+        {
+            object kl = Sql(@"insert into pelromex_rekl_klienci (rekl_kl_imie, rekl_kl_nazwisko, rekl_kl_kodPocztowy, rekl_kl_miejscowosc,
+                    rekl_kl_ulica, rekl_kl_nrDomu, rekl_kl_telefon, rekl_kl_wy_imie, rekl_kl_wy_nazwisko, rekl_kl_wy_kodPocztowy,
+                    rekl_kl_wy_miejscowosc, rekl_kl_wy_ulica, rekl_kl_wy_nrDomu, rekl_kl_wy_nrLokalu)
+                values ('Anna', 'Kurierska', '31-000', 'Kraków', 'Główna', '2', '600100200', 'Anna', 'Kurierska', @kod, 'Kraków', 'Długa', '5', '3');
+                select cast(scope_identity() as int)", "@kod", kodWysylki);
+            int id = Convert.ToInt32(Sql(@"insert into pelromex_rekl_nag (rekl_nr_zgloszenia, rekl_klId, rekl_status) values ('KUR/TEST', @kl, 1);
+                select cast(scope_identity() as int)", "@kl", kl));
+            int tw = Convert.ToInt32(Sql("select coalesce(max(ce_twid), 990000) + 1 from pelromex_rekl_cechy_pozycji")) + 1000;
+            foreach (var t in new[] { new { tw, nazwa = "Czajnik" }, new { tw = tw + 1, nazwa = "Toster" } })
+                Sql("insert into pelromex_rekl_dol (rekl_nag_id, rekl_tw_id, rekl_tw_nazwa, rekl_tw_ilosc, rekl_wyslane_kur) values (@id, @tw, @n, 1, 0)",
+                    "@id", id, "@tw", t.tw, "@n", t.nazwa);
+            reklamacje.Add(id);
+            return id;
+        }
+
+        /// <summary>
+        /// Runs akcja while a timer answers the windows it opens: each message box is noted as
+        /// "title|text" and closed; fmSpakujTowar gets the weights and sizes typed into its grid,
+        /// the parcel's name, and "Wyślij", and is closed when the send is over.
+        /// </summary>
+        static List<string> Okna(Action akcja, bool wysylaj = true)
+        {
+            var okna = new List<string>();
+            var obsluzone = new HashSet<Form>();
+            var zegar = new System.Windows.Forms.Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    serviceType = "AH", dropOffType = "REGULAR_PICKUP", labelType = "LP",
-                    shipmentTime = new ShipmentTime { shipmentDate = "2026-12-14", shipmentStartHour = "13:58", shipmentEndHour = "16:00" },
-                    billing = new Billing { shippingPaymentType = "SHIPPER", billingAccountNumber = 6000000, paymentType = "BANK_TRANSFER" },
-                },
-                pieceList = new[] { new Package { type = "PACKAGE", quantity = 1, weight = 3, width = 20, height = 10, length = 30 } },
-                ship = new Ship
-                {
-                    shipper = new Addressat { address = new Address { name = "BRALEFEN", postalCode = "00950", city = "Warszawa", street = "Prosta", houseNumber = "1" } },
-                    receiver = new ReceiverAddressat { address = new ReceiverAddress { name = "Jan Kowalski", postalCode = kodOdbiorcy, city = "Kraków", street = "Długa", houseNumber = "5", country = "PL" } },
-                },
+                    if (!f.Modal || obsluzone.Contains(f)) continue;
+                    if (f is fmSpakujTowar)
+                    {
+                        obsluzone.Add(f);
+                        okna.Add("fmSpakujTowar|" + f.Text);
+                        if (wysylaj) Wyslij((fmSpakujTowar)f); else f.Close();
+                        continue;
+                    }
+                    var tresc = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    okna.Add(f.Text + "|" + tresc?.GetValue(f));
+                    obsluzone.Add(f);
+                    f.Close();
+                }
             };
+            // as under Application.Run: the background worker reports back on this thread's message loop
+            var kontekst = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            zegar.Start();
+            try { akcja(); } finally { zegar.Stop(); SynchronizationContext.SetSynchronizationContext(kontekst); }
+            return okna;
+        }
+
+        static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Metoda(object o, string nazwa, params object[] argumenty)
+        {
+            o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty);
+        }
+
+        static void Wyslij(fmSpakujTowar f)
+        {
+            var dg = Pole<DataGridView>(f, "dg1");
+            var wymiary = new[] { "ce_masa", "ce_wysokosc", "ce_szerokosc", "ce_glebokosc" };
+            var wartosci = new[] { 2.5m, 10m, 20m, 30m };
+            for (int w = 0; w < dg.Rows.Count; w++)
+                for (int k = 0; k < wymiary.Length; k++)
+                {
+                    dg.Rows[w].Cells[wymiary[k]].Value = wartosci[k];
+                    Metoda(f, "dg1_CellEndEdit", null, new DataGridViewCellEventArgs(dg.Columns[wymiary[k]].Index, w));
+                }
+            Pole<TextBox>(f, "txNazwaPrzesylki").Text = "Reklamacja KUR/TEST";
+            var bg = Pole<BackgroundWorker>(f, "bg1");
+            bg.RunWorkerCompleted += (s, e) => f.Close();
+            // posted, so that the message boxes it shows come after this timer tick (Mono has no nested ticks)
+            f.BeginInvoke((Action)(() =>
+            {
+                Metoda(f, "btnWyslij_Click", null, EventArgs.Empty);
+                if (!bg.IsBusy) f.Close();
+            }));
+        }
+
+        static string Etykieta(string numer)
+        {
+            foreach (var plik in new DirectoryInfo(Path.GetTempPath()).GetFiles("*.pdf").OrderByDescending(p => p.LastWriteTime).Take(20))
+            {
+                string tresc = Encoding.ASCII.GetString(File.ReadAllBytes(plik.FullName));
+                if (tresc.Contains("Nr przesylki: " + numer)) return tresc;
+            }
+            return null;
         }
 
         [Fact]
-        public void ProxyNadajePrzesylkeAStandInOdmawiaZlegoZadania()
+        public void PaczkaNadanaZapisujeNumerNotatkeIZnacznikiPozycji()
+        {
+            var ob = Baza();
+            int id = Reklamacja("30-001");
+            Properties.Settings.Default.sposobPakowania = 1;
+
+            var okna = Okna(() => new fmSpakujTowar(ob, id, fmSpakujTowar.odbiorcaPaczki.klientKoncowy).ShowDialog());
+
+            Assert.Contains("Info|Paczka wysłana", okna);
+            string numer = (string)Sql("select rekl_wyslano_kurierem_nrnadania from pelromex_rekl_nag where rekl_nag_id=@id and rekl_wyslano_kurierem_id=1 and rekl_wyslano_kurierem_data > ''", "@id", id);
+            Assert.Matches("^[0-9]{11}$", numer);
+            Assert.Equal("wysłano paczkę DHLem, nr nadania : " + numer, Sql("select rekl_uwaga_opis from pelromex_rekl_uwagi where rekl_uwaga_nag_id=@id", "@id", id));
+            Assert.Equal(2, Sql("select count(*) from pelromex_rekl_dol where rekl_nag_id=@id and rekl_wyslane_kur=1", "@id", id));
+            Assert.Equal(2.5m, Sql("select max(ce_masa) from pelromex_rekl_cechy_pozycji c join pelromex_rekl_dol d on d.rekl_tw_id=c.ce_twid where d.rekl_nag_id=@id", "@id", id));
+            string etykieta = Etykieta(numer);
+            Assert.NotNull(etykieta);
+            Assert.Contains("Anna Kurierska", etykieta);
+            Assert.Contains("Dluga 5/3, 30001 Krakow PL", etykieta);
+            Assert.Contains("tel. 600100200", etykieta);
+            Assert.Contains("1 x PACKAGE, 2 kg, 20 x 30 x 10 cm", etykieta);
+        }
+
+        [Fact]
+        public void BrakPolaAdresuIOdmowaDhlNicNieZapisuja()
+        {
+            var ob = Baza();
+            int bezKodu = Reklamacja("");
+            int zlyKod = Reklamacja("3-1");
+
+            var okna = Okna(() => new fmSpakujTowar(ob, bezKodu, fmSpakujTowar.odbiorcaPaczki.klientKoncowy).ShowDialog());
+            okna.AddRange(Okna(() => new fmSpakujTowar(ob, zlyKod, fmSpakujTowar.odbiorcaPaczki.klientKoncowy).ShowDialog()));
+
+            Assert.Contains(okna, o => o.StartsWith("Błędy|Nie można wysłać paczki. Błędy:\nPole 'kod pocztowy' nie jest wypełnione"));
+            Assert.Contains(okna, o => o.StartsWith("Błąd|Błąd wysyłania paczki.\nNieprawidłowe dane przesyłki: ship.receiver.address.postalCode: nieprawidłowy kod pocztowy '31'"));
+            Assert.DoesNotContain(okna, o => o.Contains("Paczka wysłana"));
+            foreach (int id in new[] { bezKodu, zlyKod })
+            {
+                Assert.Equal(0, Sql("select count(*) from pelromex_rekl_nag where rekl_nag_id=@id and rekl_wyslano_kurierem_id is not null", "@id", id));
+                Assert.Equal(0, Sql("select count(*) from pelromex_rekl_uwagi where rekl_uwaga_nag_id=@id", "@id", id));
+                Assert.Equal(0, Sql("select count(*) from pelromex_rekl_dol where rekl_nag_id=@id and rekl_wyslane_kur<>0", "@id", id));
+            }
+        }
+
+        [Fact]
+        public void SerwerTestowyNazywaKurieraDhlTestyAPaczkaTestowaIdzieZMpk()
+        {
+            var ob = Baza();
+            Properties.Settings.Default.miejscePowstaniaKosztuDHL = "MPK-7";
+            var ci = new carrierInterface(ob);
+            ci.ustawAktywnegoPrzewoznika(carrierInterface.carriers.DHL);
+
+            Assert.False(ci.czyBlad, ci.ostatniBladTxt);
+            Assert.Contains("serwer testowy", ci.pokazWersje());
+            Assert.Equal("DHL (testy)", Sql("select car_name from pelromex_carriers where car_id=1"));
+
+            // the fixed parcel of the test button (program.cs:93-128)
+            var odb = new odbierajacy { firma = "Firma Testowa SP z o.o.", kod = "00-999", miejscowosc = "Warszawa", ulica = "Testowa", nrDomu = "17" };
+            var paczki = new List<paczka> { new paczka { masa = 14, ilosc = 1, szerokosc = 20, wysokosc = 20, glebokosc = 35 } };
+            Assert.Equal("", ci.spakujPaczke("elektronika", carrierInterface.typPrzesylki.package, paczki, carrierInterface.typZadania.utworzeniePrzesyliWezwanieKuriera,
+                DateTime.Now, "14:00", "19:00", odb, carrierInterface.platnoscZaPrzesylke.nadawca, "to jest zupełny brak uwag!!, wszystko jest OK"));
+            Assert.Matches("^[0-9]{11}$", ci.zworcNrPrzesylki());
+            string etykieta = Encoding.ASCII.GetString(File.ReadAllBytes(ci.plikEtykiety));
+            Assert.StartsWith("%PDF-1.4", etykieta);
+            Assert.Contains("Firma Testowa SP z o.o.", etykieta);
+            Assert.Contains("MPK: MPK-7", etykieta);
+            ci.statusPrzesylki(ci.zworcNrPrzesylki());
+        }
+
+        [Fact]
+        public void MenuNadajPaczkeOdmawiaBezAbonamentuAZNimOtwieraPakowanie()
+        {
+            var ob = Baza();
+            int id = Reklamacja("30-001");
+            var g = (Glowne)FormatterServices.GetUninitializedObject(typeof(Glowne));
+            g.SqlService = ob;
+            using (var okno = new Form())
+            {
+                var dg = new pl.pelromex.utils.DataGridViewSzukanie { Parent = okno, AllowUserToAddRows = false };
+                var wiersze = new DataTable();
+                wiersze.Columns.Add("id", typeof(int)).DefaultValue = id;
+                wiersze.Rows.Add(wiersze.NewRow());
+                okno.Show();
+                dg.DataSource = wiersze;
+                dg.CurrentCell = dg[0, 0];
+                typeof(Glowne).GetField("ComplaintsGrid", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(g, dg);
+                bool bylo = Glowne.hasSubscription;
+                try
+                {
+                    Glowne.hasSubscription = new autoryzacja.autoryzacja("", autoryzacja.autoryzacja.aplikacjaId.ReklamacjeGT, "", autoryzacja.autoryzacja.metodaAutentykacji.licencjaStanowiskoCPUIDMACiNIP, new string[0]).sprawdzAbonament(ob);
+                    Assert.Equal(new[] { "Info|Nie posiadasz wykupionego abonamentu. Nie możesz nadać paczki kurierem" },
+                        Okna(() => Metoda(g, "nadajPaczkęKurieremToolStripMenuItem_Click", null, EventArgs.Empty)));
+
+                    autoryzacja.autoryzacja.UstawAbonamentDlaTestu(true, DateTime.Today.AddYears(1));
+                    Glowne.hasSubscription = new autoryzacja.autoryzacja("", autoryzacja.autoryzacja.aplikacjaId.ReklamacjeGT, "", autoryzacja.autoryzacja.metodaAutentykacji.licencjaStanowiskoCPUIDMACiNIP, new string[0]).sprawdzAbonament(ob);
+                    var okna = Okna(() => Metoda(g, "nadajPaczkęKurieremToolStripMenuItem_Click", null, EventArgs.Empty));
+                    Assert.Equal("fmSpakujTowar|wysyłanie towaru do klienta", okna[0]);
+                    Assert.Contains("Info|Paczka wysłana", okna);
+                    Assert.Equal(2, Sql("select count(*) from pelromex_rekl_dol where rekl_nag_id=@id and rekl_wyslane_kur=1", "@id", id));
+                    Assert.Equal(new[] { "Info|Nie ma żadnych pozycji do wysyłki." },
+                        Okna(() => Metoda(g, "nadajPaczkęKurieremToolStripMenuItem_Click", null, EventArgs.Empty)));
+                }
+                finally
+                {
+                    autoryzacja.autoryzacja.UstawAbonamentDlaTestu(false, DateTime.MinValue);
+                    Glowne.hasSubscription = bylo;
+                }
+            }
+        }
+
+        [Fact]
+        public void ProxyOdmawiaZlegoLoginu()
         {
             var dhl = new DHL24WebapiService();
             Assert.Equal(StandInDhl.Adres, dhl.Url);
-            Assert.Contains("serwer testowy", dhl.getVersion());
-
-            var auth = new AuthData { username = StandInDhl.Login, password = StandInDhl.Haslo };
-            CreateShipmentResponse odp = dhl.createShipment(auth, Zadanie("30001"));
-            Assert.Matches("^[0-9]{11}$", odp.shipmentNotificationNumber);
-            string pdf = Encoding.ASCII.GetString(Convert.FromBase64String(odp.label.labelContent));
-            Assert.StartsWith("%PDF-1.4", pdf);
-            Assert.Contains("Nr przesylki: " + odp.shipmentNotificationNumber, pdf);
-            Assert.Contains("Jan Kowalski", pdf);
-
-            var blad = Assert.Throws<SoapException>(() => dhl.createShipment(auth, Zadanie("")));
-            Assert.Contains("ship.receiver.address.postalCode: pole jest wymagane", blad.Message);
-            blad = Assert.Throws<SoapException>(() => dhl.createShipment(new AuthData { username = StandInDhl.Login, password = "zle" }, Zadanie("30001")));
-            Assert.Contains("nieprawidłowy login lub hasło", blad.Message);
+            var blad = Assert.Throws<SoapException>(() => dhl.createShipment(new AuthData { username = StandInDhl.Login, password = "zle" }, new CreateShipmentRequest()));
+            Assert.Equal("Błąd autoryzacji: nieprawidłowy login lub hasło", blad.Message);
         }
     }
 }
