@@ -249,25 +249,25 @@ namespace ReklamacjeBRALEFEN.Tests
         public void SerwerTestowyNazywaKurieraDhlTestyAPaczkaTestowaIdzieZMpk()
         {
             var ob = Baza();
-            Properties.Settings.Default.miejscePowstaniaKosztuDHL = "MPK-7";
             var ci = new carrierInterface(ob);
             ci.ustawAktywnegoPrzewoznika(carrierInterface.carriers.DHL);
-
             Assert.False(ci.czyBlad, ci.ostatniBladTxt);
             Assert.Contains("serwer testowy", ci.pokazWersje());
             Assert.Equal("DHL (testy)", Sql("select car_name from pelromex_carriers where car_id=1"));
+            ci.statusPrzesylki("");
 
-            // the fixed parcel of the test button (program.cs:93-128)
-            var odb = new odbierajacy { firma = "Firma Testowa SP z o.o.", kod = "00-999", miejscowosc = "Warszawa", ulica = "Testowa", nrDomu = "17" };
-            var paczki = new List<paczka> { new paczka { masa = 14, ilosc = 1, szerokosc = 20, wysokosc = 20, glebokosc = 35 } };
-            Assert.Equal("", ci.spakujPaczke("elektronika", carrierInterface.typPrzesylki.package, paczki, carrierInterface.typZadania.utworzeniePrzesyliWezwanieKuriera,
-                DateTime.Now, "14:00", "19:00", odb, carrierInterface.platnoscZaPrzesylke.nadawca, "to jest zupełny brak uwag!!, wszystko jest OK"));
-            Assert.Matches("^[0-9]{11}$", ci.zworcNrPrzesylki());
-            string etykieta = Encoding.ASCII.GetString(File.ReadAllBytes(ci.plikEtykiety));
-            Assert.StartsWith("%PDF-1.4", etykieta);
+            // the test button (program.cs:93-128) books its fixed parcel; the label carries the cost centre
+            Properties.Settings.Default.miejscePowstaniaKosztuDHL = "MPK-7";
+            var g = (Glowne)FormatterServices.GetUninitializedObject(typeof(Glowne));
+            g.SqlService = ob;
+            var okna = Okna(() => Metoda(g, "vistaButton1_Click", null, EventArgs.Empty));
+            Assert.Single(okna);
+            var numer = System.Text.RegularExpressions.Regex.Match(okna[0], @"^zapyatnie\|Wysłano paczkę. Jej numer to ([0-9]{11})\nPokazać etykietę\?$");
+            Assert.True(numer.Success, okna[0]);
+            string etykieta = Etykieta(numer.Groups[1].Value);
             Assert.Contains("Firma Testowa SP z o.o.", etykieta);
+            Assert.Contains("1 x PACKAGE, 14 kg, 20 x 35 x 20 cm", etykieta);
             Assert.Contains("MPK: MPK-7", etykieta);
-            ci.statusPrzesylki(ci.zworcNrPrzesylki());
         }
 
         [Fact]
