@@ -128,7 +128,7 @@ namespace ReklamacjeBRALEFEN.Tests
         /// "title|text" and closed; fmSpakujTowar gets the weights and sizes typed into its grid,
         /// the parcel's name, and "Wyślij", and is closed when the send is over.
         /// </summary>
-        static List<string> Okna(Action akcja, bool wysylaj = true)
+        static List<string> Okna(Action akcja)
         {
             var okna = new List<string>();
             var obsluzone = new HashSet<Form>();
@@ -142,7 +142,7 @@ namespace ReklamacjeBRALEFEN.Tests
                     {
                         obsluzone.Add(f);
                         okna.Add("fmSpakujTowar|" + f.Text);
-                        if (wysylaj) Wyslij((fmSpakujTowar)f); else f.Close();
+                        Wyslij((fmSpakujTowar)f);
                         continue;
                     }
                     var tresc = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
