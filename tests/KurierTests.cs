@@ -125,10 +125,11 @@ namespace ReklamacjeBRALEFEN.Tests
 
         /// <summary>
         /// Runs akcja while a timer answers the windows it opens: each message box is noted as
-        /// "title|text" and closed; fmSpakujTowar gets the weights and sizes typed into its grid,
+        /// "title|text" and answered Yes; fmSpakujTowar gets the weights and sizes typed into its grid,
+        /// (with adresZKartoteki) the customer's address fetched and saved as the shipping address,
         /// the parcel's name, and "Wyślij", and is closed when the send is over.
         /// </summary>
-        static List<string> Okna(Action akcja)
+        static List<string> Okna(Action akcja, bool adresZKartoteki = false)
         {
             var okna = new List<string>();
             var obsluzone = new HashSet<Form>();
@@ -142,13 +143,13 @@ namespace ReklamacjeBRALEFEN.Tests
                     {
                         obsluzone.Add(f);
                         okna.Add("fmSpakujTowar|" + f.Text);
-                        Wyslij((fmSpakujTowar)f);
+                        Wyslij((fmSpakujTowar)f, adresZKartoteki);
                         continue;
                     }
                     var tresc = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     okna.Add(f.Text + "|" + tresc?.GetValue(f));
                     obsluzone.Add(f);
-                    f.Close();
+                    f.DialogResult = DialogResult.Yes;
                 }
             };
             // as under Application.Run: the background worker reports back on this thread's message loop
@@ -169,7 +170,7 @@ namespace ReklamacjeBRALEFEN.Tests
             o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, argumenty);
         }
 
-        static void Wyslij(fmSpakujTowar f)
+        static void Wyslij(fmSpakujTowar f, bool adresZKartoteki)
         {
             var dg = Pole<DataGridView>(f, "dg1");
             var wymiary = new[] { "ce_masa", "ce_wysokosc", "ce_szerokosc", "ce_glebokosc" };
@@ -186,6 +187,11 @@ namespace ReklamacjeBRALEFEN.Tests
             // posted, so that the message boxes it shows come after this timer tick (Mono has no nested ticks)
             f.BeginInvoke((Action)(() =>
             {
+                if (adresZKartoteki)
+                {
+                    Metoda(f, "btnPobierzDane_Click", null, EventArgs.Empty);
+                    Metoda(f, "btnZapiszAdresDoWysylki_Click", null, EventArgs.Empty);
+                }
                 Metoda(f, "btnWyslij_Click", null, EventArgs.Empty);
                 if (!bg.IsBusy) f.Close();
             }));
@@ -205,11 +211,13 @@ namespace ReklamacjeBRALEFEN.Tests
         public void PaczkaNadanaZapisujeNumerNotatkeIZnacznikiPozycji()
         {
             var ob = Baza();
-            int id = Reklamacja("30-001");
+            int id = Reklamacja("");
             Properties.Settings.Default.sposobPakowania = 1;
 
-            var okna = Okna(() => new fmSpakujTowar(ob, id, fmSpakujTowar.odbiorcaPaczki.klientKoncowy).ShowDialog());
+            var okna = Okna(() => new fmSpakujTowar(ob, id, fmSpakujTowar.odbiorcaPaczki.klientKoncowy).ShowDialog(), true);
 
+            Assert.Contains("Zapytanie|Zapisać dane wysyłkowe na stałe ?", okna);
+            Assert.Equal("Główna 2 31-000", Sql("select rekl_kl_wy_ulica + ' ' + rekl_kl_wy_nrDomu + ' ' + rekl_kl_wy_kodPocztowy from pelromex_rekl_klienci where rekl_kl_id=(select rekl_klId from pelromex_rekl_nag where rekl_nag_id=@id)", "@id", id));
             Assert.Contains("Info|Paczka wysłana", okna);
             string numer = (string)Sql("select rekl_wyslano_kurierem_nrnadania from pelromex_rekl_nag where rekl_nag_id=@id and rekl_wyslano_kurierem_id=1 and rekl_wyslano_kurierem_data > ''", "@id", id);
             Assert.Matches("^[0-9]{11}$", numer);
@@ -219,7 +227,7 @@ namespace ReklamacjeBRALEFEN.Tests
             string etykieta = Etykieta(numer);
             Assert.NotNull(etykieta);
             Assert.Contains("Anna Kurierska", etykieta);
-            Assert.Contains("Dluga 5/3, 30001 Krakow PL", etykieta);
+            Assert.Contains("Glowna 2/3, 31000 Krakow PL", etykieta);
             Assert.Contains("tel. 600100200", etykieta);
             Assert.Contains("1 x PACKAGE, 2 kg, 20 x 30 x 10 cm", etykieta);
         }
@@ -261,7 +269,8 @@ namespace ReklamacjeBRALEFEN.Tests
             var g = (Glowne)FormatterServices.GetUninitializedObject(typeof(Glowne));
             g.SqlService = ob;
             var okna = Okna(() => Metoda(g, "vistaButton1_Click", null, EventArgs.Empty));
-            Assert.Single(okna);
+            // "Pokazać etykietę?" is answered Yes: Mono can't open a PDF and the handler says so
+            Assert.True(okna.Count == 1 || okna[1].StartsWith("Błąd|Nie udało się otworzyć etykiety "), string.Join("\n", okna));
             var numer = System.Text.RegularExpressions.Regex.Match(okna[0], @"^zapyatnie\|Wysłano paczkę. Jej numer to ([0-9]{11})\nPokazać etykietę\?$");
             Assert.True(numer.Success, okna[0]);
             string etykieta = Etykieta(numer.Groups[1].Value);
