@@ -28,7 +28,7 @@ SQL_PASSWORD="${SQL_PASSWORD:-Demo.2024}"
 SQL_DATABASE="${SQL_DATABASE:-subiekt_demo}"
 SQL_DATABASE2="${SQL_DATABASE2:-subiekt_demo2}"
 
-STANDINS="sqlserver whatsnew mailsink"
+STANDINS="sqlserver whatsnew mailsink dhl"
 WHATSNEW_PORT="${WHATSNEW_PORT:-8765}"
 
 log() { echo "start.sh: $*"; }
@@ -165,6 +165,10 @@ stop_whatsnew() { stop_background whatsnew; }
 # ---------------------------------------------------------------- mail sink
 start_mailsink() { STUBS_STATE="$STATE" bash "$STUBS/mailsink/start.sh" 9>&-; }
 stop_mailsink() { stop_background mailsink; }
+
+# ---------------------------------------------------------------- DHL24 WebAPI
+start_dhl() { STUBS_STATE="$STATE" bash "$STUBS/dhl/start.sh" 9>&-; }
+stop_dhl() { stop_background dhl; }
 
 reset_samples() {
     start_postgres

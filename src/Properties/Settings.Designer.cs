@@ -85,6 +85,15 @@ namespace ReklamacjeBRALEFEN.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://dhl24.com.pl/webapi2/provider/service.html?ws=1")]
+        public string adresUslugiDHL24 {
+            get {
+                return ((string)(this["adresUslugiDHL24"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://updates.example/whatsnew/whatsnew.html")]
         public string adresStronyCoNowego {
             get {
