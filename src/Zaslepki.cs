@@ -67,8 +67,4 @@ namespace ReklamacjeBRALEFEN
         public int _wybranyKontrahentId = -1;
         public InsKontrahentEwidencja(obslugaBazySql ob) { }
     }
-
-    public class fmZmienne : Form
-    {
-    }
 }
