@@ -399,7 +399,7 @@ namespace ReklamacjeBRALEFEN
             {
                 if (adres.AddressFamily == AddressFamily.InterNetwork)
                 {
-                    cmInterface.Items.Add(adres);
+                    cmInterface.Items.Add(adres.ToString());
                 }
             }
 
