@@ -560,15 +560,17 @@ namespace ReklamacjeBRALEFEN
                 {
                     string zapUpdate="";
                     // Column 2 holds the current 0/1 flag, and the click writes the opposite
-                    // value. Any other value leaves the row untouched, and the grid is not
-                    // refreshed here.
+                    // value. Any other value leaves the row untouched; the cell takes the value
+                    // written, so the next click reads it.
                     switch (int.Parse(dg3.CurrentRow.Cells[2].Value.ToString()))
                     {
                         case 0:
                             database.wykonajNonQuery("update pelromex_rekl_ad set rekl_admin_reklamacje=1 where _id="+dg3.CurrentRow.Cells[0].Value.ToString());
+                            dg3.CurrentRow.Cells[2].Value = 1;
                             break;
                         case 1:
                             database.wykonajNonQuery("update pelromex_rekl_ad set rekl_admin_reklamacje=0 where _id="+dg3.CurrentRow.Cells[0].Value.ToString());
+                            dg3.CurrentRow.Cells[2].Value = 0;
                             break;
                     }
                    
