@@ -36,7 +36,7 @@ namespace ReklamacjeBRALEFEN
             this.txZmienne.Name = "txZmienne";
             this.txZmienne.ReadOnly = true;
             this.txZmienne.Size = new System.Drawing.Size(420, 96);
-            this.txZmienne.TabIndex = 1;
+            this.txZmienne.TabIndex = 2;
             this.txZmienne.Text = "[STATUS] - nazwa aktualnego statusu\r\n" +
                 "[NR_REKLAMACJI] - numer dokumentu reklamacji\r\n" +
                 "[DATA_PRZYJECIA] - data przyjęcia reklamacji\r\n" +
@@ -49,7 +49,7 @@ namespace ReklamacjeBRALEFEN
             this.btnZamknij.Location = new System.Drawing.Point(347, 136);
             this.btnZamknij.Name = "btnZamknij";
             this.btnZamknij.Size = new System.Drawing.Size(85, 28);
-            this.btnZamknij.TabIndex = 2;
+            this.btnZamknij.TabIndex = 1;
             this.btnZamknij.Text = "Zamknij";
             this.btnZamknij.UseVisualStyleBackColor = true;
             this.btnZamknij.Click += new System.EventHandler(this.btnZamknij_Click);
