@@ -329,6 +329,7 @@ namespace ReklamacjeBRALEFEN.Tests
                 Assert.True(p.WaitForExit(120000));
                 Assert.True(p.ExitCode == 1, wyjscie);
             }
+            File.Delete(skrypt);
             string ile = "select count(*) from INFORMATION_SCHEMA.TABLES where TABLE_NAME like 'pelromex%'";
             Assert.Equal(0, (int)Wartosc(ile));
 
