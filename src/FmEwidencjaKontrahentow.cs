@@ -217,6 +217,7 @@ namespace ReklamacjeBRALEFEN
                     DataTable tab = ob.wykonajZapytanieDataTable(w);
 
                     fmEwidencjaKontrahentowSzczegoly f = new fmEwidencjaKontrahentowSzczegoly(ob.polaczenie, -1);
+                    f._sgtId = idKontrahenta;
                     // The same name fills both first-name and surname fields, because the register
                     // holds one combined name. The detail form starts in insert mode (-1), so
                     // nothing is saved unless the user confirms.

@@ -87,21 +87,6 @@ namespace ReklamacjeBRALEFEN
         public fmWysylaniePowiadomienia(string emailTo, string html, ReklNaglowek naglowek, string towarNazwa) { }
     }
 
-    public class fmEwidencjaKontrahentowSzczegoly : Form
-    {
-        public int _idRekordu = -1;
-        public TextBox txImie = new TextBox(), txNazwisko = new TextBox(), txKodPocztowy = new TextBox(),
-            txMiejscowosc = new TextBox(), txUlica = new TextBox(), txTelefon = new TextBox(),
-            txNrDomu = new TextBox(), txNrLokalu = new TextBox();
-        public fmEwidencjaKontrahentowSzczegoly(SqlConnection polaczenie, int id) { }
-    }
-
-    public class InsKontrahentEwidencja : Form
-    {
-        public int _wybranyKontrahentId = -1;
-        public InsKontrahentEwidencja(obslugaBazySql ob) { }
-    }
-
     public class fmZmienne : Form
     {
     }
