@@ -47,7 +47,7 @@ wait_port() {   # port seconds
 # Starts a command in the background with its output in $STATE/NAME.log.
 run_background() {   # name command...
     local name="$1"; shift
-    nohup setsid "$@" >>"$STATE/$name.log" 2>&1 </dev/null &
+    nohup setsid "$@" >>"$STATE/$name.log" 2>&1 </dev/null 9>&- &
     echo $! >"$STATE/$name.pid"
 }
 
@@ -57,13 +57,15 @@ stop_background() {   # name
     local pid; pid="$(cat "$pidfile")"
     if kill -0 "$pid" 2>/dev/null; then
         kill "$pid"
+        local i
+        for ((i = 0; i < 40; i++)); do kill -0 "$pid" 2>/dev/null || break; sleep 0.25; done
         log "stopped $1 (pid $pid)"
     fi
     rm -f "$pidfile"
 }
 
 # ---------------------------------------------------------------- PostgreSQL
-psql_su() { runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 -p "$PG_PORT" "$@"; }
+psql_su() { PGOPTIONS="-c client_min_messages=warning" runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 -p "$PG_PORT" "$@"; }
 
 start_postgres() {
     [ -n "$PG_VERSION" ] && command -v pg_createcluster >/dev/null ||
@@ -87,7 +89,9 @@ start_postgres() {
     fi
     if [ -z "$(psql_su -d postgres -tAc "select 1 from pg_database where datname = '$PG_DATABASE'")" ]; then
         log "creating the database $PG_DATABASE"
-        psql_su -d postgres -c "create database \"$PG_DATABASE\" owner \"$SQL_USER\" encoding 'UTF8' template template0"
+        # Sorted the Polish way (ICU), as the Polish_CI_AS of a Subiekt GT server sorts.
+        psql_su -d postgres -c "create database \"$PG_DATABASE\" owner \"$SQL_USER\" encoding 'UTF8' template template0
+            locale_provider icu icu_locale 'pl-PL' lc_collate 'C.UTF-8' lc_ctype 'C.UTF-8'"
         psql_su -d postgres -c "alter database \"$PG_DATABASE\" set datestyle = 'ISO, DMY'"
     fi
     # SQL Server's functions and catalog views, again whenever tsql.sql changes.
@@ -112,17 +116,23 @@ build_sqlserver() {
     fi
 }
 
-schema_exists() { [ -n "$(psql_su -d "$PG_DATABASE" -tAc "select 1 from pg_namespace where nspname = '$1'")" ]; }
-
+# A sample database is loaded once; again (dropped first, with all in it) when its files change.
 load_database() {   # database files...
     local db="$1"; shift
-    schema_exists "$db" && return 0
+    local sum; sum="$(cat "$@" | md5sum | cut -c1-32)"
+    local loaded; loaded="$(psql_su -d "$PG_DATABASE" -tAc "select coalesce(obj_description(oid, 'pg_namespace'), '-') from pg_namespace where nspname = '$db'")"
+    [ "$loaded" = "$sum" ] && return 0
+    if [ -n "$loaded" ]; then
+        log "the sample files of $db changed: loading it again"
+        psql_su -d "$PG_DATABASE" -c "drop schema \"$db\" cascade"
+    fi
     log "loading Subiekt GT's tables and sample data into $db"
     if ! PG_PORT="$PG_PORT" PG_DATABASE="$PG_DATABASE" dotnet "$SQLSERVER_DLL" load --database "$db" \
             --user "$SQL_USER" --password "$SQL_PASSWORD" "$@"; then
         psql_su -d "$PG_DATABASE" -c "drop schema if exists \"$db\" cascade"
         die "loading $db failed"
     fi
+    psql_su -d "$PG_DATABASE" -c "comment on schema \"$db\" is '$sum'"
 }
 
 start_sqlserver() {
@@ -150,6 +160,8 @@ reset_samples() {
 }
 
 # ---------------------------------------------------------------- main
+exec 9>"${TMPDIR:-/tmp}/reklamacje-stubs-start.lock"     # one run at a time on this machine
+flock 9
 case "${1:-start}" in
     start)
         start_postgres
@@ -160,13 +172,15 @@ case "${1:-start}" in
         for s in $STANDINS; do "stop_$s"; done
         ;;
     restart)
-        "$0" stop
-        exec "$0" start
+        for s in $STANDINS; do "stop_$s"; done
+        exec 9>&-
+        exec bash "$STUBS/start.sh" start
         ;;
     reset)
         for s in $STANDINS; do "stop_$s"; done
         reset_samples
-        exec "$0" start
+        exec 9>&-
+        exec bash "$STUBS/start.sh" start
         ;;
     *)
         die "usage: $0 [start|stop|restart|reset]"

@@ -28,6 +28,11 @@ namespace SqlServerStandIn.Engine
 
         private static long lastTransaction;
 
+        // Views that PostgreSQL dropped with a table they read (DROP TABLE ... CASCADE). SQL
+        // Server keeps such a view until it is dropped itself, so a later DROP VIEW of one of
+        // them succeeds.
+        private static readonly HashSet<string> droppedWithTable = new HashSet<string>();
+
         private readonly NpgsqlConnection pg;
         private readonly object cmdLock = new object();
         private NpgsqlCommand current;
@@ -192,6 +197,10 @@ namespace SqlServerStandIn.Engine
                 PgFail(e, sql);
                 return;
             }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             if (Convert.ToInt32(v) == 1) Run(ifs.Then);
             else if (ifs.Else != null) Run(ifs.Else);
         }
@@ -251,6 +260,7 @@ namespace SqlServerStandIn.Engine
             {
                 if (savepoint) NonQuery("savepoint tds_stmt");
                 foreach (var p in tr.Pre) NonQuery(p);
+                if (tr.DropWhat == "table") NoteDependentViews(tr.DropNames);
                 long count = -1;
                 List<ColumnMeta> meta = null;
                 List<object[]> rows = null;
@@ -270,7 +280,7 @@ namespace SqlServerStandIn.Engine
                                     for (int i = 0; i < vals.Length; i++) vals[i] = TypeMap.Value(r, i);
                                     rows.Add(vals);
                                 }
-                                meta = TypeMap.Columns(r, rows, tr.Columns);
+                                meta = TypeMap.Columns(r, rows, tr.Columns, tr.StarTable);
                             }
                             else
                                 count = r.RecordsAffected;
@@ -281,11 +291,11 @@ namespace SqlServerStandIn.Engine
                         lock (cmdLock) current = null;
                     }
                 }
-                string upsert = Names.UpsertSql(tr.Spelled);
+                string upsert = Names.UpsertSql(tr.Spelled, tr.SpelledIn);
                 if (upsert != null)
                 {
                     NonQuery(upsert);
-                    Names.Remember(tr.Spelled);
+                    Names.Remember(tr.Spelled, tr.SpelledIn);
                 }
                 if (savepoint) NonQuery("release savepoint tds_stmt");
                 lastError = 0;
@@ -303,7 +313,7 @@ namespace SqlServerStandIn.Engine
                 bool counted = !noCount && count >= 0 && cmdCode != 0;
                 w.StatementDone(counted ? Done.Count : (ushort)0, cmdCode, counted ? count : 0);
             }
-            catch (PostgresException e)
+            catch (Exception e) when (e is PostgresException || e is OperationCanceledException)
             {
                 if (savepoint)
                 {
@@ -314,7 +324,41 @@ namespace SqlServerStandIn.Engine
                     }
                     catch { }
                 }
-                PgFail(e, original.ToString() + "\n  as: " + tr.Sql);
+                var pe = e as PostgresException ?? e.InnerException as PostgresException;
+                if (pe == null)
+                {
+                    if (!attention) Fail(50000, e.Message);
+                    return;
+                }
+                if (pe.SqlState == "42P01" && tr.DropWhat == "view" && tr.DropNames.Count == 1)
+                {
+                    lock (droppedWithTable)
+                        if (droppedWithTable.Remove(Qualified(tr.DropNames[0])))
+                        {
+                            w.StatementDone(0, 0, 0);
+                            return;
+                        }
+                }
+                PgFail(pe, original.ToString() + "\n  as: " + tr.Sql);
+            }
+        }
+
+        private string Qualified(string name)
+        {
+            return name.Contains(".") ? name : Database + "." + name;
+        }
+
+        private void NoteDependentViews(List<string> tables)
+        {
+            foreach (var t in tables)
+            {
+                string sql = "select distinct n.nspname || '.' || v.relname from pg_depend d join pg_rewrite r on r.oid = d.objid " +
+                             "join pg_class v on v.oid = r.ev_class join pg_namespace n on n.oid = v.relnamespace " +
+                             "where d.refobjid = to_regclass(" + Token.Quote(t) + ") and v.oid <> d.refobjid";
+                using (var cmd = new NpgsqlCommand(sql, pg))
+                using (var r = cmd.ExecuteReader())
+                    lock (droppedWithTable)
+                        while (r.Read()) droppedWithTable.Add(r.GetString(0));
             }
         }
 
