@@ -533,6 +533,9 @@ namespace ReklamacjeBRALEFEN
         /// </summary>
         private void ustawKolumny()
         { 
+            // The column events save the layout; while it is being applied they would save it half-set.
+            bool zapisujKolumny = juzOdswiezacKolumny;
+            juzOdswiezacKolumny = false;
             string kolumnyGlowne = rejestr.wartoscKlucza("kolumnyGlowne");
 
             string[] skladowe = kolumnyGlowne.Split(new char[] { ';' });
@@ -574,6 +577,7 @@ namespace ReklamacjeBRALEFEN
                     ComplaintsGrid.Columns[nazwy[i]].Visible = false;
                 }
             }
+            juzOdswiezacKolumny = zapisujKolumny;
         }
         /// <summary>
         /// This copies the details of the first warehouse whose mag_id matches. If none matches,

@@ -420,7 +420,9 @@ namespace ReklamacjeBRALEFEN
         private void Glowne_Shown(object sender, EventArgs e)
         {
             #region ODCZYT DANYCH WYSZKIEGO OKNA
-            switch (Settings.Default.oknoGlowneState)
+            string[] wielkosc = oknoWielkoscZapisana.Split(';');
+            if (wielkosc.Length == 2 && oknoStanZapisany == 0) this.Size = new Size(int.Parse(wielkosc[0]), int.Parse(wielkosc[1]));
+            switch (oknoStanZapisany)
             {
                 case 0: //normal
                     this.WindowState = FormWindowState.Normal;
@@ -453,6 +455,7 @@ namespace ReklamacjeBRALEFEN
                 kurierTest.Visible = true;
             }
             #endregion
+            koloruj(); // the grid makes its rows anew when the form is first shown, without the colours
         }
 
 
@@ -608,7 +611,7 @@ namespace ReklamacjeBRALEFEN
         private void dg1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             #region formatowanie koloru i tekstu komorek
-            if (!formatuj)
+            if (!formatuj || !ComplaintsGrid.Columns[e.ColumnIndex].Visible) // Mono formats hidden cells too when it copies to the clipboard
             {
                 return;
             }

@@ -67,6 +67,9 @@ namespace ReklamacjeBRALEFEN
         public bool juzOdswiezac = false;
         public bool juzOdswiezacSql = false;
         private bool juzOdswiezacKolumny = false;
+        // Read before InitializeComponent: the SizeChanged of the form's first layout saves over them.
+        private string oknoWielkoscZapisana = Properties.Settings.Default.oknoGlowneWielkosc;
+        private int oknoStanZapisany = Properties.Settings.Default.oknoGlowneState;
 
         [DllImport("Wtsapi32.dll")]
         private static extern bool WTSQuerySessionInformation(

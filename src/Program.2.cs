@@ -2,11 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
+using System.Runtime.InteropServices;
 
 namespace ReklamacjeBRALEFEN
 {
     static class Program
     {
+        [DllImport("libc")]
+        static extern int flock(IntPtr fd, int operation);
+
         /// <summary>
         /// Główny punkt wejścia dla aplikacji.
         /// </summary>
@@ -19,7 +23,11 @@ namespace ReklamacjeBRALEFEN
                 // initiallyOwned is true, so the first instance holds this named mutex for as long
                 // as Application.Run is running. createdNew tells whether this call created it.
                 using (Mutex mutex = new Mutex(true, "ReklamacjeBRALEFEN", out createdNew))
+                // Mono keeps a named Mutex inside its own process, so there a copy started from the same
+                // folder is found by the lock (flock, LOCK_EX | LOCK_NB) the first copy holds on a file.
+                using (FileStream blokada = Environment.OSVersion.Platform == PlatformID.Unix ? new FileStream("ReklamacjeBRALEFEN.lock", FileMode.OpenOrCreate) : null)
                 {
+                    if (blokada != null && flock(blokada.SafeFileHandle.DangerousGetHandle(), 6) != 0) throw new ApplicationException();
 
                     if (createdNew)
                     {
