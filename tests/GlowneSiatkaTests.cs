@@ -18,9 +18,9 @@ namespace ReklamacjeBRALEFEN.Tests
 {
     /// <summary>
     /// The complaint list of the main window (issue 5), through Glowne itself: each test starts the
-    /// program's main window as its start-up does (registry of firma 95, connection to the SQL
-    /// Server stand-in of stubs/start.sh, login of the sample operator Szef answered by a timer) on
-    /// three complaints of its own, put in by SQL and taken out again.
+    /// program's main window as its start-up does (firma=95 with its own registry key, connection to
+    /// the SQL Server stand-in that Stand names, login of the sample operator Szef answered by a
+    /// timer) on three complaints of its own, put in by SQL and taken out again.
     ///   A: warehouse 1, opening status, operator 1, customer 1, received today, cost 10;
     ///   B: warehouse 2, opening status, operator 2, customer 2, own category, received 40 days
     ///      ago, delivered to service 405 days ago (overdue), cost 30;
@@ -36,15 +36,12 @@ namespace ReklamacjeBRALEFEN.Tests
         int nagA, nagB, nagC, klient2, kategoria, statusKonczacy;
         string magazyn2;
 
-        static string Polaczenie()
-        {
-            return Environment.GetEnvironmentVariable("REKLAMACJE_TEST_SQL")
-                ?? "Data Source=tcp:127.0.0.1,1433;database=subiekt_demo;User id=sa;Password=Demo.2024;Connection Timeout=30";
-        }
+        static readonly string port = Stand.Env("SQLSERVER_PORT", "1433"), uzytkownik = Stand.Env("SQL_USER", "sa"),
+            haslo = Stand.Env("SQL_PASSWORD", Stand.Haslo);
 
         object Skalar(string sql, params object[] wartosci)
         {
-            using (var p = new SqlConnection(Polaczenie()))
+            using (var p = new SqlConnection($"Data Source=tcp:127.0.0.1,{port};database={Stand.BazaGlowna};User id={uzytkownik};Password={haslo}"))
             using (var k = new SqlCommand(sql, p))
             {
                 for (int i = 0; i < wartosci.Length; i++)
@@ -68,10 +65,7 @@ namespace ReklamacjeBRALEFEN.Tests
 
         public GlowneSiatkaTests()
         {
-            // The program's own tables and view come from struktury, as at the program's start.
-            struktury.baza = new obslugaBazySql { polaczenie = new SqlConnection(Polaczenie()) };
-            struktury.inicjujTablice();
-            struktury.zalozZerowe();
+            Stand.Baza(); // the program's own tables and view, as at its start
 
             int statusPoczatkowy = Convert.ToInt32(Skalar("select min(rekl_status_id) from pelromex_rekl_status where rekl_status_id>0 and rekl_status_konczacy=0 and rekl_status_aktywny=1"));
             statusKonczacy = Convert.ToInt32(Skalar("select min(rekl_status_id) from pelromex_rekl_status where rekl_status_konczacy=1 and rekl_status_aktywny=1"));
@@ -94,15 +88,13 @@ namespace ReklamacjeBRALEFEN.Tests
                 k?.DeleteSubKeyTree(FIRMA.ToString(), false);
             var rejestr = new ObslugaRejestru(FIRMA);
             rejestr.odczytajKonfiguracjeRejestru();
-            var sql = new SqlConnectionStringBuilder(Polaczenie());
-            string[] serwer = sql.DataSource.Replace("tcp:", "").Split(',');
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "serwer", serwer[0]);
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "port", serwer.Length > 1 ? serwer[1] : "");
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "baza", sql.InitialCatalog);
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "userSa", sql.UserID);
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "hasloSa", Glowne.zakodujHaslo(sql.Password));
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "serwer", "127.0.0.1");
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "port", port);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "baza", Stand.BazaGlowna);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "userSa", uzytkownik);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "hasloSa", Glowne.zakodujHaslo(haslo));
             rejestr.zapiszDoRejestru("firstRun", "0");
-            Glowne.idFirmy = FIRMA;
+            Glowne.parametryUruchomieniowe = new[] { "firma=" + FIRMA };
 
             var ustawienia = ReklamacjeBRALEFEN.Properties.Settings.Default;
             ustawienia.sortujPo = "";
@@ -120,6 +112,7 @@ namespace ReklamacjeBRALEFEN.Tests
             Skalar("delete from pelromex_rekl_nag where rekl_nr_zgloszenia like @p0", znacznik + "%");
             Skalar("delete from pelromex_rekl_klienci where rekl_kl_nazwisko like @p0", znacznik + "%");
             Skalar("delete from pelromex_rekl_kategoria where rekl_kat_nazwa=@p0", znacznik);
+            Glowne.parametryUruchomieniowe = Environment.GetCommandLineArgs();
             Glowne.idFirmy = 1;
             Glowne._portNasluchu = 55030;
         }
@@ -193,8 +186,8 @@ namespace ReklamacjeBRALEFEN.Tests
             }
         }
 
-        /// <summary>The program's start: Glowne's constructor (warning about missing files, login)
-        /// and the window shown.</summary>
+        /// <summary>The program's start: Glowne's constructor (warning about missing files, login),
+        /// the window shown and the start's check of Sfera, which its worker Invokes onto it.</summary>
         Glowne Start()
         {
             Glowne g;
@@ -205,7 +198,10 @@ namespace ReklamacjeBRALEFEN.Tests
                 typeof(Glowne).GetMethod("Application_ApplicationExit", BindingFlags.NonPublic | BindingFlags.Instance));
             okna.Add(g);
             g.Show();
-            Pompuj(300);
+            DateTime koniec = DateTime.Now.AddSeconds(30);
+            while (Pole<System.ComponentModel.BackgroundWorker>(g, "refreshWorker").IsBusy && DateTime.Now < koniec)
+                Pompuj(50);
+            Pompuj(100);
             return g;
         }
 
