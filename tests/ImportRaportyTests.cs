@@ -113,6 +113,9 @@ namespace ReklamacjeBRALEFEN.Tests
                 Assert.Equal(1, Convert.ToInt32(wiersze[ib]["reklamacje"]));
                 Assert.True(ia < ib);
             }
+            ob.wykonajNonQuery(@"delete from pelromex_rekl_status_zm where rekl_nag_id in (select rekl_nag_id from pelromex_rekl_nag where rekl_data_prz < '2002-01-01');
+                delete from pelromex_rekl_dol where rekl_nag_id in (select rekl_nag_id from pelromex_rekl_nag where rekl_data_prz < '2002-01-01');
+                delete from pelromex_rekl_nag where rekl_data_prz < '2002-01-01'");
         }
     }
 }
