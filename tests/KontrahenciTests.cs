@@ -12,25 +12,15 @@ namespace ReklamacjeBRALEFEN.Tests
 {
     /// <summary>
     /// The complaint customers' register (fmEwidencjaKontrahentow) driven through its own key
-    /// handler against the SQL Server stand-in (stubs/start.sh) and its sample Subiekt data. The
+    /// handler against the SQL Server stand-in (stubs/start.sh, Stand) and its sample Subiekt data. The
     /// dialogs it opens are answered by a timer: the details form is filled and saved, the
     /// Subiekt picker picks, message boxes are read and answered.
     /// </summary>
     public class KontrahenciTests
     {
-        static string Polaczenie()
-        {
-            return Environment.GetEnvironmentVariable("REKLAMACJE_TEST_SQL")
-                ?? "Data Source=tcp:127.0.0.1,1433;database=subiekt_demo;User id=sa;Password=Demo.2024;Connection Timeout=30";
-        }
-
         static SqlConnection NowePolaczenie()
         {
-            var p = new SqlConnection(Polaczenie());
-            var ob = new obslugaBazySql { polaczenie = p };
-            struktury.baza = ob;
-            struktury.inicjujTablice();
-            return p;
+            return Stand.Baza().polaczenie;
         }
 
         static object Skalar(SqlConnection p, string sql, params object[] wartosci)
