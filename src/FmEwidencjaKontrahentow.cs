@@ -109,6 +109,7 @@ namespace ReklamacjeBRALEFEN
             if (e.KeyCode == Keys.F7)
             {
                 pobierzzSubiekta();
+                dg1.Focus();
             }
 
             fmEwidencjaKontrahentowSzczegoly f;

@@ -83,6 +83,7 @@ namespace ReklamacjeBRALEFEN
             this.dg1.Size = new System.Drawing.Size(962, 519);
             this.dg1.TabIndex = 0;
             this.dg1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg1_CellDoubleClick);
+            this.dg1.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dg1_DataBindingComplete);
             this.dg1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dg1_KeyDown);
             // 
             // InsKontrahentEwidencja

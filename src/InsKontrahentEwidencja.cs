@@ -37,10 +37,13 @@ namespace ReklamacjeBRALEFEN
                 return;
             }
             dg1.DataSource = tab;
-            formatujKolumny();
         }
 
-        private void formatujKolumny()
+        /// <summary>
+        /// Mono builds the grid's columns again when the form is shown, so the formatting follows
+        /// every binding.
+        /// </summary>
+        private void dg1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             dg1.Columns["kh_id"].Visible = false;
             dg1.Columns["kh_symbol"].HeaderText = "Symbol";
