@@ -318,6 +318,7 @@ namespace ReklamacjeBRALEFEN
             {
                 odswiezSql();  
             }
+            dg1.Focus();
         }
     }
 }
