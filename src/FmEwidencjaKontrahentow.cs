@@ -62,6 +62,7 @@ namespace ReklamacjeBRALEFEN
             // care about position restore it afterwards.
             tabelka = ob.wykonajZapytanieDataTable(w);
             dg1.DataSource = tabelka;
+            dg1.Focus();
         }
 
         private void formatujKolumny()
@@ -318,7 +319,6 @@ namespace ReklamacjeBRALEFEN
             {
                 odswiezSql();  
             }
-            dg1.Focus();
         }
     }
 }
