@@ -110,7 +110,6 @@ namespace ReklamacjeBRALEFEN
             if (e.KeyCode == Keys.F7)
             {
                 pobierzzSubiekta();
-                dg1.Focus();
             }
 
             fmEwidencjaKontrahentowSzczegoly f;
@@ -173,6 +172,7 @@ namespace ReklamacjeBRALEFEN
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
+            dg1.Focus();
         }
         #endregion
 
