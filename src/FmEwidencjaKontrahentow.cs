@@ -62,6 +62,7 @@ namespace ReklamacjeBRALEFEN
             // care about position restore it afterwards.
             tabelka = ob.wykonajZapytanieDataTable(w);
             dg1.DataSource = tabelka;
+            dg1.Focus();
         }
 
         private void formatujKolumny()
@@ -171,6 +172,7 @@ namespace ReklamacjeBRALEFEN
                 this.DialogResult = DialogResult.Cancel;
                 this.Close();
             }
+            dg1.Focus();
         }
         #endregion
 
