@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,30 +16,15 @@ using Xunit;
 
 namespace ReklamacjeBRALEFEN.Tests
 {
-    /// <summary>Starts the DHL24 stand-in (stubs/dhl/start.sh, which does nothing when it runs) and
-    /// points the program's DHL24 setting at it.</summary>
+    /// <summary>Points the program's DHL24 setting at the stand-in that stubs/start.sh runs
+    /// (stubs/dhl).</summary>
     public class StandInDhl
     {
         public const string Login = "BRALEFEN", Haslo = "dhl24";
-        public const string Adres = "http://127.0.0.1:8024/webapi2/provider/service.html?ws=1";
+        public static readonly string Adres = "http://127.0.0.1:" + Stand.Env("DHL_PORT", "8024") + "/webapi2/provider/service.html?ws=1";
 
         public StandInDhl()
         {
-            string katalog = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(katalog, "ReklamacjeBRALEFEN.slnx")))
-                katalog = Path.GetDirectoryName(katalog.TrimEnd('/'));
-            var psi = new ProcessStartInfo("bash", "stubs/dhl/start.sh")
-            {
-                WorkingDirectory = katalog,
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            };
-            using (var p = Process.Start(psi))
-            {
-                string wyjscie = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, "stubs/dhl/start.sh: " + wyjscie);
-            }
             Properties.Settings.Default["adresUslugiDHL24"] = Adres;
         }
     }
