@@ -180,26 +180,13 @@ namespace ReklamacjeBRALEFEN
         /// </summary>
         private object pytanie(string sql, int id)
         {
-            object wynik = null;
-            try
+            reklamacjeKontroler k = new reklamacjeKontroler(baza);
+            object wynik = k.wykonaj(sql, reklamacjeKontroler.liczba("@id", id));
+            baza.czyBlad = k.ostatniBladText.Length > 0;
+            if (baza.czyBlad)
             {
-                if (baza.polaczenie.State != ConnectionState.Open)
-                {
-                    baza.polaczenie.Open();
-                }
-                using (SqlCommand cmd = new SqlCommand(sql, baza.polaczenie))
-                {
-                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = id;
-                    wynik = cmd.ExecuteScalar();
-                }
-                baza.czyBlad = false;
+                baza.ostatniBladText = k.ostatniBladText;
             }
-            catch (Exception ex)
-            {
-                baza.czyBlad = true;
-                baza.ostatniBladText = ex.Message;
-            }
-            baza.zamknijPolaczenie();
             return wynik;
         }
     }
