@@ -478,7 +478,7 @@ namespace ReklamacjeBRALEFEN
                 // The second database runs the same query. Its columns are made writable like the
                 // first table's before Merge combines the rows into dtGlowna.
                 DataTable dt2 = new DataTable();
-                dt2 = dbConnection2.wykonajZapytanieDataTable(zrobSql(sqlGr1));
+                dt2 = dbConnection2.wykonajZapytanieDataTable(zrobSql(sqlGr1.Replace("where " + filtrMagazyn, "where " + filtrMagazyn2)));
                 dt2.Columns["tw_nazwa"].ReadOnly = false;
                 dt2.Columns["tw_symbol"].ReadOnly = false;
                 dt2.Columns["rekl_wyslano_kurierem_id"].ReadOnly = false;

@@ -562,11 +562,28 @@ namespace ReklamacjeBRALEFEN
                     lbOkres.Text = "";
                     break;
                 case 6://ostatnie 7 dni
-                    this.filtrData = " and (rekl_data_prz BETWEEN '" +
+                    this.filtrData = " and (convert(varchar(10),rekl_data_prz,120) BETWEEN '" +
                             DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd") + "' AND '" +
                             DateTime.Now.ToString("yyyy-MM-dd") + "')";
                     odswiezSql();
                     lbOkres.Text = "";
+                    break;
+                case 7://ostatnie 30 dni
+                    this.filtrData = " and (convert(varchar(10),rekl_data_prz,120) BETWEEN '" +
+                            DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd") + "' AND '" +
+                            DateTime.Now.ToString("yyyy-MM-dd") + "')";
+                    odswiezSql();
+                    lbOkres.Text = "";
+                    break;
+                case 8://dowolny miesiac
+                    fmMiesiacWybor wm = new fmMiesiacWybor();
+                    wm.ShowDialog();
+                    if (wm.DialogResult == DialogResult.OK)
+                    {
+                        this.filtrData = " and month(rekl_data_prz)=" + wm._wybranyMiesiac + " and year(rekl_data_prz)=" + wm._wybranyRok + " ";
+                        odswiezSql();
+                        lbOkres.Text = "miesiąc " + wm._wybranyMiesiac + "/" + wm._wybranyRok + " ";
+                    }
                     break;
                 case 9://wybierz zakres
                     fmZakresDat f = new fmZakresDat(dataOdZakres, dataDoZakres);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ReklamacjeBRALEFEN
 {
     /// <summary>
-    /// Wybór miesiąca i roku filtra dokumentów (fmWybierzParagon, pozycja "dowolny miesiąc").
+    /// Wybór miesiąca i roku filtra dokumentów (pozycja "dowolny miesiąc" w fmWybierzParagon i w oknie głównym).
     /// ustawMiesiac podaje miesiąc na start; OK zapisuje wybrany w _wybranyMiesiac i _wybranyRok,
     /// Rezygnuj zostawia podany.
     /// </summary>

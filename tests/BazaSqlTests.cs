@@ -111,5 +111,34 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.False(ob.czyBlad, ob.ostatniBladText);
             Assert.NotEqual(dt.Rows[0]["adr_Nazwa"], dt.Rows[0]["druga"]);
         }
+
+        // SQL Server keeps a view over a dropped table; it answers again once a table of that
+        // name is made again (Glowne.sprawdzKategorieBaz drops and copies the category table).
+        [Fact]
+        public void WidokNadUsunietaTablicaOdpowiadaPoJejSelectInto()
+        {
+            string kopia = "[" + Stand.BazaDruga + "].dbo." + tablica;
+            ob.wykonajNonQuery("insert into " + tablica + " (nazwa) values ('a')");
+            ob.wykonajNonQuery("select * into " + kopia + " from " + tablica);
+            ob.wykonajNonQuery("create view " + tablica + "_w as select nazwa from " + kopia);
+            ob.wykonajNonQuery("drop table " + kopia);
+            ob.wykonajNonQuery("select * into " + kopia + " from [" + Stand.BazaGlowna + "].dbo." + tablica);
+            int ile = Stand.Ile(ob, "select count(*) from " + tablica + "_w");
+            ob.wykonajNonQuery("drop view " + tablica + "_w");
+            ob.wykonajNonQuery("drop table " + kopia);
+            Assert.Equal(1, ile);
+        }
+
+        [Fact]
+        public void KopiaPrzezSelectIntoNadajeKolejnyIdentyfikator()
+        {
+            ob.wykonajNonQuery("insert into " + tablica + " (nazwa) values ('a')");
+            ob.wykonajNonQuery("insert into " + tablica + " (nazwa) values ('b')");
+            ob.wykonajNonQuery("select * into " + tablica + "_k from " + tablica);
+            ob.wykonajNonQuery("insert into " + tablica + "_k (nazwa) values ('c')");
+            int id = Stand.Ile(ob, "select id from " + tablica + "_k where nazwa = 'c'");
+            ob.wykonajNonQuery("drop table " + tablica + "_k");
+            Assert.Equal(3, id);
+        }
     }
 }

@@ -316,6 +316,66 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal("data od " + od.ToShortDateString() + " do " + doDnia.ToShortDateString() + " ", Pole<Label>(g, "lbOkres").Text);
         }
 
+        [Fact]
+        public void OstatnieSiedemITrzydziesciDniRazemZDzisiejszymi()
+        {
+            Glowne g = Start();
+            ComboBox data = Lista(g, "cmData");
+            data.SelectedIndex = 7; // ostatnie 30 dni
+            Assert.Equal(new[] { nagA, nagC }, Moje(g).OrderBy(x => x));
+            data.SelectedIndex = 1;
+            data.SelectedIndex = 6; // ostatnie 7 dni
+            Assert.Equal(new[] { nagA, nagC }, Moje(g).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void DowolnyMiesiac()
+        {
+            Glowne g = Start();
+            DateTime miesiacB = DateTime.Today.AddDays(-40);
+            using (new Odpowiedzi().Okno<fmMiesiacWybor>(f =>
+            {
+                f.ustawMiesiac(miesiacB.Month, miesiacB.Year);
+                Pole<Button>(f, "btnOk").PerformClick();
+            }))
+                Lista(g, "cmData").SelectedIndex = 8;
+            Assert.Equal(new[] { nagB }, Moje(g));
+        }
+
+        [Fact]
+        public void DrugaBazaFiltrowanaSwoimMagazynem()
+        {
+            // The second sample database with complaints D (warehouse 1) and E (warehouse 2).
+            var baza2 = Stand.Baza(Stand.BazaDruga);
+            var rejestr = new ObslugaRejestru(FIRMA);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "serwer2", "127.0.0.1," + port);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "baza2", Stand.BazaDruga);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "userSa2", uzytkownik);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "hasloSa2", Glowne.zakodujHaslo(haslo));
+            int status = Convert.ToInt32(Skalar("select min(rekl_status_id) from pelromex_rekl_status where rekl_status_id>0 and rekl_status_konczacy=0"));
+            foreach (var r in new[] { "D|1", "E|2" })
+                baza2.wykonajNonQuery("insert into pelromex_rekl_nag (rekl_nr_zgloszenia, rekl_data_prz, rekl_magazynId, rekl_status, rekl_klId, rekl_opiekunId) values ('" +
+                    znacznik + "-" + r.Split('|')[0] + "', getdate(), " + r.Split('|')[1] + ", " + status + ", 1, 1)");
+            string[] de = new[] { "D", "E" }.Select(x => Stand.BazaDruga + ":" + Stand.Ile(baza2,
+                "select rekl_nag_id from pelromex_rekl_nag where rekl_nr_zgloszenia='" + znacznik + "-" + x + "'")).ToArray();
+            try
+            {
+                Glowne g = Start();
+                g.cmMagazyn.SelectedValue = 2;
+                Lista(g, "cmMagazyn2").SelectedValue = 1;
+                var wiersze = Siatka(g).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["baza"].Value + ":" + r.Cells["id"].Value).ToList();
+                Assert.Contains(Stand.BazaGlowna + ":" + nagB, wiersze);
+                Assert.DoesNotContain(Stand.BazaGlowna + ":" + nagA, wiersze);
+                Assert.Equal(new[] { de[0] }, wiersze.Where(de.Contains));
+            }
+            finally
+            {
+                baza2.wykonajNonQuery("delete from pelromex_rekl_nag where rekl_nr_zgloszenia like '" + znacznik + "%'");
+                baza2.wykonajNonQuery("delete from pelromex_rekl_kategoria where rekl_kat_nazwa='" + znacznik + "'");
+                Glowne.dwieBazy = false;
+            }
+        }
+
         // ------------------------------------------------------------------ sorting
 
         static void KliknijNaglowek(Glowne g, string kolumna)

@@ -28,11 +28,6 @@ namespace SqlServerStandIn.Engine
 
         private static long lastTransaction;
 
-        // Views that PostgreSQL dropped with a table they read (DROP TABLE ... CASCADE). SQL
-        // Server keeps such a view until it is dropped itself, so a later DROP VIEW of one of
-        // them succeeds.
-        private static readonly HashSet<string> droppedWithTable = new HashSet<string>();
-
         private readonly NpgsqlConnection pg;
         private readonly object cmdLock = new object();
         private NpgsqlCommand current;
@@ -263,7 +258,6 @@ namespace SqlServerStandIn.Engine
             {
                 if (savepoint) NonQuery("savepoint tds_stmt");
                 foreach (var p in tr.Pre) NonQuery(p);
-                if (tr.DropWhat == "table") NoteDependentViews(tr.DropNames);
                 long count = -1;
                 List<ColumnMeta> meta = null;
                 List<object[]> rows = null;
@@ -294,6 +288,7 @@ namespace SqlServerStandIn.Engine
                         lock (cmdLock) current = null;
                     }
                 }
+                foreach (var p in tr.Post) NonQuery(p);
                 string upsert = Names.UpsertSql(tr.Spelled, tr.SpelledIn);
                 if (upsert != null)
                 {
@@ -333,14 +328,16 @@ namespace SqlServerStandIn.Engine
                     if (!attention) Fail(50000, e.Message);
                     return;
                 }
+                // A view that PostgreSQL dropped with a table it read (tsql.note_views): SQL Server
+                // still has it, so DROP VIEW of it succeeds.
                 if (pe.SqlState == "42P01" && tr.DropWhat == "view" && tr.DropNames.Count == 1)
                 {
-                    lock (droppedWithTable)
-                        if (droppedWithTable.Remove(Qualified(tr.DropNames[0])))
-                        {
-                            w.StatementDone(0, 0, 0);
-                            return;
-                        }
+                    if ((long)Scalar("with d as (delete from tsql.dropped_views where name = " + Token.Quote(Qualified(tr.DropNames[0])) +
+                                     " returning 1) select count(*) from d") > 0)
+                    {
+                        w.StatementDone(0, 0, 0);
+                        return;
+                    }
                 }
                 PgFail(pe, original.ToString() + "\n  as: " + tr.Sql);
             }
@@ -349,20 +346,6 @@ namespace SqlServerStandIn.Engine
         private string Qualified(string name)
         {
             return name.Contains(".") ? name : Database + "." + name;
-        }
-
-        private void NoteDependentViews(List<string> tables)
-        {
-            foreach (var t in tables)
-            {
-                string sql = "select distinct n.nspname || '.' || v.relname from pg_depend d join pg_rewrite r on r.oid = d.objid " +
-                             "join pg_class v on v.oid = r.ev_class join pg_namespace n on n.oid = v.relnamespace " +
-                             "where d.refobjid = to_regclass(" + Token.Quote(t) + ") and v.oid <> d.refobjid";
-                using (var cmd = new NpgsqlCommand(sql, pg))
-                using (var r = cmd.ExecuteReader())
-                    lock (droppedWithTable)
-                        while (r.Read()) droppedWithTable.Add(r.GetString(0));
-            }
         }
 
         // ---- USE and transactions ----

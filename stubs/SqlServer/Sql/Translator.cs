@@ -30,6 +30,7 @@ namespace SqlServerStandIn.Sql
         public Kind Kind;
         public List<string> Pre = new List<string>();
         public string Sql;
+        public List<string> Post = new List<string>();      // run after Sql, when it succeeded
         public List<string> Spelled = new List<string>();   // names whose spelling is to be kept
         public string SpelledIn;                             // the table or view they are columns of
         public List<OutName> Columns;
@@ -78,6 +79,10 @@ namespace SqlServerStandIn.Sql
                         tr.Spelled.AddRange(tr.Columns.Where(c => !c.Star).Select(c => c.Name));
                         tr.SpelledIn = SingleTable(t, "INTO");
                         tr.Columns = null;
+                        string from = PgTable(t, "FROM"), into = PgTable(t, "INTO");
+                        if (from != null && into != null)
+                            tr.Post.Add("select tsql.copy_identity(to_regclass(" + Token.Quote(from) + "), to_regclass(" + Token.Quote(into) + "))");
+                        tr.Post.Add("select tsql.restore_views()");
                     }
                     tr.Sql = Text(Rewrite(t));
                     return tr;
@@ -413,6 +418,17 @@ namespace SqlServerStandIn.Sql
             if (i < t.Count && t[i].Is("WITH") && i + 1 < t.Count && t[i + 1].IsSym("(")) i = Match(t, i + 1) + 1;
             if (i < t.Count && t[i].IsSym("(") && IsHintList(t, i)) i = Match(t, i) + 1;
             return i >= t.Count || t[i].IsSym(";") || t[i].IsSym(")") || ListEndOrClause(t[i]) ? name : null;
+        }
+
+        // That one table as PostgreSQL names it (schema.table); null when there is none.
+        private static string PgTable(List<Token> t, string word)
+        {
+            if (SingleTable(t, word) == null) return null;
+            int depth = 0, i = 0;
+            for (; depth != 0 || !t[i].Is(word); i++) depth += t[i].IsSym("(") ? 1 : t[i].IsSym(")") ? -1 : 0;
+            var o = new List<Token>();
+            Chain(t, i + 1, t.Count, o);
+            return Text(o).Trim();
         }
 
         private static bool ListEndOrClause(Token x)
@@ -797,6 +813,7 @@ namespace SqlServerStandIn.Sql
                 }
             }
             tr.Sql = "create " + (temp ? "temp " : "") + "table " + table + " (\n  " + string.Join(",\n  ", defs) + "\n)";
+            if (!temp) tr.Post.Add("select tsql.restore_views()");
             tr.Spelled = spelled;
             return tr;
         }
@@ -1010,6 +1027,8 @@ namespace SqlServerStandIn.Sql
                     tr.DropWhat = what.ToLowerInvariant();
                     foreach (var r in Split(t, i, t.Count))
                         tr.DropNames.Add(Text(Rewrite(t, r[0], r[1])).Replace("\"", "").ToLowerInvariant());
+                    if (what == "TABLE")
+                        tr.Pre.AddRange(tr.DropNames.Select(n => "select tsql.note_views(to_regclass(" + Token.Quote(n) + "))"));
                     return tr;
                 case "DATABASE":
                     tr.Sql = "drop schema " + ie + Names.Pg(t[i].Value, true) + " cascade";
