@@ -582,7 +582,7 @@ namespace ReklamacjeBRALEFEN
                     {
                         this.filtrData = " and month(rekl_data_prz)=" + wm._wybranyMiesiac + " and year(rekl_data_prz)=" + wm._wybranyRok + " ";
                         odswiezSql();
-                        lbOkres.Text = "miesiąc " + wm._wybranyMiesiac + "/" + wm._wybranyRok + " ";
+                        lbOkres.Text = "";
                     }
                     break;
                 case 9://wybierz zakres
