@@ -16,9 +16,9 @@ namespace ReklamacjeBRALEFEN
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.lbMagazynZ = new System.Windows.Forms.Label();
+            this.cmMagazynZ = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.lbMagazynDo = new System.Windows.Forms.Label();
+            this.cmMagazynDo = new System.Windows.Forms.ComboBox();
             this.dgTowary = new System.Windows.Forms.DataGridView();
             this.colTowar = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colIlosc = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -36,14 +36,13 @@ namespace ReklamacjeBRALEFEN
             this.label1.TabIndex = 0;
             this.label1.Text = "Z magazynu:";
             // 
-            // lbMagazynZ
+            // cmMagazynZ
             // 
-            this.lbMagazynZ.AutoSize = true;
-            this.lbMagazynZ.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lbMagazynZ.Location = new System.Drawing.Point(100, 15);
-            this.lbMagazynZ.Name = "lbMagazynZ";
-            this.lbMagazynZ.Size = new System.Drawing.Size(0, 13);
-            this.lbMagazynZ.TabIndex = 1;
+            this.cmMagazynZ.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmMagazynZ.Location = new System.Drawing.Point(100, 12);
+            this.cmMagazynZ.Name = "cmMagazynZ";
+            this.cmMagazynZ.Size = new System.Drawing.Size(365, 21);
+            this.cmMagazynZ.TabIndex = 1;
             // 
             // label2
             // 
@@ -54,14 +53,13 @@ namespace ReklamacjeBRALEFEN
             this.label2.TabIndex = 2;
             this.label2.Text = "Do magazynu:";
             // 
-            // lbMagazynDo
+            // cmMagazynDo
             // 
-            this.lbMagazynDo.AutoSize = true;
-            this.lbMagazynDo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lbMagazynDo.Location = new System.Drawing.Point(100, 38);
-            this.lbMagazynDo.Name = "lbMagazynDo";
-            this.lbMagazynDo.Size = new System.Drawing.Size(0, 13);
-            this.lbMagazynDo.TabIndex = 3;
+            this.cmMagazynDo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmMagazynDo.Location = new System.Drawing.Point(100, 35);
+            this.cmMagazynDo.Name = "cmMagazynDo";
+            this.cmMagazynDo.Size = new System.Drawing.Size(365, 21);
+            this.cmMagazynDo.TabIndex = 3;
             // 
             // dgTowary
             // 
@@ -125,9 +123,9 @@ namespace ReklamacjeBRALEFEN
             this.Controls.Add(this.btnAnuluj);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.dgTowary);
-            this.Controls.Add(this.lbMagazynDo);
+            this.Controls.Add(this.cmMagazynDo);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.lbMagazynZ);
+            this.Controls.Add(this.cmMagazynZ);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -142,9 +140,9 @@ namespace ReklamacjeBRALEFEN
         }
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label lbMagazynZ;
+        private System.Windows.Forms.ComboBox cmMagazynZ;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label lbMagazynDo;
+        private System.Windows.Forms.ComboBox cmMagazynDo;
         private System.Windows.Forms.DataGridView dgTowary;
         private System.Windows.Forms.DataGridViewTextBoxColumn colTowar;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIlosc;

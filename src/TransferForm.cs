@@ -8,35 +8,35 @@ namespace ReklamacjeBRALEFEN
     /// <summary>
     /// The stock transfer of a status with rekl_status_robic_mm (Glowne.4.cs menu_ItemClicked): the
     /// complained goods of one complaint (pelromex_rekl_dol, products only) go by an MM document,
-    /// made through Sfera, from the warehouse named by the registry value magMM1 to that of magMM2.
+    /// made through Sfera, between the two warehouses chosen here. The choice starts from the
+    /// registry values magMM1 and magMM2, and a written MM keeps it there for the next one.
     /// OK writes the MM and lets the status change; Anuluj leaves both.
     /// </summary>
     public partial class TransferForm : Form
     {
         private readonly Glowne glowne;
-        private readonly int magazynZ, magazynDo;
+        private readonly ObslugaRejestru rejestr = new ObslugaRejestru(Glowne.idFirmy);
         private readonly DataTable towary;
 
         public TransferForm(Glowne _glowne, int rekl_nag_id)
         {
             InitializeComponent();
             glowne = _glowne;
-            ObslugaRejestru rejestr = new ObslugaRejestru(Glowne.idFirmy);
-            magazynZ = int.Parse(rejestr.wartoscKlucza("magMM1"));
-            magazynDo = int.Parse(rejestr.wartoscKlucza("magMM2"));
-
             reklamacjeKontroler baza = new reklamacjeKontroler(glowne.SqlService);
-            lbMagazynZ.Text = nazwaMagazynu(baza, magazynZ);
-            lbMagazynDo.Text = nazwaMagazynu(baza, magazynDo);
+            DataTable magazyny = baza.tabela("select mag_Id, mag_Symbol + ' - ' + mag_Nazwa as nazwa from sl_Magazyn where mag_Status=1 order by mag_Nazwa");
+            ustawMagazyny(cmMagazynZ, magazyny, "magMM1");
+            ustawMagazyny(cmMagazynDo, magazyny.Copy(), "magMM2");
             towary = baza.tabela("select rekl_tw_id, rekl_tw_nazwa, rekl_tw_ilosc from pelromex_rekl_dol where rekl_nag_id=@id and rekl_tw_id>0",
                 reklamacjeKontroler.liczba("@id", rekl_nag_id));
             dgTowary.DataSource = towary;
         }
 
-        private static string nazwaMagazynu(reklamacjeKontroler baza, int id)
+        private void ustawMagazyny(ComboBox lista, DataTable magazyny, string klucz)
         {
-            DataTable t = baza.tabela("select mag_Symbol, mag_Nazwa from sl_Magazyn where mag_Id=@id", reklamacjeKontroler.liczba("@id", id));
-            return t != null && t.Rows.Count > 0 ? t.Rows[0]["mag_Symbol"] + " - " + t.Rows[0]["mag_Nazwa"] : id.ToString();
+            lista.ValueMember = "mag_Id";
+            lista.DisplayMember = "nazwa";
+            lista.DataSource = magazyny;
+            lista.SelectedValue = int.Parse(rejestr.wartoscKlucza(klucz));
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -49,14 +49,16 @@ namespace ReklamacjeBRALEFEN
             try
             {
                 InsERT.SuDokument mm = Glowne.SubiektSession.SuDokumentyManager.DodajMM();
-                mm.MagazynId = magazynZ;
-                mm.MagazynDocelowyId = magazynDo;
+                mm.MagazynId = (int)cmMagazynZ.SelectedValue;
+                mm.MagazynDocelowyId = (int)cmMagazynDo.SelectedValue;
                 foreach (DataRow r in towary.Rows)
                 {
                     mm.Pozycje.Dodaj(r["rekl_tw_id"]).IloscJm = Convert.ToDouble(r["rekl_tw_ilosc"]);
                 }
                 mm.Zapisz();
                 mm.Zamknij();
+                rejestr.zapiszDoRejestru("magMM1", cmMagazynZ.SelectedValue.ToString());
+                rejestr.zapiszDoRejestru("magMM2", cmMagazynDo.SelectedValue.ToString());
                 DialogResult = DialogResult.OK;
             }
             catch (COMException ex)

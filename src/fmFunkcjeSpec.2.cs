@@ -552,6 +552,18 @@ namespace ReklamacjeBRALEFEN
            
         }
 
+        // Mono draws a check box cell ticked only for a bool value; these grids' flags are 0/1 ints.
+        private void siatka_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.Value is int && ((DataGridView)sender).Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                e.PaintBackground(e.CellBounds, true);
+                ControlPaint.DrawCheckBox(e.Graphics, e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13,
+                    (int)e.Value != 0 ? ButtonState.Checked : ButtonState.Normal);
+                e.Handled = true;
+            }
+        }
+
         private void dg3_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (dg3.Rows.Count>0)

@@ -487,6 +487,8 @@ namespace ReklamacjeBRALEFEN
                 return kontroler.ostatniBladText;
             }
             _rekordId = id;
+            kontroler.wykonaj("insert into pelromex_rekl_status_zm (rekl_nag_id,rekl_status_nowy_id,rekl_status_zmieniajacyId) values (@nag,@status,@kto)",
+                reklamacjeKontroler.liczba("@nag", id), reklamacjeKontroler.liczba("@status", nag.rekl_status), reklamacjeKontroler.liczba("@kto", Glowne.operatorSubiektID));
             // Nagłówek już jest: ponowne OK po błędzie dalej poprawia go zamiast dodać drugi.
             trybPracy = tryb.edycja;
             foreach (ReklDol d in pozycje)

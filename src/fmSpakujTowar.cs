@@ -561,7 +561,8 @@ namespace ReklamacjeBRALEFEN
                 this.grUwagi.Enabled = false;
                 this.btnWyslij.ButtonText = "zamknij";
                 // Opens the label file with the program associated with its type in the shell.
-                System.Diagnostics.Process.Start(ci.plikEtykiety);
+                try { System.Diagnostics.Process.Start(ci.plikEtykiety); }
+                catch (Exception ex) { MessageBox.Show("Paczka wysłana, ale nie udało się otworzyć etykiety " + ci.plikEtykiety + "\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             }
             else
             {
@@ -830,12 +831,12 @@ namespace ReklamacjeBRALEFEN
 
         private void bg1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // An exception in wyslijPaczke (SOAP call, parsing, opening the label) lands here.
+            // An exception in wyslijPaczke (SOAP call, parsing) lands here, wrapped by Invoke.
             if (e.Error != null)
             {
                 if (!over.IsDisposed) over.Close();
                 this.Cursor = Cursors.Default;
-                MessageBox.Show((paczkaWyslana ? "Paczka wysłana, ale nie udało się otworzyć etykiety.\n" : "Błąd wysyłania paczki.\n") + e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Błąd wysyłania paczki.\n" + (e.Error.InnerException ?? e.Error).Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -38,8 +38,8 @@ namespace ReklamacjeBRALEFEN
 
         /// <summary>
         /// Nowy nagłówek: kolejny numer z pelromex_rekl_numery (n/rok, wpisany też do
-        /// n.rekl_nrZgloszenia), status otwarcia (Glowne.idStatusuOtwarcia) w rekl_status i pierwszy
-        /// wiersz historii w pelromex_rekl_status_zm.
+        /// n.rekl_nrZgloszenia) i status otwarcia (Glowne.idStatusuOtwarcia) w rekl_status. Pierwszy
+        /// wiersz historii w pelromex_rekl_status_zm pisze wołający (fmImportWz, formularz).
         /// </summary>
         public int dodajNaglowekReklamacji(ReklNaglowek n)
         {
@@ -72,14 +72,6 @@ namespace ReklamacjeBRALEFEN
             if (id == -1)
             {
                 return -1;
-            }
-            wstaw("insert into pelromex_rekl_status_zm (rekl_nag_id,rekl_status_nowy_id,rekl_status_zmieniajacyId,rekl_status_data_zm) values (@nag,@status,@kto,@data)",
-                liczba("@nag", id), liczba("@status", status), liczba("@kto", Glowne.operatorSubiektID), data("@data", DateTime.Now));
-            if (ostatniBladText.Length > 0)
-            {
-                string b = ostatniBladText;
-                wykonaj("delete from pelromex_rekl_nag where rekl_nag_id=@nag", liczba("@nag", id));
-                return blad(b);
             }
             n._id = id;
             return id;

@@ -84,7 +84,7 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal(2, ob.wykonajZapytanieSkalarInt("select count(*)" + nag));
             Assert.Equal(2, ob.wykonajZapytanieSkalarInt("select count(*)" + nag + " and k.rekl_kl_sgt_id=2 and k.rekl_kl_imie='Nowak AGD s.c.' and k.rekl_kl_kodPocztowy='32-020' and k.rekl_kl_aktywny=1"));
             Assert.Equal(2, ob.wykonajZapytanieSkalarInt("select count(*)" + nag + " and n.rekl_koszt=119 and n.rekl_status=" + status
-                + " and exists (select 1 from pelromex_rekl_status_zm z where z.rekl_nag_id=n.rekl_nag_id and z.rekl_status_nowy_id=" + status + ")"
+                + " and (select count(*) from pelromex_rekl_status_zm z where z.rekl_nag_id=n.rekl_nag_id and z.rekl_status_nowy_id=" + status + ")=1"
                 + " and (select count(*) from pelromex_rekl_dol d where d.rekl_nag_id=n.rekl_nag_id and d.rekl_ob_id=26 and d.rekl_tw_ilosc=1)=1"));
         }
 

@@ -94,7 +94,6 @@ namespace ReklamacjeBRALEFEN.Tests
             int status = Glowne.idStatusuOtwarcia(ob);
             Assert.Equal((licznik + 1) + "/" + DateTime.Now.Year, ob.wykonajZapytanieSkalar("select rekl_nr_zgloszenia from pelromex_rekl_nag where rekl_nag_id=" + id));
             Assert.Equal(status, Stand.Ile(ob, "select rekl_status from pelromex_rekl_nag where rekl_nag_id=" + id));
-            Assert.Equal(1, Stand.Ile(ob, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + id + " and rekl_status_nowy_id=" + status));
 
             int dol = kon.dodajPozycjeDoReklamacji(id, DwiePozycje()[0]);
             Assert.True(dol > 0, kon.ostatniBladText);

@@ -210,6 +210,8 @@ namespace ReklamacjeBRALEFEN.Tests
             int id = rk.dodajNaglowekReklamacji(n);
             Assert.True(id > 0, rk.ostatniBladText);
             s.reklamacje.Add(id);
+            // the opening history row, which the controller leaves to the form that adds it
+            Sql("insert into pelromex_rekl_status_zm (rekl_nag_id, rekl_status_nowy_id, rekl_status_zmieniajacyId) values (@id, @st, 1)", "@id", id, "@st", n.rekl_status);
             rk.dodajPozycjeDoReklamacji(id, d);
             return id;
         }
@@ -345,19 +347,31 @@ namespace ReklamacjeBRALEFEN.Tests
         }
 
         [Fact]
-        public void PrzesuniecieRobiMmZMagazynuMagMM1DoMagMM2()
+        public void PrzesuniecieRobiMmMiedzyWybranymiMagazynamiIPamietaWybor()
         {
             int id = Reklamacja(3, 12);
             int przed = OstatniDokument();
+            object[] naStart = null;
 
-            var okna = ZmienStatus(id, "T MM", f => ((Button)f.Controls["btnOk"]).PerformClick());
+            var okna = ZmienStatus(id, "T MM", f =>
+            {
+                var z = (ComboBox)f.Controls["cmMagazynZ"];
+                var doMag = (ComboBox)f.Controls["cmMagazynDo"];
+                naStart = new[] { z.SelectedValue, doMag.SelectedValue };
+                z.SelectedValue = 2;
+                doMag.SelectedValue = 1;
+                ((Button)f.Controls["btnOk"]).PerformClick();
+            });
 
             Assert.Equal(new[] { "TransferForm" }, okna);
+            Assert.Equal(new object[] { 1, 2 }, naStart);
             int mm = OstatniDokument();
             Assert.True(mm > przed);
             Assert.Equal(9, Sql("select dok_Typ from dok__Dokument where dok_Id=@id", "@id", mm));
-            Assert.Equal(1, Sql("select dok_MagId from dok__Dokument where dok_Id=@id", "@id", mm));
-            Assert.Equal(2, Sql("select dok_MagDocelowyId from dok__Dokument where dok_Id=@id", "@id", mm));
+            Assert.Equal(2, Sql("select dok_MagId from dok__Dokument where dok_Id=@id", "@id", mm));
+            Assert.Equal(1, Sql("select dok_MagDocelowyId from dok__Dokument where dok_Id=@id", "@id", mm));
+            var rejestr = new ObslugaRejestru(GlowneStatusow.Firma);
+            Assert.Equal(new[] { "2", "1" }, new[] { rejestr.wartoscKlucza("magMM1"), rejestr.wartoscKlucza("magMM2") });
             Assert.Equal(1m, Sql("select ob_IloscMag from dok_Pozycja where ob_DoId=@id and ob_TowId=1", "@id", mm));
             Assert.Equal(s.statusy["T MM"], StatusReklamacji(id));
         }
