@@ -108,6 +108,7 @@ namespace ReklamacjeBRALEFEN
             catch (Exception ex)
             {
                 klient.CancelAsync();
+                klient.Dispose();
                 MessageBox.Show("Błąd pobierania pliku." + "\n" + ex.Message);
 
                 this.Dispose();
@@ -118,6 +119,13 @@ namespace ReklamacjeBRALEFEN
         }
         void klient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            ((System.Net.WebClient)sender).Dispose();
+            if (e.Error != null || e.Cancelled)
+            {
+                MessageBox.Show("Błąd pobierania pliku." + "\n" + (e.Error != null ? e.Error.Message : ""));
+                this.Dispose();
+                return;
+            }
             if (System.IO.File.Exists(Path.GetFileNameWithoutExtension(this.nazwaExe) + ".old")) File.Delete(Path.GetFileNameWithoutExtension(this.nazwaExe) + ".old");
             FileInfo f = new FileInfo(Path.GetFileNameWithoutExtension(this.nazwaExe) + ".new");
             f.LastWriteTime = this.ostatniaModyfikacjaAplikacjiNet;
@@ -129,7 +137,7 @@ namespace ReklamacjeBRALEFEN
             Double bytesIn = Double.Parse(e.BytesReceived.ToString());
             Double totalBytes = Double.Parse(e.TotalBytesToReceive.ToString());
             Double percentage = bytesIn / totalBytes * 100;
-            this.progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
+            if (totalBytes > 0) this.progressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
         }
         public bool uruchomNowaWersje()
         {

@@ -660,7 +660,7 @@ namespace ReklamacjeBRALEFEN
                 drNowy2["mag_id"] = 0;
                 drNowy2["mag_nazwa"] = "-wszystkie-";
                 dtMagazyny2.Rows.InsertAt(drNowy2, 0);
-                if (!SqlService.czyBlad)
+                if (!dbConnection2.czyBlad)
                 {
                     cmMagazyn2.ValueMember = "mag_id";
                     cmMagazyn2.DisplayMember = "mag_nazwa";

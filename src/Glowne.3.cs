@@ -542,7 +542,10 @@ namespace ReklamacjeBRALEFEN
                     DayOfWeek fdow = ci.DateTimeFormat.FirstDayOfWeek;
                     int myWeek = cal.GetWeekOfYear(DateTime.Now,cwr,fdow);
                     int rok = DateTime.Now.Year;
-                    this.filtrData = " and  datepart(ww, rekl_data_prz)=" + myWeek + " and datepart(year, rekl_data_prz)=" + rok.ToString() + " ";
+                    int odPoczatkuTygodnia = (7 + (int)DateTime.Now.DayOfWeek - (int)fdow) % 7;
+                    this.filtrData = " and (convert(varchar(10),rekl_data_prz,120) BETWEEN '" +
+                            DateTime.Now.AddDays(-odPoczatkuTygodnia).ToString("yyyy-MM-dd") + "' AND '" +
+                            DateTime.Now.AddDays(6 - odPoczatkuTygodnia).ToString("yyyy-MM-dd") + "')";
                     odswiezSql();
                     break;
                 case 3: //ten miesiac
@@ -803,21 +806,22 @@ namespace ReklamacjeBRALEFEN
                 _zrobilesRobotke = false;
                 if(czyUserSzef || czyUserPomocnikSzefa)
                 {
+                    obslugaBazySql _baza = numerBazyTabliDG() == 1 ? SqlService : dbConnection2;
                     string _sqlInsStatusZmien = @"insert into pelromex_rekl_status_zm (rekl_nag_id,rekl_status_nowy_id,rekl_status_zmieniajacyId) values (
                             " + _rekordId + @",
                             " + _idStatuNowy + @",
                             " + operatorSubiektID + @")";
-                    SqlService.wykonajNonQuery(_sqlInsStatusZmien);
-                    if (SqlService.czyBlad)
+                    _baza.wykonajNonQuery(_sqlInsStatusZmien);
+                    if (_baza.czyBlad)
                     {
-                        MessageBox.Show("Błąd zapisuj do bazy danych !!!\n" + SqlService.ostatniBladText, "Błąd", MessageBoxButtons.OK,//
+                        MessageBox.Show("Błąd zapisuj do bazy danych !!!\n" + _baza.ostatniBladText, "Błąd", MessageBoxButtons.OK,//
                            MessageBoxIcon.Stop);
                     }
                     else
                     {
                         #region ZAPISZ DO TABELI GLOWNEJ KLIENTOW
                         _sqlInsStatusZmien = @"update pelromex_rekl_nag set rekl_status=" + _idStatuNowy + @" where rekl_nag_id=" + _rekordId + "";
-                        SqlService.wykonajNonQuery(_sqlInsStatusZmien);
+                        _baza.wykonajNonQuery(_sqlInsStatusZmien);
                         #endregion
                     }
                     _zrobilesRobotke = true;

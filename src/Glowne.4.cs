@@ -102,6 +102,9 @@ namespace ReklamacjeBRALEFEN
         }
     }
         sdok.Wyswietl(true);
+        // The totals after the window are those of the document as saved, read again.
+        sdok.Zamknij();
+        sdok = (obslugaPrzeSfereSGT == 1 ? SubiektSession.SuDokumentyManager : nav.SuDokumentyManager).WczytajDokument(j);
                     foreach (InsERT.SuPozycja x in sdok.Pozycje)
                     {
                         sumpo = (double)(sumpo + double.Parse(x.IloscJm.ToString()));
@@ -433,10 +436,9 @@ namespace ReklamacjeBRALEFEN
         try
         {
         sdok.NaPodstawie(currentSgtDocument);
-            // Showing the document without a modal wait, then reading its identifier right away,
-            // assumes the document can be saved in this step. A failure in any call leaves
-            // podstawaDokumentu at -1.
-            sdok.Wyswietl(false);
+            // The document is shown modally for the user to save; an unsaved one has no
+            // identifier. A failure in any call leaves podstawaDokumentu at -1.
+            sdok.Wyswietl(true);
             podstawaDokumentu = (int)sdok.Identyfikator;
         sdok.Zamknij();
         fOpcjaZakonczona = true;
@@ -445,6 +447,7 @@ namespace ReklamacjeBRALEFEN
         catch (Exception ef)
         {
         fOpcjaZakonczona = false;
+        MessageBox.Show("Wystąpił błąd.\n" + ef.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
         }
         if (obslugaPrzeSfereSGT == 1)

@@ -471,7 +471,7 @@ namespace ReklamacjeBRALEFEN
                         }
                     }
                 }
-                else
+                else if (!czyMamyReguleJuz)
                 {
                     MessageBox.Show("Uwaga! Program potrzebuje dodać regułę do zapory sieci windows. Żeby to uczynić, musisz uruchomić Reklamacje jako administrator (jednorazowo). Wyjdź z aplikacji i uruchom jako administrator, żeby dodać regułę.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }            }
@@ -610,7 +610,7 @@ namespace ReklamacjeBRALEFEN
                 if (pokazKomunikat)
                 {
                     // The code shown to the user is also the absolute value, so it reads the same
-                    // as the case labels in sferaGTblad.
+                    // as the case labels in sferaGTblad below int.MaxValue.
                     MessageBox.Show("Nie mogę podłączyć się do Subiekta GT.\nKod błędu: " + Math.Abs(COMex.ErrorCode).ToString() + "\n" + sferaGTblad(COMex.ErrorCode) + "\n\n" + COMex.Message, "Błąd podczas uruchamiania Sfery", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }
@@ -710,14 +710,15 @@ namespace ReklamacjeBRALEFEN
 
         /// <summary>
         /// Turns an InsERT GT COM error code into a Polish message for the user. The sign of the
-        /// argument does not matter.
+        /// argument does not matter; a negative int HRESULT is also matched as its unsigned value.
         /// </summary>
         public static string sferaGTblad(Int64 numerBledu)
         {
             string blad = "";
             // COM failures arrive as negative HRESULTs, so the table is keyed by absolute value:
             // an ErrorCode of -2147216597 becomes 2147216597 and matches its case. Codes not
-            // listed fall to the default text, never to an exception.
+            // listed fall to the default text, never to an exception. Codes above int.MaxValue are
+            // the unsigned form: -2147217664 is tried again as 2147749632.
             switch (Math.Abs(numerBledu))
             {
                 case 2147749632:
@@ -763,7 +764,7 @@ namespace ReklamacjeBRALEFEN
                     blad = "Wersja bazy danych jest nowsza niż wersja programu.";
                     break;              
                 default:
-                    blad = "Nie rozpoznano kodu błędu";
+                    blad = numerBledu < 0 && numerBledu >= int.MinValue ? sferaGTblad(numerBledu + 4294967296L) : "Nie rozpoznano kodu błędu";
                     break;
             }
 
@@ -822,10 +823,9 @@ namespace ReklamacjeBRALEFEN
                 int kom = Array.IndexOf(p, e.Column.Name);
 
                 // Each entry in the saved key has the form name~1~width~displayIndex. A column
-                // "colA" widened to 120 px at position 3 is stored as "colA~1~120~3". The column
-                // name must already be in the saved list: if it is not, IndexOf gives -1 and
-                // indexing s throws.
-                s[kom] = e.Column.Name + "~1~" + e.Column.Width.ToString() + "~" + e.Column.DisplayIndex.ToString();
+                // "colA" widened to 120 px at position 3 is stored as "colA~1~120~3". A column
+                // that is not in the saved list (hidden at the next start) is left out.
+                if (kom > -1) s[kom] = e.Column.Name + "~1~" + e.Column.Width.ToString() + "~" + e.Column.DisplayIndex.ToString();
 
                 string ki = string.Join(";", s);
                 rejestr.zapiszDoRejestru("kolumnyGlowne", ki);
@@ -944,6 +944,7 @@ namespace ReklamacjeBRALEFEN
             else
             {
                 r = true;
+                key.Close();
             }
             return r;
         }

@@ -74,6 +74,8 @@ namespace ReklamacjeBRALEFEN
         [DllImport("Wtsapi32.dll")]
         private static extern bool WTSQuerySessionInformation(
             System.IntPtr hServer, int sessionId, WTS_INFO_CLASS wtsInfoClass, out System.IntPtr ppBuffer, out uint pBytesReturned);
+        [DllImport("Wtsapi32.dll")]
+        private static extern void WTSFreeMemory(System.IntPtr pMemory);
 
         public obslugaBazySql SqlService = new obslugaBazySql();
         private obslugaBazySql dbConnection2 = new obslugaBazySql();
@@ -294,7 +296,7 @@ namespace ReklamacjeBRALEFEN
                 try
                 {
                     size = strumien.ReadByte();
-                    buforB.Add((byte)size);
+                    if (size != -1) buforB.Add((byte)size);
                 }
                 catch (Exception)
                 {
@@ -330,8 +332,14 @@ namespace ReklamacjeBRALEFEN
 
             odeslij = odeslij + "\n";
             byte[] msg = System.Text.Encoding.UTF8.GetBytes(odeslij);
-            strumien.Write(msg, 0, msg.Length);
-            strumien.Flush();
+            try
+            {
+                strumien.Write(msg, 0, msg.Length);
+                strumien.Flush();
+            }
+            catch (Exception)
+            {
+            }
             daneOdebrane.Close();
             strumien.Close();
         }

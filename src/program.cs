@@ -239,7 +239,8 @@ namespace ReklamacjeBRALEFEN
         }
         /// <summary>
         /// Spins once per second while running is true; the overlay is created only on the first
-        /// tick, so operations finishing within a second never show it.
+        /// tick, so operations finishing within a second never show it. The overlay is made and
+        /// closed on the form's thread through Invoke.
         /// </summary>
         private void bg1_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -250,13 +251,16 @@ namespace ReklamacjeBRALEFEN
                 m++;
                 if (m == 1)
                 {
+                    this.Invoke((MethodInvoker)delegate ()
+                    {
                     overlayForm = new fmOverlay();
                     overlayForm.Show();
+                    });
                 }
             }
             if (overlayForm != null)
             {
-                overlayForm.Close();
+                this.Invoke((MethodInvoker)delegate () { overlayForm.Close(); });
             }
         }
         private void bg1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -400,6 +404,7 @@ namespace ReklamacjeBRALEFEN
             }
             finally
             {
+                if (buffer != IntPtr.Zero) WTSFreeMemory(buffer);
                 buffer = IntPtr.Zero;
             }
 
