@@ -342,16 +342,23 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal(new[] { nagB }, Moje(g));
         }
 
+        /// <summary>The second sample database registered for firma 95, under the name nazwa.</summary>
+        obslugaBazySql DrugaBaza(string nazwa)
+        {
+            var baza2 = Stand.Baza(Stand.BazaDruga);
+            var rejestr = new ObslugaRejestru(FIRMA);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "serwer2", "127.0.0.1," + port);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "baza2", nazwa);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "userSa2", uzytkownik);
+            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "hasloSa2", Glowne.zakodujHaslo(haslo));
+            return baza2;
+        }
+
         [Fact]
         public void DrugaBazaFiltrowanaSwoimMagazynem()
         {
             // The second sample database with complaints D (warehouse 1) and E (warehouse 2).
-            var baza2 = Stand.Baza(Stand.BazaDruga);
-            var rejestr = new ObslugaRejestru(FIRMA);
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "serwer2", "127.0.0.1," + port);
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "baza2", Stand.BazaDruga);
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "userSa2", uzytkownik);
-            rejestr.zapiszDoRejestruPodklucz("Polaczenia", "hasloSa2", Glowne.zakodujHaslo(haslo));
+            var baza2 = DrugaBaza(Stand.BazaDruga);
             int status = Convert.ToInt32(Skalar("select min(rekl_status_id) from pelromex_rekl_status where rekl_status_id>0 and rekl_status_konczacy=0"));
             foreach (var r in new[] { "D|1", "E|2" })
                 baza2.wykonajNonQuery("insert into pelromex_rekl_nag (rekl_nr_zgloszenia, rekl_data_prz, rekl_magazynId, rekl_status, rekl_klId, rekl_opiekunId) values ('" +
@@ -372,6 +379,39 @@ namespace ReklamacjeBRALEFEN.Tests
             {
                 baza2.wykonajNonQuery("delete from pelromex_rekl_nag where rekl_nr_zgloszenia like '" + znacznik + "%'");
                 baza2.wykonajNonQuery("delete from pelromex_rekl_kategoria where rekl_kat_nazwa='" + znacznik + "'");
+                Glowne.dwieBazy = false;
+            }
+        }
+
+        [Fact]
+        public void DrugaBazaZNazwaWielkimiLiteramiIStatusSzefaWNiej()
+        {
+            // Complaint D of the second database, named in capitals, already had the status it gets again.
+            var baza2 = DrugaBaza(Stand.BazaDruga.ToUpper());
+            int status = Convert.ToInt32(Skalar("select min(rekl_status_id) from pelromex_rekl_status where rekl_status_id>0 and rekl_status_konczacy=0"));
+            baza2.wykonajNonQuery("insert into pelromex_rekl_nag (rekl_nr_zgloszenia, rekl_data_prz, rekl_magazynId, rekl_status, rekl_klId, rekl_opiekunId) values ('" +
+                znacznik + "-D', getdate(), 1, " + status + ", 1, 1)");
+            int d = Stand.Ile(baza2, "select rekl_nag_id from pelromex_rekl_nag where rekl_nr_zgloszenia='" + znacznik + "-D'");
+            baza2.wykonajNonQuery("insert into pelromex_rekl_status_zm (rekl_nag_id, rekl_status_nowy_id, rekl_status_zmieniajacyId) values (" + d + ", " + status + ", 1)");
+            int historiaPierwszej = Convert.ToInt32(Skalar("select count(*) from pelromex_rekl_status_zm where rekl_nag_id=@p0", d));
+            try
+            {
+                Glowne g = Start();
+                Assert.True(Glowne.dwieBazy);
+                DataGridView dg = Siatka(g);
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["baza"].Value == Stand.BazaDruga
+                    && Convert.ToInt32(r.Cells["id"].Value) == d).Cells["rekl_st_nazwa"];
+                var menu = Pole<ContextMenuStrip>(g, "menu");
+                using (new Odpowiedzi())
+                    Wywolaj(g, "menu_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => (string)i.Tag == status.ToString())));
+
+                Assert.Equal(2, Stand.Ile(baza2, "select count(*) from pelromex_rekl_status_zm where rekl_nag_id=" + d));
+                Assert.Equal(historiaPierwszej, Convert.ToInt32(Skalar("select count(*) from pelromex_rekl_status_zm where rekl_nag_id=@p0", d)));
+            }
+            finally
+            {
+                baza2.wykonajNonQuery("delete from pelromex_rekl_status_zm where rekl_nag_id=" + d);
+                baza2.wykonajNonQuery("delete from pelromex_rekl_nag where rekl_nr_zgloszenia like '" + znacznik + "%'");
                 Glowne.dwieBazy = false;
             }
         }
@@ -462,6 +502,20 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal(inny, rejestr.wartoscKlucza("kolumnyGlowne"));
             Assert.Equal(150, Siatka(g).Columns["klient"].Width);
             Assert.False(Siatka(g).Columns["rekl_koszt"].Visible);
+        }
+
+        [Fact]
+        public void SzerokoscKolumnySpozaZapisanegoUkladu()
+        {
+            Glowne g = Start();
+            var rejestr = new ObslugaRejestru(FIRMA);
+            // A layout saved by another session without the customer's column, which is shown here.
+            string bezKlienta = "rekl_data_przyjecia~1~90~1;rekl_numer_zgloszenia~1~110~2";
+            rejestr.zapiszDoRejestru("kolumnyGlowne", bezKlienta);
+
+            Siatka(g).Columns["klient"].Width = 177;
+
+            Assert.Equal(bezKlienta, rejestr.wartoscKlucza("kolumnyGlowne"));
         }
 
         // ------------------------------------------------------------------ colours
@@ -571,6 +625,47 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal("!LIVE!~" + Environment.MachineName + "\n", Wyslij(Glowne._portNasluchu, "!PING!"));
             Assert.Equal("NOTADDINGMODE\n", Wyslij(Glowne._portNasluchu, "!NEWIMAGE!" + Glowne.separator + "aGVq"));
             Assert.Equal("", Glowne.obrazekOdebrany);
+        }
+
+        [Fact]
+        public void NasluchZdjecPrzyjmujeZdjecieIPrzetrwaZerwanePolaczenie()
+        {
+            var wolny = new TcpListener(IPAddress.Loopback, 0);
+            wolny.Start();
+            Glowne._portNasluchu = ((IPEndPoint)wolny.LocalEndpoint).Port;
+            wolny.Stop();
+            new ObslugaRejestru(FIRMA).zapiszDoRejestru("ip", "127.0.0.1");
+            Glowne.czyDodawanie = true;
+            var nieobsluzone = new List<object>();
+            UnhandledExceptionEventHandler zapisz = (s, e) => nieobsluzone.Add(e.ExceptionObject);
+            AppDomain.CurrentDomain.UnhandledException += zapisz;
+            try
+            {
+                Glowne g = Start();
+
+                Assert.Equal("NEWIMAGERECEIVED\n", Wyslij(Glowne._portNasluchu, "!NEWIMAGE!" + Glowne.separator + "aGVq"));
+                Assert.Equal("aGVq", Glowne.obrazekOdebrany);
+
+                // A phone that drops the connection (reset, no end of stream) while the listener still reads.
+                var zrywa = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                zrywa.Connect("127.0.0.1", Glowne._portNasluchu);
+                foreach (byte b in Encoding.UTF8.GetBytes("!PING!"))
+                {
+                    zrywa.Send(new[] { b });
+                    System.Threading.Thread.Sleep(150);
+                }
+                zrywa.LingerState = new LingerOption(true, 0);
+                zrywa.Close();
+                Pompuj(1500);
+                Assert.Equal("!LIVE!~" + Environment.MachineName + "\n", Wyslij(Glowne._portNasluchu, "!PING!"));
+                Assert.Empty(nieobsluzone); // the program itself would end on one
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.UnhandledException -= zapisz;
+                Glowne.czyDodawanie = false;
+                Glowne.obrazekOdebrany = "";
+            }
         }
     }
 }
