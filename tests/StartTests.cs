@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -106,6 +109,80 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Empty(Stand.ZamykajOkna(() => new fmPodgladHtml("#reklamacje").sprawdzWersje(adres, "reklamacje_wersja", "1.114")));
             Assert.Empty(Stand.ZamykajOkna(() => new fmPodgladHtml("#reklamacje").sprawdzWersje(adres, "reklamacje_wersja", "1.115")));
             Assert.Empty(Stand.ZamykajOkna(() => new fmPodgladHtml("#reklamacje").sprawdzWersje("http://127.0.0.1:9/", "reklamacje_wersja", "1.0")));
+        }
+
+        /// <summary>Pobiera nową wersję programu (program.exe w katalogu tymczasowym) z serwera, który
+        /// na pierwsze zapytanie odpowiada, a na pobranie pliku odpowiada kodem kod, bez długości treści.</summary>
+        static List<string> Aktualizuj(string katalog, HttpStatusCode kod)
+        {
+            var serwer = new HttpListener();
+            var wolny = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            wolny.Start();
+            int port = ((IPEndPoint)wolny.LocalEndpoint).Port;
+            wolny.Stop();
+            serwer.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            serwer.Start();
+            int zapytania = 0;
+            var watek = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var c = serwer.GetContext();
+                        c.Response.StatusCode = (int)(++zapytania == 1 ? HttpStatusCode.OK : kod);
+                        c.Response.SendChunked = true;
+                        byte[] tresc = System.Text.Encoding.ASCII.GetBytes("nowa wersja");
+                        c.Response.OutputStream.Write(tresc, 0, tresc.Length);
+                        c.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true };
+            watek.Start();
+            string bylKatalog = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = katalog;
+            try
+            {
+                return Stand.ZamykajOkna(() =>
+                {
+                    var f = new AktualizacjaAplikacji("program.exe", "http://127.0.0.1:" + port + "/program.exe", "", "");
+                    f.Show();
+                    DateTime koniec = DateTime.Now.AddSeconds(20);
+                    while (!f.IsDisposed && DateTime.Now < koniec)
+                        Application.DoEvents();
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = bylKatalog;
+                serwer.Close();
+            }
+        }
+
+        [Fact]
+        public void AktualizacjaBezDlugosciPobieraABlednejNieInstaluje()
+        {
+            string katalog = Path.Combine(Path.GetTempPath(), "aktualizacja" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(katalog);
+            try
+            {
+                // Bez długości treści plik przychodzi; samego program.exe tu nie ma, więc nie jest podmieniany.
+                Assert.Equal(new[] { "MessageBoxForm|Informacja|Wystąpił błąd przy uruchamianiu nowej wersji!!!" },
+                    Aktualizuj(katalog, HttpStatusCode.OK).Select(o => o.Split('\n')[0]));
+                Assert.Equal("nowa wersja", File.ReadAllText(Path.Combine(katalog, "program.new")));
+
+                File.Delete(Path.Combine(katalog, "program.new"));
+                File.WriteAllText(Path.Combine(katalog, "program.exe"), "stara wersja");
+                var okna = Aktualizuj(katalog, HttpStatusCode.InternalServerError);
+                Assert.Single(okna);
+                Assert.StartsWith("MessageBoxForm||Błąd pobierania pliku.", okna[0]);
+                Assert.Equal("stara wersja", File.ReadAllText(Path.Combine(katalog, "program.exe")));
+            }
+            finally
+            {
+                Directory.Delete(katalog, true);
+            }
         }
 
         [Fact]
