@@ -477,7 +477,7 @@ namespace ReklamacjeBRALEFEN
                     //baze wybierajmy  na podstawie kolumny baza - ona zawsze okresla z którego podmiotu ta informacja
                     //pochodzi.
                     string _bazaDW = ComplaintsGrid.CurrentRow.Cells["baza"].Value.ToString();
-                    int _nrPodmiotu = Array.IndexOf(podmioty,_bazaDW);
+                    int _nrPodmiotu = Array.FindIndex(podmioty, p => p.Equals(_bazaDW, StringComparison.OrdinalIgnoreCase));
                     if (_nrPodmiotu == 0)
                     {
                         f2 = new fmPrzyjmijReklamacjeSzczegoly(1 /*tu nr podmiotu */ ,SqlService
@@ -762,7 +762,7 @@ namespace ReklamacjeBRALEFEN
         {
             int _numerBazyTabdanychDataGridView = 0;
             string baza = ComplaintsGrid.CurrentRow.Cells["baza"].Value.ToString();
-            int _nrPodmiotu = Array.IndexOf(podmioty, baza);
+            int _nrPodmiotu = Array.FindIndex(podmioty, p => p.Equals(baza, StringComparison.OrdinalIgnoreCase));
             if (_nrPodmiotu == 0)
             {
                 _numerBazyTabdanychDataGridView = 1;

@@ -384,9 +384,9 @@ namespace ReklamacjeBRALEFEN.Tests
         }
 
         [Fact]
-        public void DrugaBazaZNazwaWielkimiLiteramiIStatusSzefaWNiej()
+        public void DrugaBazaZNazwaWielkimiLiteramiOtwieraIZmieniaStatusWSwojejBazie()
         {
-            // Complaint D of the second database, named in capitals, already had the status it gets again.
+            // Complaint D of the second database, named in capitals, is opened and gets again a status it already had (the boss may).
             var baza2 = DrugaBaza(Stand.BazaDruga.ToUpper());
             int status = Convert.ToInt32(Skalar("select min(rekl_status_id) from pelromex_rekl_status where rekl_status_id>0 and rekl_status_konczacy=0"));
             baza2.wykonajNonQuery("insert into pelromex_rekl_nag (rekl_nr_zgloszenia, rekl_data_prz, rekl_magazynId, rekl_status, rekl_klId, rekl_opiekunId) values ('" +
@@ -401,6 +401,10 @@ namespace ReklamacjeBRALEFEN.Tests
                 DataGridView dg = Siatka(g);
                 dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["baza"].Value == Stand.BazaDruga
                     && Convert.ToInt32(r.Cells["id"].Value) == d).Cells["rekl_st_nazwa"];
+                int otwarte = 0;
+                using (new Odpowiedzi().Okno<fmPrzyjmijReklamacjeSzczegoly>(f => { otwarte++; f.Close(); }))
+                    Wywolaj(g, "btnPokaz_Click", g, EventArgs.Empty);
+                Assert.Equal(1, otwarte);
                 var menu = Pole<ContextMenuStrip>(g, "menu");
                 using (new Odpowiedzi())
                     Wywolaj(g, "menu_ItemClicked", menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => (string)i.Tag == status.ToString())));
