@@ -15,6 +15,8 @@ namespace ReklamacjeBRALEFEN
         }
         protected override void OnEnter(EventArgs e)
         {
+            // Taken here, since the designer sets BackColor after the constructor.
+            oldColor = this.BackColor;
             this.BackColor = kolorPodswietlenia;
             base.OnEnter(e);
         }

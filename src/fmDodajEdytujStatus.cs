@@ -156,8 +156,8 @@ namespace ReklamacjeBRALEFEN
             }
 
             // On insert the order is computed in SQL as max+1 over existing rows rather than taken
-            // from numKolejnosc, which is disabled in new mode. On an empty table max is null, so
-            // the order column receives null; for example, a max of 7 gives 8.
+            // from numKolejnosc, which is disabled in new mode. On an empty table max is null and
+            // counts as 0, so the first status gets 1; for example, a max of 7 gives 8.
             if (tryb == 1)//wprowadzanie nowego
             {
                 string cmd = @"insert into pelromex_rekl_status (rekl_status_nazwa,rekl_status_aktywny,rekl_status_wysylac_smtp,rekl_status_poczatkowy,rekl_status_konczacy,rekl_status_korekta_sprzedazy,rekl_status_kolejnosc,rekl_wysylac_kurierem,rekl_status_kurierWysylacDo,rekl_status_podmiana_sfera,rekl_status_wz_gdy_zk,rekl_status_tresc_html,rekl_status_robic_mm) values (
@@ -167,7 +167,7 @@ namespace ReklamacjeBRALEFEN
                                 " + (this.chkCzyOtwierajacy.Checked == true ? "1" : "0") + @",
                                 " + (this.chkCzyZamykajacy.Checked == true ? "1" : "0") + @",
                                 " + (this.chkCzyStatusJestKorekta.Checked == true ? "1" : "0") + @",
-                                (select (max(rekl_status_kolejnosc) +1) from pelromex_rekl_status),
+                                (select (isnull(max(rekl_status_kolejnosc),0) +1) from pelromex_rekl_status),
                                 " + (this.chkWysylacKurier.Checked == true ? "1" : "0") + @",
                                 " + _wysylacDo + @",
                                 " + (this.chkStatusPodmieniajacyTowar.Checked == true ? "1" : "0") + @",
@@ -268,7 +268,8 @@ namespace ReklamacjeBRALEFEN
 
         /// <summary>
         /// The dependent controls are enabled or disabled to follow the active flag; their checked
-        /// values are kept and still saved. chkWystawMM is not in this list.
+        /// values are kept and still saved. chkWystawMM is not in this list. The correction and
+        /// replacement boxes are enabled only while Sfera is active.
         /// </summary>
         private void chkAktywny_CheckedChanged(object sender, EventArgs e)
         {
@@ -288,11 +289,11 @@ namespace ReklamacjeBRALEFEN
             {
                 chkCzyZamykajacy.Enabled = true;
                 chkCzyPodpowiadacDoWylasnia.Enabled = true;
-                chkCzyStatusJestKorekta.Enabled = true;
+                chkCzyStatusJestKorekta.Enabled = Glowne.czySferaAktywna;
                 chkWysylacKurier.Enabled = true;
                 chkCzyOtwierajacy.Enabled = true;
                 numKolejnosc.Enabled = true;
-                chkStatusPodmieniajacyTowar.Enabled = true;
+                chkStatusPodmieniajacyTowar.Enabled = Glowne.czySferaAktywna;
                 grWysylka.Enabled = true;
                 chkWZgdyZK.Enabled = true;
             }
@@ -300,8 +301,8 @@ namespace ReklamacjeBRALEFEN
 
         /// <summary>
         /// The stock options exclude one another. Each setting runs only while the status is
-        /// active, and setting Checked here re-enters the other handlers. This handler also clears
-        /// WZ and MM regardless of which direction the box was toggled.
+        /// active, and setting Checked here re-enters the other handlers. Only checking the box
+        /// clears the others; unchecking it changes nothing.
         /// </summary>
         private void chkStatusPodmieniajacyTowar_CheckedChanged(object sender, EventArgs e)
         {
@@ -313,12 +314,12 @@ namespace ReklamacjeBRALEFEN
                     chkCzyStatusJestKorekta.Checked = false;
                 }
 
-                if(chkWZgdyZK.Checked==true)
+                if(chkStatusPodmieniajacyTowar.Checked == true && chkWZgdyZK.Checked==true)
                 {
                     chkWZgdyZK.Checked = false;
                 }
 
-                if (chkWystawMM.Checked == true)
+                if (chkStatusPodmieniajacyTowar.Checked == true && chkWystawMM.Checked == true)
                 {
                     chkWystawMM.Checked = false;
                 }
@@ -372,20 +373,18 @@ namespace ReklamacjeBRALEFEN
         }
 
         /// <summary>
-        /// Reacts the same way for either state of the MM box: it clears courier and correction
-        /// when replacement is checked, and clears WZ.
+        /// Turning MM on clears goods replacement and WZ-from-ZK; turning it off changes nothing.
         /// </summary>
         private void chkWystawMM_CheckedChanged(object sender, EventArgs e)
         {
             if (chkAktywny.Checked == true)
             {
-                if (chkStatusPodmieniajacyTowar.Checked == true)
+                if (chkWystawMM.Checked == true && chkStatusPodmieniajacyTowar.Checked == true)
                 {
-                    chkWysylacKurier.Checked = false;
-                    chkCzyStatusJestKorekta.Checked = false;
+                    chkStatusPodmieniajacyTowar.Checked = false;
                 }
 
-                if (chkWZgdyZK.Checked == true)
+                if (chkWystawMM.Checked == true && chkWZgdyZK.Checked == true)
                 {
                     chkWZgdyZK.Checked = false;
                 }

@@ -36,7 +36,7 @@ namespace ReklamacjeBRALEFEN
            string nazwaBezpieczna = txKategoria.Text.Replace("'", "''");
            // Both sides are upper-cased, so names differing only in letter case count as
            // duplicates.
-           int czy_jest = ob.wykonajZapytanieSkalarInt("select count(*) from pelromex_rekl_kategoria where upper(rekl_kat_nazwa) like '" + nazwaBezpieczna.ToUpper() + "'");
+           int czy_jest = ob.wykonajZapytanieSkalarInt("select count(*) from pelromex_rekl_kategoria where upper(rekl_kat_nazwa) = '" + nazwaBezpieczna.ToUpper() + "'");
            if (czy_jest > 0)
            {
             // jest w bazie taka kategoria

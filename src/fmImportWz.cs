@@ -213,11 +213,12 @@ namespace ReklamacjeBRALEFEN
 
         private void btnWykonaj_Click(object sender, EventArgs e)
         {
+            // A second click while the worker is running does nothing: RunWorkerAsync cannot
+            // start a busy worker.
+            if (bg1.IsBusy) return;
             if (dg1.Rows.Count>0)
             {
-                // Argument 1 makes the worker treat the grid rows as issue documents. A second
-                // click while the worker is running throws, because RunWorkerAsync cannot start a
-                // busy worker.
+                // Argument 1 makes the worker treat the grid rows as issue documents.
                 bg1.RunWorkerAsync(1);
             }
             else
@@ -268,9 +269,8 @@ namespace ReklamacjeBRALEFEN
             int _int = 0;
             string selectSql = "";
             // Walks grid rows in order until as many ticked rows as were counted have been
-            // handled. If ticks change while the worker runs, _int can run past the last row and
-            // throw.
-            while (licznik < ileDoZrobienia)
+            // handled, or the rows run out (ticks may change while the worker runs).
+            while (licznik < ileDoZrobienia && _int < dg1.Rows.Count)
             {
                 if ((bool)dg1.Rows[_int].Cells["z"].Value)
                 {
@@ -349,7 +349,7 @@ namespace ReklamacjeBRALEFEN
                                 reklKlId = rkon.dodajKontrahenta(rk);
                                 if (reklKlId == -1)
                                 {
-                                    MessageBox.Show("Błąd zakładania kontrahenta.\n" + rkon.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Invoke(new MethodInvoker(() => MessageBox.Show("Błąd zakładania kontrahenta.\n" + rkon.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error)));
                                 }
 
                             }
@@ -441,9 +441,13 @@ namespace ReklamacjeBRALEFEN
         {
             // The grid is cleared so the same documents cannot be processed twice in one session.
             // Fetching again will not list them either, because they now have complaint headers.
+            // An exception that stopped the worker is shown instead of the success message.
             dg1.DataSource = null;
             btnRezygnuj.ButtonText = "zamknij";
-            MessageBox.Show("Gotowe!","Info",MessageBoxButtons.OK,MessageBoxIcon.Information);
+            if (e.Error != null)
+                MessageBox.Show("Błąd importu. Część dokumentów mogła nie zostać zaimportowana.\n" + e.Error.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                MessageBox.Show("Gotowe!","Info",MessageBoxButtons.OK,MessageBoxIcon.Information);
         }
 
         private void bg1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -465,7 +469,7 @@ namespace ReklamacjeBRALEFEN
 
         private void vistaButton1_Click(object sender, EventArgs e)
         {
-
+            if (bg1.IsBusy) return;
             if (dg1.Rows.Count > 0)
             {
                 // Argument 2 makes the worker treat the grid rows as customer orders.

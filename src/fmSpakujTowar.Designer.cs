@@ -349,7 +349,7 @@ namespace ReklamacjeBRALEFEN
             // 
             this.ce_masa.DataPropertyName = "ce_masa";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            dataGridViewCellStyle3.Format = "N0";
+            dataGridViewCellStyle3.Format = "N2";
             dataGridViewCellStyle3.NullValue = null;
             this.ce_masa.DefaultCellStyle = dataGridViewCellStyle3;
             this.ce_masa.HeaderText = "masa szt. (kg)";

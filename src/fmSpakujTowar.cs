@@ -172,11 +172,10 @@ namespace ReklamacjeBRALEFEN
         {
             // Convert Base64 String to byte[]
             byte[] imageBytes = Convert.FromBase64String(base64String);
-            using (var ms = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length))
-            {
-                Image image = Image.FromStream(ms, true);
-                return image;
-            }
+            // Image.FromStream needs its stream for as long as the image lives, so it is not disposed.
+            var ms = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length);
+            Image image = Image.FromStream(ms, true);
+            return image;
         }
 
         /// <summary>
@@ -295,8 +294,8 @@ namespace ReklamacjeBRALEFEN
 
         /// <summary>
         /// Collects every problem into one message instead of stopping at the first. Fields are
-        /// only checked for being empty, not for being numbers; the weight and dimensions are
-        /// parsed later, when the shipment is built.
+        /// checked for being empty; the weight and dimensions of the all-in-one parcel must be
+        /// numbers (with a comma or a dot), parsed later, when the shipment is built.
         /// </summary>
         private bool waliduj()
         {
@@ -334,21 +333,21 @@ namespace ReklamacjeBRALEFEN
 
             if (raWszystkoWJednej.Checked)
             {
-                if (txMasa.Text.Trim().Length == 0)
+                if (!sprobujLiczbe(txMasa.Text, out _))
                 {
-                    bledy += "Pole 'masa' (pakowanie zbiorcze) nie jest uzupełnione\n";
+                    bledy += "Pole 'masa' (pakowanie zbiorcze) nie jest uzupełnione liczbą\n";
                 }
-                if (txSzerokosc.Text.Trim().Length == 0)
+                if (!sprobujLiczbe(txSzerokosc.Text, out _))
                 {
-                    bledy += "Pole 'szerokość' (pakowanie zbiorcze) nie jest uzupełnione\n";
+                    bledy += "Pole 'szerokość' (pakowanie zbiorcze) nie jest uzupełnione liczbą\n";
                 }
-                if (txWysokosc.Text.Trim().Length == 0)
+                if (!sprobujLiczbe(txWysokosc.Text, out _))
                 {
-                    bledy += "Pole 'wysokość' (pakowanie zbiorcze) nie jest uzupełnione\n";
+                    bledy += "Pole 'wysokość' (pakowanie zbiorcze) nie jest uzupełnione liczbą\n";
                 }
-                if (txGlebokosc.Text.Trim().Length == 0)
+                if (!sprobujLiczbe(txGlebokosc.Text, out _))
                 {
-                    bledy += "Pole 'głębokość' (pakowanie zbiorcze) nie jest uzupełnione\n";
+                    bledy += "Pole 'głębokość' (pakowanie zbiorcze) nie jest uzupełnione liczbą\n";
                 }
             }
             else if(raOsobno.Checked)
@@ -432,13 +431,12 @@ namespace ReklamacjeBRALEFEN
             {
                 //pakowanie zbiorcze
                 paczka pk = new paczka();
-                // Values are truncated to whole numbers: "2.7" kg becomes 2. The parse uses the
-                // current culture, so in a comma-decimal locale "2,7" is accepted and "2.7" is
-                // not.
-                pk.masa = (int)double.Parse(txMasa.Text);
-                pk.szerokosc = (int)double.Parse(txSzerokosc.Text);
-                pk.wysokosc = (int)double.Parse(txWysokosc.Text);
-                pk.glebokosc = (int)double.Parse(txGlebokosc.Text);
+                // Values are truncated to whole numbers: "2.7" or "2,7" kg becomes 2, whatever
+                // the current culture (waliduj has checked them the same way).
+                pk.masa = (int)double.Parse(txMasa.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                pk.szerokosc = (int)double.Parse(txSzerokosc.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                pk.wysokosc = (int)double.Parse(txWysokosc.Text.Replace(",", "."), CultureInfo.InvariantCulture);
+                pk.glebokosc = (int)double.Parse(txGlebokosc.Text.Replace(",", "."), CultureInfo.InvariantCulture);
                 // In all-in-one mode the quantity is the number entered in the counter, which
                 // sprawdzZaznaczenie sets to 1.
                 pk.ilosc = (int)numIlePaczek.Value;
@@ -498,6 +496,10 @@ namespace ReklamacjeBRALEFEN
                                rekl_wyslano_kurierem_nrnadania='" + ci.zworcNrPrzesylki().Replace("'", "''") + @"'
                                where rekl_nag_id=" + reklNag.Rows[0]["rekl_nag_id"].ToString();
                 this.ob.wykonajNonQuery(sql);
+                if (ob.czyBlad)
+                {
+                    MessageBox.Show("Błąd zapisu numeru nadania " + ci.zworcNrPrzesylki() + " w reklamacji.\n" + ob.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
 
                 //historia
                 if (typOdbiorcy == odbiorcaPaczki.klientKoncowy)

@@ -319,14 +319,13 @@ namespace ReklamacjeBRALEFEN
         private void btnWybierzTowar_Click(object sender, EventArgs e)
         {
             int zaznaczone = 0;
-            // Every row goes into listaWybranych, including rows with a claimed quantity of 0.
-            // zaznaczone therefore counts rows, and the warning appears only when the grid is
-            // empty.
+            // Only rows with a claimed quantity go into listaWybranych; zaznaczone counts them, and
+            // the warning appears when none was given a quantity.
             for (int i = 0; i < dg1.Rows.Count; i++)
             {
                 
                 int typ = 0;
-                zaznaczone++;
+                if (double.Parse(dg1.Rows[i].Cells["ilosc_rekl"].Value.ToString()) <= 0) continue;
                 ReklDol tmp = new ReklDol();
                 typ = int.Parse(dg1.Rows[i].Cells["typ"].Value.ToString());
                 
@@ -352,7 +351,7 @@ namespace ReklamacjeBRALEFEN
                 // 2 × 12.50 adds 25.00, and a row with 0 claimed adds nothing.
                 wartoscZakupuNetto = wartoscZakupuNetto + (tmp.iloscRekl * (tmp.cenaZakupuNetto));
                 listaWybranych.Add(tmp);
-           
+                zaznaczone++;
             }
             if (zaznaczone == 0)
             {

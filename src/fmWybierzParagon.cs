@@ -206,8 +206,10 @@ namespace ReklamacjeBRALEFEN
                     System.Globalization.CalendarWeekRule cwr =
                      ci.DateTimeFormat.CalendarWeekRule;
                     DayOfWeek shift = ci.DateTimeFormat.FirstDayOfWeek;
-                    int week = cal.GetWeekOfYear(DateTime.Now, cwr, shift);
-                    filtrData = " and  ( datepart(ww, dok_dataWyst)=" + week + " and datepart(year,dok_DataWyst)=" + DateTime.Now.Year.ToString() + " ) ";
+                    // The week runs from the culture's first day (Monday) for seven days; it is given
+                    // as dates, since the server's datepart(ww) counts weeks from 1 January.
+                    DateTime poczatekTygodnia = DateTime.Today.AddDays(-((7 + (int)DateTime.Today.DayOfWeek - (int)shift) % 7));
+                    filtrData = " and  ( dok_DataWyst between '" + poczatekTygodnia.ToString("yyyy-MM-dd") + "' and '" + poczatekTygodnia.AddDays(6).ToString("yyyy-MM-dd") + "' ) ";
                     odswiezSql();
                     or.zapiszDoRejestru("filtrDatyPozycja", 2);
                     break;

@@ -267,9 +267,9 @@ namespace pl.pelromex.Carriers
 
                     csreq.shipmentInfo.labelType = "LP";
                     csreq.shipmentInfo.shipmentTime = new ShipmentTime();
-                    // ToShortDateString follows the current culture's date format, so the string
-                    // sent depends on the machine's regional settings.
-                    csreq.shipmentInfo.shipmentTime.shipmentDate = dataWysylki.ToShortDateString();
+                    // The service takes the date as year-month-day, whatever the machine's regional
+                    // settings.
+                    csreq.shipmentInfo.shipmentTime.shipmentDate = dataWysylki.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
                     csreq.shipmentInfo.shipmentTime.shipmentStartHour = godzinaOdbioruOd;
                     csreq.shipmentInfo.shipmentTime.shipmentEndHour = godzinaOdbioruDo;
 
@@ -388,11 +388,11 @@ namespace pl.pelromex.Carriers
 
                         string folder = Path.GetTempPath();
 
-                        // GetTempFileName creates an empty .tmp file and only its name is reused,
-                        // so that empty file stays in the temp folder beside each .pdf.
+                        // GetRandomFileName only makes up a name and creates no file, so nothing but
+                        // the .pdf is left in the temp folder.
                         // GetTempPath already ends with a separator, so plain concatenation gives
                         // a valid path.
-                        plikEtykiety = folder + Path.GetFileNameWithoutExtension(Path.GetTempFileName()) + ".pdf";
+                        plikEtykiety = folder + Path.GetFileNameWithoutExtension(Path.GetRandomFileName()) + ".pdf";
                         File.WriteAllBytes(plikEtykiety, file);
                     }
                     catch (Exception ex)
