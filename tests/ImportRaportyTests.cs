@@ -70,6 +70,7 @@ namespace ReklamacjeBRALEFEN.Tests
                 wiersz.Cells["z"].Value = true;
 
                 Klik(f, "btnWykonaj_Click");
+                Klik(f, "btnWykonaj_Click"); // a second click while the worker runs starts nothing
                 var koniec = DateTime.Now.AddSeconds(60);
                 while (!okna.Contains("Gotowe!") && DateTime.Now < koniec) Application.DoEvents();
                 Assert.Equal(new[] { "Gotowe!" }, okna);
@@ -86,6 +87,53 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal(2, ob.wykonajZapytanieSkalarInt("select count(*)" + nag + " and n.rekl_koszt=119 and n.rekl_status=" + status
                 + " and (select count(*) from pelromex_rekl_status_zm z where z.rekl_nag_id=n.rekl_nag_id and z.rekl_status_nowy_id=" + status + ")=1"
                 + " and (select count(*) from pelromex_rekl_dol d where d.rekl_nag_id=n.rekl_nag_id and d.rekl_ob_id=26 and d.rekl_tw_ilosc=1)=1"));
+        }
+
+        // A WZ of today with no recipient: the worker can't read its recipient's id and stops.
+        [Fact]
+        public void BladWImporcieJestPokazanyZamiastGotowe()
+        {
+            var ob = Stand.Baza();
+            int dok = 800000 + new Random().Next(99999);
+            ob.wykonajNonQuery("SET IDENTITY_INSERT dok__Dokument ON; INSERT INTO dok__Dokument (dok_Id, dok_Typ, dok_Podtyp, dok_NrPelny, dok_DataWyst, dok_MagId, dok_KatId) VALUES ("
+                + dok + ", 11, 0, 'WZ " + dok + "', cast(getdate() AS date), 1, 1); SET IDENTITY_INSERT dok__Dokument OFF");
+            Registry.CurrentUser.CreateSubKey("Software").Close();
+            new ObslugaRejestru(98).odczytajKonfiguracjeRejestru();
+            Glowne.idFirmy = 98;
+            Glowne._wybranyMagazynId = 1;
+            var okna = new List<string>();
+            var zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
+                {
+                    okna.Add(o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string);
+                    o.Close();
+                }
+            };
+            zegar.Start();
+            try
+            {
+                using (var f = new fmImportWz(ob))
+                {
+                    f.Show();
+                    Kontrolka<ComboBox>(f, "cmMagazyn").SelectedValue = 1;
+                    Kontrolka<ComboBox>(f, "cmKategoria").SelectedValue = 1;
+                    Kontrolka<DateTimePicker>(f, "dataOd").Value = DateTime.Today;
+                    Klik(f, "btnPobierz_Click");
+                    Kontrolka<DataGridView>(f, "dg1").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["dok_id"].Value.ToString() == dok.ToString()).Cells["z"].Value = true;
+                    Klik(f, "btnWykonaj_Click");
+                    var koniec = DateTime.Now.AddSeconds(60);
+                    while (okna.Count == 0 && DateTime.Now < koniec) Application.DoEvents();
+                }
+            }
+            finally
+            {
+                zegar.Stop();
+                ob.wykonajNonQuery("delete from dok__Dokument where dok_id=" + dok);
+            }
+            Assert.Single(okna);
+            Assert.StartsWith("Błąd importu.", okna[0]);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -98,9 +99,9 @@ namespace ReklamacjeBRALEFEN.Tests
         /// Runs akcja while a timer answers the windows it opens: each message box is noted as
         /// "title|text" and answered Yes; fmSpakujTowar gets the weights and sizes typed into its grid,
         /// (with adresZKartoteki) the customer's address fetched and saved as the shipping address,
-        /// the parcel's name, and "Wyślij", and is closed when the send is over.
+        /// the parcel's name, (with przed) what przed types, and "Wyślij", and is closed when the send is over.
         /// </summary>
-        static List<string> Okna(Action akcja, bool adresZKartoteki = false)
+        static List<string> Okna(Action akcja, bool adresZKartoteki = false, Action<fmSpakujTowar> przed = null)
         {
             var okna = new List<string>();
             var obsluzone = new HashSet<Form>();
@@ -114,6 +115,7 @@ namespace ReklamacjeBRALEFEN.Tests
                     {
                         obsluzone.Add(f);
                         okna.Add("fmSpakujTowar|" + f.Text);
+                        przed?.Invoke((fmSpakujTowar)f);
                         Wyslij((fmSpakujTowar)f, adresZKartoteki);
                         continue;
                     }
@@ -201,6 +203,41 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Contains("Glowna 2/3, 31000 Krakow PL", etykieta);
             Assert.Contains("tel. 600100200", etykieta);
             Assert.Contains("1 x PACKAGE, 2 kg, 20 x 30 x 10 cm", etykieta);
+        }
+
+        [Fact]
+        public void PaczkaZbiorczaPrzyPolskichUstawieniachMaMaseZKropkaIDateRokMiesiacDzien()
+        {
+            var ob = Baza();
+            int zlaMasa = Reklamacja("31-000"), id = Reklamacja("31-000");
+            Properties.Settings.Default.sposobPakowania = 2;
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                Func<string, Action<fmSpakujTowar>> wymiary = masa => przed =>
+                {
+                    Pole<TextBox>(przed, "txMasa").Text = masa;
+                    Pole<TextBox>(przed, "txSzerokosc").Text = "20";
+                    Pole<TextBox>(przed, "txWysokosc").Text = "10";
+                    Pole<TextBox>(przed, "txGlebokosc").Text = "30";
+                };
+                var okna = Okna(() => new fmSpakujTowar(ob, zlaMasa, fmSpakujTowar.odbiorcaPaczki.klientKoncowy).ShowDialog(), false, wymiary("dwa"));
+                Assert.Contains(okna, o => o.StartsWith("Błędy|Nie można wysłać paczki. Błędy:\nPole 'masa' (pakowanie zbiorcze) nie jest uzupełnione liczbą"));
+                Assert.Equal(0, Sql("select count(*) from pelromex_rekl_nag where rekl_nag_id=@id and rekl_wyslano_kurierem_id is not null", "@id", zlaMasa));
+
+                okna = Okna(() => new fmSpakujTowar(ob, id, fmSpakujTowar.odbiorcaPaczki.klientKoncowy).ShowDialog(), false, wymiary("3.5"));
+                Assert.Contains("Info|Paczka wysłana", okna);
+                string numer = (string)Sql("select rekl_wyslano_kurierem_nrnadania from pelromex_rekl_nag where rekl_nag_id=@id", "@id", id);
+                string etykieta = Etykieta(numer);
+                Assert.Contains("1 x PACKAGE, 3 kg, 20 x 30 x 10 cm", etykieta);
+                Assert.Contains("Data nadania: " + DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), etykieta);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+                Properties.Settings.Default.sposobPakowania = 1;
+            }
         }
 
         [Fact]

@@ -148,6 +148,31 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal(9002, Stand.Ile(ob, "select rekl_ob_id from pelromex_rekl_dol where rekl_nag_id=" + id));
         }
 
+        // FS 1 z przykładowych danych (dok_id 3): czajnik (ob_id 12), ekspres i usługa transportowa.
+        [Fact]
+        public void PozycjeDokumentuDajaTylkoReklamowaneABezIlosciOstrzegaja()
+        {
+            var wybierz = typeof(fmSzczegolyDokumentu).GetMethod("btnWybierzTowar_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            using (var f = new fmSzczegolyDokumentu(ob, 3))
+            {
+                f.pozycje.Add(new ItemMark { obId = 12, ilosc = 1 });
+                f.Show();
+                Application.DoEvents();
+                wybierz.Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal(new[] { 12 }, f.listaWybranych.Select(p => p.obId));
+            }
+            using (var f = new fmSzczegolyDokumentu(ob, 3))
+            {
+                f.Show();
+                Application.DoEvents();
+                var okna = Stand.ZamykajOkna(() => wybierz.Invoke(f, new object[] { null, EventArgs.Empty }));
+                Assert.Contains(okna, o => o.Contains("Nie została wybrana ilość reklamowanego przedmiotu"));
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Assert.Empty(f.listaWybranych);
+            }
+        }
+
         [Fact]
         public void ReklamacjaBezKlientaOdrzucona()
         {

@@ -200,6 +200,24 @@ namespace ReklamacjeBRALEFEN.Tests
         }
 
         [Fact]
+        public void StatusZMmPoPodmianieTowaruZapisujeTylkoMm()
+        {
+            Pokaz("tabPage4");
+            var dg = Pole<DataGridView>("dataGrid");
+            Odpowiadaj(() => Obsluz("dg1_KeyDown", dg, new KeyEventArgs(Keys.Insert)), f =>
+            {
+                Pole<Control>(f, "txNazwaStatusu").Text = "Na magazyn";
+                Pole<CheckBox>(f, "chkStatusPodmieniajacyTowar").Checked = true;
+                Pole<CheckBox>(f, "chkWystawMM").Checked = true;
+                Wywolaj(f, "btnOk_Click", null, EventArgs.Empty);
+            });
+            string status = " from pelromex_rekl_status where rekl_status_nazwa='Na magazyn'";
+            Assert.Equal(1, Convert.ToInt32(Wartosc("select count(*)" + status)));
+            Assert.False(Convert.ToBoolean(Wartosc("select rekl_status_podmiana_sfera" + status)));
+            Assert.Equal(1, Convert.ToInt32(Wartosc("select rekl_status_robic_mm" + status)));
+        }
+
+        [Fact]
         public void ZakresDniZKoloremDodany()
         {
             Pokaz("tabKolory");
