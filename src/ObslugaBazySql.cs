@@ -136,8 +136,8 @@ namespace ReklamacjeBRALEFEN
                     command.CommandText = zapytanie;
                     wynik = command.ExecuteScalar();
                 }
-                // Every helper closes the connection after its query, so each call reopens it and
-                // nothing on this object stays open between calls.
+                // Every helper closes the connection after its query (the reader helpers when their
+                // reader is closed), so each call reopens it.
                 zamknijPolaczenie();
                 czyBlad = false;
             }
@@ -160,7 +160,7 @@ namespace ReklamacjeBRALEFEN
             string wynik = null;
             try
             {
-                if (!(polaczenie.State == System.Data.ConnectionState.Open)) otworzPolaczenie();
+                if (!(polaczenie.State == System.Data.ConnectionState.Open)) polaczenie.Open();
                 using (SqlCommand command = polaczenie.CreateCommand())
                 {
                     command.CommandText = zapytanie;
@@ -192,7 +192,7 @@ namespace ReklamacjeBRALEFEN
             try
             {
                 //czy polaczenie jest zamkniete 
-                if (!(polaczenie.State == System.Data.ConnectionState.Open)) otworzPolaczenie();
+                if (!(polaczenie.State == System.Data.ConnectionState.Open)) polaczenie.Open();
                 using (SqlCommand command = polaczenie.CreateCommand())
                 {
                     command.CommandText = zapytanie;
@@ -274,7 +274,7 @@ namespace ReklamacjeBRALEFEN
             Object result;
             try
             {
-                if (!(polaczenie.State == System.Data.ConnectionState.Open)) otworzPolaczenie();
+                if (!(polaczenie.State == System.Data.ConnectionState.Open)) polaczenie.Open();
                 //wywolanie wpisania
                 String sql = zapytanie + $";select CAST(scope_identity() AS int) from {tabelaZwracajaca.ToString()}";
                 using (SqlCommand command = new SqlCommand(sql, polaczenie))
@@ -365,7 +365,7 @@ namespace ReklamacjeBRALEFEN
             int result = -1;
             try
             {
-                if (!(polaczenie.State == System.Data.ConnectionState.Open)) otworzPolaczenie();
+                if (!(polaczenie.State == System.Data.ConnectionState.Open)) polaczenie.Open();
                 //tworzymy komende
                 SqlCommand command = polaczenie.CreateCommand();
                 //przypisujemy polecenie
@@ -396,10 +396,10 @@ namespace ReklamacjeBRALEFEN
         public bool wykonajNonQueryTransakcja(string zapytanie)
         {
             bool wynik = false;
-            // Opening and BeginTransaction sit outside the try, so a connection failure throws to
-            // the caller instead of returning false.
+            // Opening and BeginTransaction sit outside the try; a connection that did not open
+            // returns false with otworzPolaczenie's error in ostatniBladText.
             if (!(polaczenie.State == System.Data.ConnectionState.Open)) otworzPolaczenie();
-            
+            if (polaczenie.State != System.Data.ConnectionState.Open) return wynik;
             SqlTransaction trans = polaczenie.BeginTransaction();
 
             try
@@ -440,19 +440,16 @@ namespace ReklamacjeBRALEFEN
         {
             try
             {
-                if (!(polaczenie.State == System.Data.ConnectionState.Open)) otworzPolaczenie();
+                if (!(polaczenie.State == System.Data.ConnectionState.Open)) polaczenie.Open();
                 //tworzymy komende
                 using (SqlCommand command = polaczenie.CreateCommand())
                 {
                     //przypisujemy polecenie
                     command.CommandText = zapytanie;
                     //zwracamy wynik zapytania
-                    SqlDataReader wynik = command.ExecuteReader();
+                    SqlDataReader wynik = command.ExecuteReader(CommandBehavior.CloseConnection);
                     reader = wynik;
                 }
-                // Closing the connection also ends the reader just created, so the returned reader
-                // cannot be read by the caller.
-                zamknijPolaczenie();
             }
             catch (Exception ex)
             {
@@ -493,22 +490,21 @@ namespace ReklamacjeBRALEFEN
             Object wyniki = null;
             try
             {
-                if (!(polaczenie.State == System.Data.ConnectionState.Open)) otworzPolaczenie();
+                if (!(polaczenie.State == System.Data.ConnectionState.Open)) polaczenie.Open();
                 using (SqlCommand cmd = new SqlCommand(komenda, polaczenie))
                 {
 
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.Add(parametry);
 
-                    reader = cmd.ExecuteReader();
+                    reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                     reader.Read();
-                    // The reader is returned as the result, but the connection is closed right
-                    // after, so its row can no longer be read by the caller.
+                    // The reader is returned as the result; closing it also closes the
+                    // connection.
                     wyniki = reader;
                     czyBlad = false;
 
                 }
-                zamknijPolaczenie();
 
             }
             catch (Exception msg)

@@ -69,6 +69,22 @@ namespace ReklamacjeBRALEFEN.Tests
         }
 
         [Fact]
+        public void CzytnikiZapytaniaIProceduryCzytaneDoIchZamkniecia()
+        {
+            ob.wykonajNonQuery("insert into " + tablica + " (nazwa, cena) values ('a', 2.50)");
+            SqlDataReader r = ob.wykonajZapytanie("select nazwa from " + tablica);
+            Assert.True(r.Read());
+            Assert.Equal("a", r["nazwa"]);
+            ob.zamknijReader();
+            Assert.Equal(ConnectionState.Closed, ob.polaczenie.State);
+
+            var w = (SqlDataReader)ob.wykonajProcedureSkladowaDouble("sp_executesql", new SqlParameter("@stmt", "select cena from " + tablica));
+            Assert.Equal(2.50m, w["cena"]);
+            w.Close();
+            Assert.Equal(ConnectionState.Closed, ob.polaczenie.State);
+        }
+
+        [Fact]
         public void DodajSprawdzPoleDodajeKolumneRaz()
         {
             Assert.Equal("", ob.dodajSprawdzPole(tablica, "nowe", "add nowe int", new[] { "update " + tablica + " set nowe = 7" }, false));
