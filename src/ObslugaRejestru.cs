@@ -45,6 +45,7 @@ namespace ReklamacjeBRALEFEN
             RegistryKey klucz1 = null;
             RegistryKey key1 = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey key2 = key1.OpenSubKey("PELROMEX", true);
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", true);
             klucz1 = key2.OpenSubKey(nazwaProgramu, true);
 			// Opening a company subkey that does not exist creates it, so even read methods can
@@ -77,6 +78,7 @@ namespace ReklamacjeBRALEFEN
             RegistryKey key2 = key1.OpenSubKey("PELROMEX", true);
             // The program key is opened read-only here, but the company subkey below it is opened
             // with ReadWriteSubTree, so it can still be created.
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", false);
             klucz1 = key2.OpenSubKey(nazwaProgramu, false);
 			if (idFirmy > 1) {
@@ -105,6 +107,7 @@ namespace ReklamacjeBRALEFEN
             RegistryKey klucz1 = null;
             RegistryKey key1 = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey key2 = key1.OpenSubKey("PELROMEX", true);
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", true);
             klucz1 = key2.OpenSubKey(nazwaProgramu, true);
 			if (idFirmy > 1) {
@@ -134,6 +137,7 @@ namespace ReklamacjeBRALEFEN
             RegistryKey key1 = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey key2 = key1.OpenSubKey("PELROMEX", true);
             object wartosc = null;
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", false);
             klucz1 = key2.OpenSubKey(nazwaProgramu, false);
 			if (idFirmy > 1) {
@@ -169,6 +173,7 @@ namespace ReklamacjeBRALEFEN
             RegistryKey key1 = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey key2 = key1.OpenSubKey("PELROMEX", true);
             object wartosc = null;
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", false);
             klucz1 = key2.OpenSubKey(nazwaProgramu, false);
 			if (idFirmy > 1) {
@@ -204,6 +209,7 @@ namespace ReklamacjeBRALEFEN
             RegistryKey klucz1 = null;
             RegistryKey key1 = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey key2 = key1.OpenSubKey("PELROMEX", true);
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", true);
             klucz1 = key2.OpenSubKey(nazwaProgramu, true);
 			if (idFirmy > 1) {
@@ -228,6 +234,7 @@ namespace ReklamacjeBRALEFEN
             RegistryKey klucz1 = null;
             RegistryKey key1 = Registry.CurrentUser.OpenSubKey("Software", true);
             RegistryKey key2 = key1.OpenSubKey("PELROMEX", true);
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", true);
             klucz1 = key2.OpenSubKey(nazwaProgramu, true);
 			if (idFirmy > 1) {
@@ -268,6 +275,7 @@ namespace ReklamacjeBRALEFEN
                 wynik = false;
             }
 
+            key2.Close();
             key2 = key1.OpenSubKey("PELROMEX", true);
             klucz0 = key2.OpenSubKey(nazwaProgramu, true);
 
@@ -277,6 +285,7 @@ namespace ReklamacjeBRALEFEN
                 klucz0 = key2.CreateSubKey(nazwaProgramu, RegistryKeyPermissionCheck.ReadWriteSubTree);
             }
 
+            klucz0.Close();
             klucz0 = key2.OpenSubKey(nazwaProgramu, true);
 
 			if (idFirmy > 1) {
@@ -334,26 +343,22 @@ namespace ReklamacjeBRALEFEN
                 firstRun = true;
             }
 
-            // Values checked with wynik = true never set the result to false, so adding them later
-            // does not make an existing installation look new.
+            // Values checked here only get their defaults: a missing one leaves the result as it
+            // is, so adding them later does not make an existing installation look new.
             if (sprawdzKlucz(klucz0, "lastVisibleVersion", "null", ZalozJezeliNieIstnieje) == false)
             {
-                wynik = true;
             }
 
             if (sprawdzKlucz(klucz0, "call_ip", "null", ZalozJezeliNieIstnieje) == false)
             {
-                wynik = true;
             }
 
             if (sprawdzKlucz(klucz0, "poleKontrahentaPrzychody", "kh_symbol", ZalozJezeliNieIstnieje) == false)
             {
-                wynik = true;
             }
 
 			if (sprawdzKlucz(klucz0, "dataNaCzerwonoGdyPoTerminie", "0", ZalozJezeliNieIstnieje) == false)
 			{
-				wynik = true;
 			}
 
 			// Runs after the defaults above are written, so a newly created "firstRun" value of
@@ -582,6 +587,10 @@ namespace ReklamacjeBRALEFEN
                 wynik = false;
             }
 
+            klucz.Close();
+            klucz0.Close();
+            key2.Close();
+            key1.Close();
             return wynik;
         }
 
