@@ -68,7 +68,7 @@ namespace ReklamacjeBRALEFEN
 
             // Objects are dropped walking the index downwards, the reverse of their order in
             // struktury.tabliceSQL, so objects later in the list are dropped before earlier ones.
-            for (int i=struktury.tabliceSQL.GetLength(1);i>-1;i--)
+            for (int i=struktury.tabliceSQL.GetLength(0)-1;i>-1;i--)
             {
                 // A failure on one entry is swallowed here, so the loop always goes on to the
                 // remaining objects. Errors the database layer reports through czyBlad are
@@ -566,7 +566,7 @@ namespace ReklamacjeBRALEFEN
 
         private void dg3_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dg3.Rows.Count>0)
+            if (dg3.Rows.Count>0 && e.RowIndex>-1 && e.ColumnIndex>-1)
             {
                 if (dg3.Columns[e.ColumnIndex].DataPropertyName.Equals("rekl_admin_reklamacje"))
                 {
@@ -651,7 +651,7 @@ namespace ReklamacjeBRALEFEN
             }
             else
             {
-                
+                staraZawartosc = dg4.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
             }
             
         }

@@ -93,11 +93,11 @@ namespace ReklamacjeBRALEFEN
                     // car_paymentType. The comparison is upper-cased, so "Gotówka" matches
                     // "GOTÓWKA".
                     int typPlatnosci = -1;
-                    if(cmKurierFormaPlatnoci.SelectedItem.ToString().ToUpper().Trim().Equals("GOTÓWKA"))
+                    if(Convert.ToString(cmKurierFormaPlatnoci.SelectedItem).ToUpper().Trim().Equals("GOTÓWKA"))
                     {
                         typPlatnosci = 1;
                     }
-                    else if (cmKurierFormaPlatnoci.SelectedItem.ToString().ToUpper().Trim().Equals("PRZELEW"))
+                    else if (Convert.ToString(cmKurierFormaPlatnoci.SelectedItem).ToUpper().Trim().Equals("PRZELEW"))
                     {
                         typPlatnosci = 2;
                     }
@@ -114,15 +114,14 @@ namespace ReklamacjeBRALEFEN
         }
 
         /// <summary>
-        /// The stream is disposed on return although the Image was read from it; GDI+ may need the
-        /// stream to stay open for the image's lifetime.
+        /// The stream is left open: GDI+ reads from it for the image's whole lifetime.
         /// </summary>
         public Image Base64ToImage(string base64String)
         {
          
 
               byte[] imageBytes = Convert.FromBase64String(base64String);
-                 using (MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length))
+                 MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
                 {
                     Image image = Image.FromStream(ms, true);
                     return image;
@@ -327,9 +326,10 @@ namespace ReklamacjeBRALEFEN
             {
                 MessageBox.Show("Połączenie SQL udane !!!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 mozna = true;
-                // System databases are hidden so only user databases can be picked. Names are
-                // appended without clearing the list first, so repeated clicks add duplicates.
+                // System databases are hidden so only user databases can be picked. The list is
+                // cleared first, so repeated clicks list each database once.
                 DataTable schemadb = cp.polaczenie.GetSchema("Databases");
+                cmSGTBaza.Items.Clear();
                 string nazwa;
                 foreach (DataRow schemaRow in schemadb.Rows)
                 {
@@ -344,6 +344,7 @@ namespace ReklamacjeBRALEFEN
                 cmSGTBaza.DroppedDown = true;
                
             }
+            cp.zamknijPolaczenie();
         }
         private bool sprawdzPolaczenie1()
         {
@@ -367,6 +368,7 @@ namespace ReklamacjeBRALEFEN
                 MessageBox.Show("Połączenie SQL udane !!!", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 wynik = true;
             }
+            cp.zamknijPolaczenie();
             return wynik;
         }
 

@@ -596,13 +596,13 @@ namespace ReklamacjeBRALEFEN
 
             registry.zapiszDoRejestru("filtrDokumenty", cc);
             // The registry key and the static field are set together, so the running session uses
-            // the new column at once, without a restart.
-            if (cmPoleKontrahenta.SelectedItem.Equals("symbol"))
+            // the new column at once, without a restart. With nothing selected both stay as they are.
+            if ("symbol".Equals(cmPoleKontrahenta.SelectedItem))
             {
                registry.zapiszDoRejestru("poleKontrahentaPrzychody", "kh_symbol");
                 Glowne.poleKontrahentaPrzychody = "kh_symbol";
             }
-            else if (cmPoleKontrahenta.SelectedItem.Equals("nazwa"))
+            else if ("nazwa".Equals(cmPoleKontrahenta.SelectedItem))
             {
                 registry.zapiszDoRejestru("poleKontrahentaPrzychody", "adr_nazwa");
                 Glowne.poleKontrahentaPrzychody = "adr_nazwa";

@@ -29,6 +29,7 @@ namespace ReklamacjeBRALEFEN.Tests
         static readonly string Katalog = Korzen(AppDomain.CurrentDomain.BaseDirectory);
         readonly obslugaBazySql ob = new obslugaBazySql();
         readonly fmFunkcjeSpec okno;
+        readonly Glowne g;
 
         static string Korzen(string k) => File.Exists(Path.Combine(k, "ReklamacjeBRALEFEN.slnx")) ? k : Korzen(Path.GetDirectoryName(k.TrimEnd('/')));
 
@@ -44,7 +45,7 @@ namespace ReklamacjeBRALEFEN.Tests
             new ObslugaRejestru(Firma).odczytajKonfiguracjeRejestru();
             Glowne.idFirmy = Firma;
             Glowne.czyUserSzef = true;
-            Glowne g = (Glowne)FormatterServices.GetUninitializedObject(typeof(Glowne));
+            g = (Glowne)FormatterServices.GetUninitializedObject(typeof(Glowne));
             g.SqlService = ob;
             typeof(Glowne).GetMethod("odczytajParametryGlobalne", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, null);
             okno = new fmFunkcjeSpec(ob.polaczenie, g);
@@ -247,11 +248,44 @@ namespace ReklamacjeBRALEFEN.Tests
             var dg = Pole<DataGridView>("dg3");
             int w = dg.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == "Anna Nowak").Index;
             dg.CurrentCell = dg[1, w];
+            Obsluz("dg3_CellClick", dg, new DataGridViewCellEventArgs(-1, w));
+            Obsluz("dg3_CellClick", dg, new DataGridViewCellEventArgs(2, -1));
+            Assert.Equal(0, (int)Wartosc("select rekl_admin_reklamacje from pelromex_rekl_ad where rekl_sgt_userId=2"));
             foreach (int oczekiwane in new[] { 1, 0 })
             {
                 Obsluz("dg3_CellClick", dg, new DataGridViewCellEventArgs(2, w));
                 Assert.Equal(oczekiwane, (int)Wartosc("select rekl_admin_reklamacje from pelromex_rekl_ad where rekl_sgt_userId=2"));
             }
+        }
+
+        [Fact]
+        public void ZapisZNieznanymPolemKontrahentaZapisujeResztePrzyjetych()
+        {
+            var rejestr = new ObslugaRejestru(Firma);
+            rejestr.zapiszDoRejestru("poleKontrahentaPrzychody", "kh_nazwa");
+            using (var drugie = new fmFunkcjeSpec(ob.polaczenie, g))
+            {
+                Pole<CheckBox>(drugie, "chkZapalajDateNaCzerwonoPoTerminieRozpatrzenia").Checked = true;
+                Wywolaj(drugie, "zapiszParametry");
+            }
+            Assert.Equal("1", rejestr.wartoscKlucza("dataNaCzerwonoGdyPoTerminie"));
+            Assert.Equal("kh_nazwa", rejestr.wartoscKlucza("poleKontrahentaPrzychody"));
+            rejestr.zapiszDoRejestru("poleKontrahentaPrzychody", "kh_symbol");
+            rejestr.zapiszDoRejestru("dataNaCzerwonoGdyPoTerminie", "0");
+        }
+
+        [Fact]
+        public void KurierBezFormyPlatnosciZapisany()
+        {
+            Sql("update pelromex_carriers set car_paymentType=0 where car_id=1");
+            Pokaz("tabCarriers");
+            Pole<ComboBox>("cmKurier").SelectedValue = 1;
+            Assert.Equal(-1, Pole<ComboBox>("cmKurierFormaPlatnoci").SelectedIndex);
+            Pole<TextBox>("txLoginKurier").Text = "BRALEFEN";
+            Pole<MaskedTextBox>("txHasloKurier").Text = "dhl24";
+            Pole<TextBox>("txNrKlientaKurier").Text = "12345";
+            Assert.Equal(new[] { "Zapisano dane" }, Odpowiadaj(() => Obsluz("btnZapiszZmianyKurier_Click", null, EventArgs.Empty)));
+            Assert.Equal("BRALEFEN", Wartosc("select car_api_login from pelromex_carriers where car_id=1"));
         }
 
         [Fact]
