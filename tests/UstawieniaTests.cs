@@ -259,15 +259,18 @@ namespace ReklamacjeBRALEFEN.Tests
         }
 
         [Fact]
-        public void ZapisZNieznanymPolemKontrahentaZapisujeResztePrzyjetych()
+        public void ZapisParametrowZachowujeAdresIPoleKontrahentaSpozaListy()
         {
+            string adres = Pole<ComboBox>("cmInterface").Items[0].ToString();
             var rejestr = new ObslugaRejestru(Firma);
+            rejestr.zapiszDoRejestru("ip", adres);
             rejestr.zapiszDoRejestru("poleKontrahentaPrzychody", "kh_nazwa");
             using (var drugie = new fmFunkcjeSpec(ob.polaczenie, g))
             {
                 Pole<CheckBox>(drugie, "chkZapalajDateNaCzerwonoPoTerminieRozpatrzenia").Checked = true;
                 Wywolaj(drugie, "zapiszParametry");
             }
+            Assert.Equal(adres, rejestr.wartoscKlucza("ip"));
             Assert.Equal("1", rejestr.wartoscKlucza("dataNaCzerwonoGdyPoTerminie"));
             Assert.Equal("kh_nazwa", rejestr.wartoscKlucza("poleKontrahentaPrzychody"));
             rejestr.zapiszDoRejestru("poleKontrahentaPrzychody", "kh_symbol");
