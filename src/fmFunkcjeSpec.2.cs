@@ -518,6 +518,7 @@ namespace ReklamacjeBRALEFEN
 
         private void btnEdytujZakres_Click(object sender, EventArgs e)
         {
+           if (dg2.CurrentRow == null) return;
            int id = int.Parse(dg2.CurrentRow.Cells["_id"].Value.ToString());
             obslugaKomorki obs = new obslugaKomorki();
             obs.zapamietajCele(dg2);

@@ -204,6 +204,7 @@ namespace ReklamacjeBRALEFEN.Tests
         public void ZakresDniZKoloremDodany()
         {
             Pokaz("tabKolory");
+            Assert.Empty(Odpowiadaj(() => Obsluz("btnEdytujZakres_Click", null, EventArgs.Empty)));
             Odpowiadaj(() => Obsluz("btnDodajDni_Click", null, EventArgs.Empty), f =>
             {
                 var z = (fmEdytujZakresDni)f;
