@@ -30,6 +30,15 @@ namespace ReklamacjeBRALEFEN.Tests
         }
 
         [Fact]
+        public void WyborBazyPokazujeBazySubiektaSerwera()
+        {
+            var f = new fmWybierzBaze("127.0.0.1," + Stand.Env("SQLSERVER_PORT", "1433"), Stand.BazaGlowna, Stand.Env("SQL_USER", "sa"), Stand.Env("SQL_PASSWORD", Stand.Haslo));
+            var bazy = ((ListBox)f.Controls["li1"]).Items.Cast<string>().ToList();
+            Assert.Contains(Stand.BazaGlowna, bazy);
+            Assert.Contains(Stand.BazaDruga, bazy);
+        }
+
+        [Fact]
         public void StrukturyZakladajaTablicePustejBazyIDrugiRazNicNieZmieniaja()
         {
             var ob = Stand.Polaczenie(Stand.BazaDruga);

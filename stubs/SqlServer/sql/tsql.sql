@@ -343,11 +343,12 @@ create or replace view sys.information_schema_columns as
 create or replace view sys.information_schema_views as
   select table_catalog, table_schema, table_name from sys.information_schema_tables where table_type = 'VIEW';
 
--- master..sysdatabases, which SqlConnection.GetSchema("Databases") reads.
+-- master..sysdatabases, which SqlConnection.GetSchema("Databases") reads; dbid is a smallint there,
+-- so the databases are numbered in order rather than by their schema's oid (which outgrows it).
 create schema if not exists master;
 grant usage on schema master to public;
 create or replace view master.sysdatabases as
-  select name::text as name, database_id::smallint as dbid, create_date as crdate from sys.databases;
+  select name::text as name, (row_number() over (order by database_id))::smallint as dbid, create_date as crdate from sys.databases;
 grant select on master.sysdatabases to public;
 
 grant select on all tables in schema sys to public;
