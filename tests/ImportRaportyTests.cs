@@ -30,6 +30,22 @@ namespace ReklamacjeBRALEFEN.Tests
             return (T)okno.Controls.Find(nazwa, true)[0];
         }
 
+        /// <summary>Zamyka każde modalne okno (worker importu pokazuje swoje po Invoke), zapisując jego treść do okna.</summary>
+        static Timer ZamykajOkna(List<string> okna)
+        {
+            var zegar = new Timer { Interval = 100 };
+            zegar.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
+                {
+                    okna.Add(o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string);
+                    o.Close();
+                }
+            };
+            zegar.Start();
+            return zegar;
+        }
+
         // WZ 4 z przykładowych danych (dok_id 13, magazyn 1, kategoria 1, wczoraj): Toster, 2 szt. po 119,00
         // dla kontrahenta 2 (Nowak AGD s.c., 32-020 Wieliczka).
         [Fact]
@@ -48,16 +64,7 @@ namespace ReklamacjeBRALEFEN.Tests
             Glowne.operatorSubiektID = 1;
 
             var okna = new List<string>();
-            var zegar = new Timer { Interval = 100 };
-            zegar.Tick += (s, e) =>
-            {
-                foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
-                {
-                    okna.Add(o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string);
-                    o.Close();
-                }
-            };
-            zegar.Start();
+            var zegar = ZamykajOkna(okna);
             using (var f = new fmImportWz(ob))
             {
                 f.Show();
@@ -102,16 +109,7 @@ namespace ReklamacjeBRALEFEN.Tests
             Glowne.idFirmy = 98;
             Glowne._wybranyMagazynId = 1;
             var okna = new List<string>();
-            var zegar = new Timer { Interval = 100 };
-            zegar.Tick += (s, e) =>
-            {
-                foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList())
-                {
-                    okna.Add(o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o) as string);
-                    o.Close();
-                }
-            };
-            zegar.Start();
+            var zegar = ZamykajOkna(okna);
             try
             {
                 using (var f = new fmImportWz(ob))
