@@ -276,7 +276,7 @@ namespace ReklamacjeBRALEFEN
             {
                 if (!(polaczenie.State == System.Data.ConnectionState.Open)) polaczenie.Open();
                 //wywolanie wpisania
-                String sql = zapytanie + $";select CAST(scope_identity() AS int) from {tabelaZwracajaca.ToString()}";
+                String sql = zapytanie + $";select CAST(scope_identity() AS int) from {tabelaZwracajaca}";
                 using (SqlCommand command = new SqlCommand(sql, polaczenie))
                 {
                     if (!(polaczenie.State == System.Data.ConnectionState.Open))

@@ -329,7 +329,7 @@ namespace ReklamacjeBRALEFEN
             {
                 for (int i = 0; i < f1.Length; i++)
                 {
-                    Control[] c = groupBox2.Controls.Find("chk" + f1[i].ToString().Trim(), false);
+                    Control[] c = groupBox2.Controls.Find("chk" + f1[i].Trim(), false);
                     if (c.Length > 0)
                     {
                         ((CheckBox)c[0]).Checked = true;
