@@ -447,8 +447,7 @@ namespace ReklamacjeBRALEFEN
                     //przypisujemy polecenie
                     command.CommandText = zapytanie;
                     //zwracamy wynik zapytania
-                    SqlDataReader wynik = command.ExecuteReader(CommandBehavior.CloseConnection);
-                    reader = wynik;
+                    reader = command.ExecuteReader(CommandBehavior.CloseConnection);
                 }
             }
             catch (Exception ex)

@@ -122,11 +122,7 @@ namespace ReklamacjeBRALEFEN
 
               byte[] imageBytes = Convert.FromBase64String(base64String);
                  MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
-                {
-                    Image image = Image.FromStream(ms, true);
-                    return image;
-
-                 }
+                 return Image.FromStream(ms, true);
              }
         private void uaktualnijKuriera(int kurierId, string login, string haslo, string nrKl, int typPlatnosci)
         {

@@ -633,8 +633,7 @@ namespace ReklamacjeBRALEFEN
 
         private void dg4_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            int idd = 0;
-            idd = int.Parse(dg4.Rows[e.RowIndex].Cells["idd"].Value.ToString());
+            int idd = int.Parse(dg4.Rows[e.RowIndex].Cells["idd"].Value.ToString());
 
             if (raEdytKat.Checked)
             {

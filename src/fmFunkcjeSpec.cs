@@ -415,8 +415,7 @@ namespace ReklamacjeBRALEFEN
                 }
             }
 
-            string pierwszy;
-            pierwszy = string.Empty;
+            string pierwszy = string.Empty;
 
             NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
             foreach (NetworkInterface networkInterface in networkInterfaces)
@@ -488,8 +487,7 @@ namespace ReklamacjeBRALEFEN
         /// </summary>
         private void ladujKurierow()
         {
-            DataTable dtKurier = null;
-            dtKurier = database.wykonajZapytanieDataTable("select car_id,car_name from pelromex_carriers order by car_name");
+            DataTable dtKurier = database.wykonajZapytanieDataTable("select car_id,car_name from pelromex_carriers order by car_name");
             if (dtKurier != null)
             {
                 DataRow dr = dtKurier.NewRow();
@@ -575,13 +573,11 @@ namespace ReklamacjeBRALEFEN
             // Rebuilds the filter string from the ticked boxes, the reverse of loading it. Every
             // control in the group is cast to CheckBox, so the group may hold only checkboxes.
             string cc = "";
-            string aa = "";
             for (int i = 0; i < groupBox2.Controls.Count; i++)
             {
                 if (((CheckBox)groupBox2.Controls[i]).Checked)
                 {
-                    aa = ((CheckBox)groupBox2.Controls[i]).Name.Replace("chk", "");
-                    cc += aa + ";";
+                    cc += ((CheckBox)groupBox2.Controls[i]).Name.Replace("chk", "") + ";";
                 }
             }
             // Drops the trailing separator, so "2;4;" becomes "2;4". With nothing ticked the
