@@ -324,15 +324,15 @@ namespace ReklamacjeBRALEFEN
             // The filter is a list of document codes separated by semicolons, for example
             // "2;4;11". Each code ticks the box named "chk" plus that code, so this example ticks
             // chk2, chk4 and chk11. A code with no matching box is skipped.
-            string[] f1 = Glowne.filtrDokumenty.Trim().Split(';');
-            if (f1.Length > 0)
+            string[] kodyDokumentow = Glowne.filtrDokumenty.Trim().Split(';');
+            if (kodyDokumentow.Length > 0)
             {
-                for (int i = 0; i < f1.Length; i++)
+                for (int i = 0; i < kodyDokumentow.Length; i++)
                 {
-                    Control[] c = groupBox2.Controls.Find("chk" + f1[i].Trim(), false);
-                    if (c.Length > 0)
+                    Control[] znalezione = groupBox2.Controls.Find("chk" + kodyDokumentow[i].Trim(), false);
+                    if (znalezione.Length > 0)
                     {
-                        ((CheckBox)c[0]).Checked = true;
+                        ((CheckBox)znalezione[0]).Checked = true;
                     }
                 }
             }
@@ -572,25 +572,25 @@ namespace ReklamacjeBRALEFEN
             
             // Rebuilds the filter string from the ticked boxes, the reverse of loading it. Every
             // control in the group is cast to CheckBox, so the group may hold only checkboxes.
-            string cc = "";
+            string nowyFiltr = "";
             for (int i = 0; i < groupBox2.Controls.Count; i++)
             {
                 if (((CheckBox)groupBox2.Controls[i]).Checked)
                 {
-                    cc += ((CheckBox)groupBox2.Controls[i]).Name.Replace("chk", "") + ";";
+                    nowyFiltr += ((CheckBox)groupBox2.Controls[i]).Name.Replace("chk", "") + ";";
                 }
             }
             // Drops the trailing separator, so "2;4;" becomes "2;4". With nothing ticked the
             // filter is stored as an empty string.
-            if (cc.Length > 0)
+            if (nowyFiltr.Length > 0)
             {
-                if (cc.Substring(cc.Length - 1, 1) == ";")
+                if (nowyFiltr.Substring(nowyFiltr.Length - 1, 1) == ";")
                 {
-                    cc = cc.Remove(cc.Length - 1, 1);
+                    nowyFiltr = nowyFiltr.Remove(nowyFiltr.Length - 1, 1);
                 }
             }
 
-            registry.zapiszDoRejestru("filtrDokumenty", cc);
+            registry.zapiszDoRejestru("filtrDokumenty", nowyFiltr);
             // The registry key and the static field are set together, so the running session uses
             // the new column at once, without a restart. With nothing selected both stay as they are.
             if ("symbol".Equals(cmPoleKontrahenta.SelectedItem))
@@ -615,7 +615,7 @@ namespace ReklamacjeBRALEFEN
 
 
             // The static filter is replaced before the derived filter is rebuilt from it.
-            Glowne.filtrDokumenty = cc;
+            Glowne.filtrDokumenty = nowyFiltr;
 
             Glowne.filtrDokumentyZrob();
         }
