@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
 using ReklamacjeBRALEFEN.Ustawienia;
+using pl.pelromex.Carriers;
 
 namespace ReklamacjeBRALEFEN
 {
@@ -33,11 +34,11 @@ namespace ReklamacjeBRALEFEN
                 chkPrzewoznikDomyslny.Checked = (int.Parse(dt.Rows[0]["car_default"].ToString()) == 1) ? true : false;
                 // Payment type 1 selects "Gotówka" and 2 selects "Przelew"; any other value leaves
                 // the combo box selection unchanged.
-                if(int.Parse(dt.Rows[0]["car_paymentType"].ToString()) == 1)
+                if(int.Parse(dt.Rows[0]["car_paymentType"].ToString()) == (int)carrierInterface.metodaPlatnosci.gotowka)
                 {
                     cmKurierFormaPlatnoci.SelectedIndex=Utils.pozukajPozycjiComboxBox(cmKurierFormaPlatnoci,"Gotówka");
                 }
-                else if( int.Parse(dt.Rows[0]["car_paymentType"].ToString()) == 2)
+                else if( int.Parse(dt.Rows[0]["car_paymentType"].ToString()) == (int)carrierInterface.metodaPlatnosci.przelew)
                 {
                     cmKurierFormaPlatnoci.SelectedIndex = Utils.pozukajPozycjiComboxBox(cmKurierFormaPlatnoci, "Przelew");
                 }
@@ -49,7 +50,7 @@ namespace ReklamacjeBRALEFEN
                 txKurierNrLokalu.Text = dt.Rows[0]["car_send_nrLokalu"].ToString();
                 txKurierTelefon.Text = dt.Rows[0]["car_send_telefon"].ToString();
 
-                if(idKuriera==1)
+                if(idKuriera==(int)carrierInterface.carriers.DHL)
                 {
                     pl.pelromex.Carriers.carrierInterface ci = new pl.pelromex.Carriers.carrierInterface(database);
                     ci.ustawAktywnegoPrzewoznika(pl.pelromex.Carriers.carrierInterface.carriers.DHL);
@@ -80,7 +81,7 @@ namespace ReklamacjeBRALEFEN
             // values or the cast throws.
             if((int)cmKurier.SelectedValue > 0)
             {
-                if ((int)cmKurier.SelectedValue == 1)
+                if ((int)cmKurier.SelectedValue == (int)carrierInterface.carriers.DHL)
                 {
                     // Login, password and client number are required only for carrier 1; other
                     // carriers are never saved by this handler.
@@ -95,11 +96,11 @@ namespace ReklamacjeBRALEFEN
                     int typPlatnosci = -1;
                     if(Convert.ToString(cmKurierFormaPlatnoci.SelectedItem).ToUpper().Trim().Equals("GOTÓWKA"))
                     {
-                        typPlatnosci = 1;
+                        typPlatnosci = (int)carrierInterface.metodaPlatnosci.gotowka;
                     }
                     else if (Convert.ToString(cmKurierFormaPlatnoci.SelectedItem).ToUpper().Trim().Equals("PRZELEW"))
                     {
-                        typPlatnosci = 2;
+                        typPlatnosci = (int)carrierInterface.metodaPlatnosci.przelew;
                     }
 
                     uaktualnijKuriera((int)cmKurier.SelectedValue,
@@ -161,7 +162,7 @@ namespace ReklamacjeBRALEFEN
         }
         private void picCarriers_DoubleClick(object sender, EventArgs e)
         {
-            if ((int)cmKurier.SelectedValue == 1)
+            if ((int)cmKurier.SelectedValue == (int)carrierInterface.carriers.DHL)
             {
                 pl.pelromex.Carriers.carrierInterface ci = new pl.pelromex.Carriers.carrierInterface(database);
                 ci.ustawAktywnegoPrzewoznika(pl.pelromex.Carriers.carrierInterface.carriers.DHL);
@@ -253,7 +254,7 @@ namespace ReklamacjeBRALEFEN
 
         private void btnParametrySpecjalne_Click(object sender, EventArgs e)
         {
-            if ((int)cmKurier.SelectedValue == 1)
+            if ((int)cmKurier.SelectedValue == (int)carrierInterface.carriers.DHL)
             {
                 fmParametrySpecjalneKurierDHL fp = new fmParametrySpecjalneKurierDHL(database);
                 fp.ShowDialog();
