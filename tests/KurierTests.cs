@@ -272,7 +272,7 @@ namespace ReklamacjeBRALEFEN.Tests
             Assert.Equal("DHL (testy)", Sql("select car_name from pelromex_carriers where car_id=1"));
             ci.statusPrzesylki("");
 
-            // the test button (program.cs:93-128) books its fixed parcel; the label carries the cost centre
+            // the test button (Glowne.Zdarzenia.cs:93-128) books its fixed parcel; the label carries the cost centre
             Properties.Settings.Default.miejscePowstaniaKosztuDHL = "MPK-7";
             var g = (Glowne)FormatterServices.GetUninitializedObject(typeof(Glowne));
             g.SqlService = ob;

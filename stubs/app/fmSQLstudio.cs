@@ -1,5 +1,5 @@
 // Stands in for pl.net.pelromex.sqlStudio.fmSQLstudio, the maker's small SQL console (an outside
-// library that is not available here). Written from its one caller, Glowne.3.cs:280-291 (third
+// library that is not available here). Written from its one caller, Glowne.PrzyciskiIFiltry.cs:280-291 (third
 // right-click on "Nowa"): new fmSQLstudio(obslugaBazySql) and ShowDialog(). A plain form built in
 // code: the user types SQL, presses "Wykonaj" or F5 (the selected text only, if any is selected),
 // the SQL runs through obslugaBazySql.wykonajZapytanieDataTable and the rows show in the grid, or

@@ -1,6 +1,6 @@
 // Stands in for DbManLib.CoScrambler, a COM password scrambler (CLSID
 // 358DFEB7-A577-46CC-B684-58B8920F35FF) that is not available here. Written from its callers
-// (Glowne.2.cs zakodujHaslo/odkodujHaslo, Glowne.3.cs:66-81): Encode and Decode with a number
+// (Glowne.Siatka.cs zakodujHaslo/odkodujHaslo, Glowne.PrzyciskiIFiltry.cs:66-81): Encode and Decode with a number
 // key (16), each the inverse of the other, "" for "". The scheme is this stand-in's own:
 // UTF-8 bytes XORed with a key-derived byte stream, written as upper-case hex. It does not read
 // strings scrambled by the original (e.g. from subiekt.xml); Decode throws FormatException for

@@ -1,6 +1,6 @@
 // Stands in for InsERT Sfera (the COM automation of InsERT GT / Subiekt GT and Navireo), which is
-// not available here. Written from its callers: Glowne.5.cs sprawdzSfere (the session),
-// Glowne.4.cs menu_ItemClicked (WZ quantity, KFS, ZW, WZ from an order) and TransferForm (MM).
+// not available here. Written from its callers: Glowne.SferaIZapora.cs sprawdzSfere (the session),
+// Glowne.ZmianaStatusu.cs menu_ItemClicked (WZ quantity, KFS, ZW, WZ from an order) and TransferForm (MM).
 // Plain classes that `new` works on, not COM objects; no process is started and no window shown.
 //
 // - GT.Uruchom opens the Subiekt database named by Serwer and Baza through System.Data.SqlClient
@@ -22,7 +22,7 @@
 // - Types and numbers of new documents (this stand-in's own choice): KFS 6, ZW 14, WZ 11, MM 9;
 //   dok_NrPelny "KFS n/yyyy", n counting the documents of that type. An MM's target warehouse is
 //   dok_MagDocelowyId.
-// - A failure is a COMException whose ErrorCode sferaGTblad (Glowne.5.cs:715) names:
+// - A failure is a COMException whose ErrorCode sferaGTblad (Glowne.SferaIZapora.cs:715) names:
 //   -2147216597 for an unknown operator or a wrong operator password, -2147216600 for anything
 //   the database refuses or lacks.
 using System;

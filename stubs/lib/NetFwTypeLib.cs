@@ -1,5 +1,5 @@
 // Stands in for NetFwTypeLib, the Windows Firewall COM type library, which does not exist here.
-// Only the declarations that Glowne.5.cs:391-555 compiles against (sprawdzFirewall,
+// Only the declarations that Glowne.SferaIZapora.cs:391-555 compiles against (sprawdzFirewall,
 // sprawdzCzyFirewallWlaczony, AuthorizeApplication); nothing calls that code at run time, and
 // nothing implements these interfaces.
 using System.Collections;
