@@ -7,7 +7,6 @@ using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Net.Security;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
@@ -252,107 +251,6 @@ namespace ReklamacjeBRALEFEN
         /// Zawiera wersję najnowszą
         /// </summary>
         public static string lastVisibleVersion = "";
-
-        [CompilerGenerated]
-        private sealed class NewProcessFinder
-        {
-            public Process[] noweProcesy;
-
-            public int Index;
-
-            public NewProcessFinder()
-            {
-            }
-
-            public bool IsNotAtIndex(Process val)
-            {
-                return val != noweProcesy[Index];
-            }
-        }
-
-        [CompilerGenerated]
-        private sealed class OldProcessMatcher
-        {
-            public Glowne.NewProcessFinder Finder;
-
-            public Process staryProces;
-
-            public OldProcessMatcher()
-            {
-            }
-
-            public bool IsNotOldProcess(Process val)
-            {
-                return val != staryProces;
-            }
-        }
-
-        /// <summary>
-        /// Holds cached dynamic binding sites; each field is created once and then reused for the
-        /// conversions and operations named in its signature.
-        /// </summary>
-        private static class CallSiteCache
-        {
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, double>> ToDouble1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, double, object, object>> BinaryDoubleObject1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, Type, object, object>> ConvertType1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, object>> UnaryObject1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, double>> ToDouble2;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, double, object, object>> BinaryDoubleObject2;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, Type, object, object>> ConvertType2;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, object>> UnaryObject2;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, bool>> IsTrue1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, int, object>> BinaryObjectInt1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, double>> ToDouble3;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, Type, object, object>> ConvertType3;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, object>> UnaryObject3;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, double>> ToDouble4;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, double, object, object>> BinaryDoubleObject3;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, Type, object, object>> ConvertType4;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, object>> UnaryObject4;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, double>> ToDouble5;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, double, object, object>> BinaryDoubleObject4;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, Type, object, object>> ConvertType5;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, object>> UnaryObject5;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, bool>> IsTrue2;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, int, object, object>> BinaryIntObject1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, decimal, object>> BinaryObjectDecimal1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, bool>> IsTrue3;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, int, object>> BinaryObjectInt2;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, int>> ToInt1;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, Type, object, object>> ConvertType6;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, object>> UnaryObject6;
-
-            public static CallSite<Func<System.Runtime.CompilerServices.CallSite, object, int>> ToInt2;
-        }
 
         /// <summary>
         /// Typy informacji Terminal Services
