@@ -27,13 +27,13 @@ namespace ReklamacjeBRALEFEN
 
         // The menu item's Tag must hold a status id as text; a missing or non-numeric Tag throws
         // here before any work is done.
-        statusIDaktualnie = (int)int.Parse(clickedItem.Tag.ToString());
+        statusIDaktualnie = int.Parse(clickedItem.Tag.ToString());
 
         flatMenuStrip.Hide();
         // Status flags drive the branches in order: sales correction first, then (when the flag is
         // off) release from an order or a stock transfer. Flags are read as text and parsed, so an
         // empty cell throws.
-        if ((bool)bool.Parse(dtStatusy.Rows[wierszStatusuPoId(statusIDaktualnie)]
+        if (bool.Parse(dtStatusy.Rows[wierszStatusuPoId(statusIDaktualnie)]
         ["rekl_status_korekta_sprzedazy"].ToString()))
         {
         if ((ComplaintsGrid.CurrentRow.Cells["dok_typ"].Value.ToString().Trim().Length > 0))
@@ -87,15 +87,15 @@ namespace ReklamacjeBRALEFEN
         sumpocz = 0;sumpo = 0;wartoscPocz = 0;wartoscPo = 0;
         foreach (InsERT.SuPozycja x in sdok.Pozycje)
         {
-            sumpocz = (double)(sumpocz + double.Parse(x.IloscJm.ToString()));
-            wartoscPocz = (double)(wartoscPocz + double.Parse(x.WartoscNettoPrzedRabatem.ToString()));
+            sumpocz = sumpocz + double.Parse(x.IloscJm.ToString());
+            wartoscPocz = wartoscPocz + double.Parse(x.WartoscNettoPrzedRabatem.ToString());
         // Only the complained-about line loses one unit, and never drops below zero. A quantity of
         // 3 becomes 2; a quantity of 0 is left unchanged.
         if (x.Id == kart_id)
         {
-              ileill = (double)double.Parse((x.IloscJm.ToString()));
+              ileill = double.Parse(x.IloscJm.ToString());
 
-            if (ileill > (double)0)
+            if (ileill > 0)
             {
                    x.IloscJm = ileill - 1;
             }
@@ -107,8 +107,8 @@ namespace ReklamacjeBRALEFEN
         sdok = (obslugaPrzeSfereSGT == 1 ? SubiektSession.SuDokumentyManager : nav.SuDokumentyManager).WczytajDokument(j);
                     foreach (InsERT.SuPozycja x in sdok.Pozycje)
                     {
-                        sumpo = (double)(sumpo + double.Parse(x.IloscJm.ToString()));
-                        wartoscPo = (double)(wartoscPo + double.Parse(x.WartoscNettoPrzedRabatem.ToString()));
+                        sumpo = sumpo + double.Parse(x.IloscJm.ToString());
+                        wartoscPo = wartoscPo + double.Parse(x.WartoscNettoPrzedRabatem.ToString());
                     }
                   
                 // Only the quantity totals are compared. If the user closes without changes, the
@@ -269,7 +269,7 @@ namespace ReklamacjeBRALEFEN
                 {
                     for (int index = 0; index < daneKorekty.Rows.Count; ++index)
                     {
-                        DataRow row = (DataRow)daneKorekty.Rows[index];
+                        DataRow row = daneKorekty.Rows[index];
                         if (int.Parse(row["rekl_tw_id"].ToString()) == x.TowarId)
                         {
                             x.IloscJmPoKorekcie = x.IloscJm - decimal.Parse(row["rekl_tw_ilosc"].ToString());
@@ -484,7 +484,7 @@ namespace ReklamacjeBRALEFEN
         fOpcjaZakonczona = false;
         }
         }
-        else if ((int)int.Parse(dtStatusy.Rows[wierszStatusuPoId(statusIDaktualnie)]
+        else if (int.Parse(dtStatusy.Rows[wierszStatusuPoId(statusIDaktualnie)]
         ["rekl_status_robic_mm"].ToString()) == 1)
         {
         // The stock transfer is delegated to a dialog. Only an OK result allows the status change.
