@@ -56,16 +56,16 @@ namespace ReklamacjeBRALEFEN
         // A value of -1 marks a complaint that was not created from a Subiekt document.
         if ((j > -1))
         {
-        bool jsZwlite = false;
+        bool sferaUruchomiona = false;
         if (obslugaPrzeSfereSGT == 1)
         {
-         jsZwlite = sprawdzSfere(true);
+         sferaUruchomiona = sprawdzSfere(true);
         }
         else
         {
-         jsZwlite = sprawdzSfereNavireo(true);
+         sferaUruchomiona = sprawdzSfereNavireo(true);
         }
-        if ((jsZwlite))
+        if ((sferaUruchomiona))
         {
         try
         {
@@ -82,7 +82,7 @@ namespace ReklamacjeBRALEFEN
 
         // Totals are taken before and after the user edits the document, so an actual change can
         // be detected once the window closes.
-        double sumpocz, sumpo, wartoscPocz, wartoscPo, ileill;
+        double sumpocz, sumpo, wartoscPocz, wartoscPo, iloscNaPozycji;
 
         sumpocz = 0;sumpo = 0;wartoscPocz = 0;wartoscPo = 0;
         foreach (InsERT.SuPozycja x in sdok.Pozycje)
@@ -93,11 +93,11 @@ namespace ReklamacjeBRALEFEN
         // 3 becomes 2; a quantity of 0 is left unchanged.
         if (x.Id == kart_id)
         {
-              ileill = double.Parse(x.IloscJm.ToString());
+              iloscNaPozycji = double.Parse(x.IloscJm.ToString());
 
-            if (ileill > 0)
+            if (iloscNaPozycji > 0)
             {
-                   x.IloscJm = ileill - 1;
+                   x.IloscJm = iloscNaPozycji - 1;
             }
         }
     }
@@ -225,9 +225,9 @@ namespace ReklamacjeBRALEFEN
         {
         // Zero means not yet corrected. Any other value is the id of an earlier correction
         // document, or -1 after a quantity reduction.
-        int zablokowanaMyszy = int.Parse(daneKorekty.Rows[0]["rekl_korekta_sp_id"].ToString());
+        int idKorektySprzedazy = int.Parse(daneKorekty.Rows[0]["rekl_korekta_sp_id"].ToString());
 
-        if (zablokowanaMyszy == 0)
+        if (idKorektySprzedazy == 0)
         {
 
 
