@@ -65,7 +65,7 @@ namespace ReklamacjeBRALEFEN
             this.picAboWyl = new System.Windows.Forms.PictureBox();
             this.toolTip2 = new System.Windows.Forms.ToolTip(this.components);
             this.startupWorker = new System.ComponentModel.BackgroundWorker();
-            this.refreshWorker = new System.ComponentModel.BackgroundWorker();
+            this.sprawdzanieSferyWorker = new System.ComponentModel.BackgroundWorker();
             this.cmMagazyn2 = new System.Windows.Forms.ComboBox();
             this.btnImportWZ = new VistaButtonTest.VistaButton();
             this.kurierTest = new VistaButtonTest.VistaButton();
@@ -474,9 +474,9 @@ namespace ReklamacjeBRALEFEN
             this.startupWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bg1_ProgressChanged);
             this.startupWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bg1_RunWorkerCompleted);
             // 
-            // refreshWorker
+            // sprawdzanieSferyWorker
             // 
-            this.refreshWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bg2_DoWork);
+            this.sprawdzanieSferyWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.sprawdzanieSferyWorker_DoWork);
             // 
             // cmMagazyn2
             // 
@@ -1115,7 +1115,7 @@ namespace ReklamacjeBRALEFEN
         private System.Windows.Forms.ToolStripMenuItem nadajPaczkęKurieremToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sprawdźStatusPrzesyłkiToolStripMenuItem;
         private System.ComponentModel.BackgroundWorker startupWorker;
-        private System.ComponentModel.BackgroundWorker refreshWorker;
+        private System.ComponentModel.BackgroundWorker sprawdzanieSferyWorker;
         private System.Windows.Forms.ToolStripStatusLabel toolKontekst;
         private VistaButtonTest.VistaButton btnImportWZ;
     }

@@ -269,7 +269,7 @@ namespace ReklamacjeBRALEFEN
         private void bg1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
         }
-        private void bg2_DoWork(object sender, DoWorkEventArgs e)
+        private void sprawdzanieSferyWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // Waits two seconds before the connection check, then runs it on the UI thread through
             // Invoke because the check and the process cleanup touch form state.

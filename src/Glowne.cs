@@ -189,7 +189,7 @@ namespace ReklamacjeBRALEFEN
             this.AutoScroll = true;
             juzOdswiezacKolumny = true;
             System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            refreshWorker.RunWorkerAsync();
+            sprawdzanieSferyWorker.RunWorkerAsync();
             ComplaintsGrid.Columns["baza"].Visible = false;
         }
 

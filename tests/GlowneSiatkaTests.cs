@@ -198,7 +198,7 @@ namespace ReklamacjeBRALEFEN.Tests
             okna.Add(g);
             g.Show();
             DateTime koniec = DateTime.Now.AddSeconds(30);
-            while (Pole<System.ComponentModel.BackgroundWorker>(g, "refreshWorker").IsBusy && DateTime.Now < koniec)
+            while (Pole<System.ComponentModel.BackgroundWorker>(g, "sprawdzanieSferyWorker").IsBusy && DateTime.Now < koniec)
                 Pompuj(50);
             Pompuj(100);
             return g;

@@ -84,7 +84,7 @@ namespace ReklamacjeBRALEFEN.Tests
             g = okno;
             g.Show();
             var koniec = DateTime.Now.AddSeconds(60);
-            while ((Pole<BackgroundWorker>(g, "startupWorker").IsBusy || Pole<BackgroundWorker>(g, "refreshWorker").IsBusy) && DateTime.Now < koniec)
+            while ((Pole<BackgroundWorker>(g, "startupWorker").IsBusy || Pole<BackgroundWorker>(g, "sprawdzanieSferyWorker").IsBusy) && DateTime.Now < koniec)
                 Application.DoEvents();
         }
 
