@@ -50,7 +50,7 @@ namespace ReklamacjeBRALEFEN
                 }
                 else
                 {
-                    myWebRequest.Credentials = myWebRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
+                    myWebRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
                 }
                 myWebRequest.Timeout = 3500;
                 System.Net.HttpWebResponse myHttpWebResponse = (System.Net.HttpWebResponse)myWebRequest.GetResponse();
@@ -146,7 +146,6 @@ namespace ReklamacjeBRALEFEN
             {
                 File.Move(this.nazwaExe, Path.GetFileNameWithoutExtension(this.nazwaExe) + ".old");
                 File.Move(Path.GetFileNameWithoutExtension(this.nazwaExe) + ".new", this.nazwaExe);
-                FileInfo fi = new FileInfo(this.nazwaExe);
                 MessageBox.Show("Nowa wersja jest już pobrana na dysk.\nAplikacja zostanie teraz zamknięta!\nUruchom ją ponownie", "Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Environment.Exit(1);
 
