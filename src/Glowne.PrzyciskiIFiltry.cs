@@ -907,9 +907,8 @@ namespace ReklamacjeBRALEFEN
 
         }
 
-        public static int idStatusuOtwarcia(obslugaBazySql _ob)
+        public static int idStatusuOtwarcia(obslugaBazySql ob)
         {
-            obslugaBazySql ob = _ob;
             int _idStatusuOtwarcia = 0;
             _idStatusuOtwarcia = ob.wykonajZapytanieSkalarInt("select rekl_status_id from pelromex_rekl_status where rekl_status_poczatkowy=1");
             return _idStatusuOtwarcia;

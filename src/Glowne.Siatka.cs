@@ -22,8 +22,7 @@ namespace ReklamacjeBRALEFEN
             // copy. Rows that exist only in the second database do not trigger a rebuild on their
             // own.
             string zlec = "SELECT * FROM " + podmioty[0] + ".dbo.pelromex_rekl_kategoria\r\n                            EXCEPT\r\n                            SELECT * FROM " + podmioty[1] + ".dbo.pelromex_rekl_kategoria";
-            DataTable dt = new DataTable();
-            dt = SqlService.wykonajZapytanieDataTable(zlec);
+            DataTable dt = SqlService.wykonajZapytanieDataTable(zlec);
             if (!SqlService.czyBlad)
             {
                 if (dt.Rows.Count > 0)
@@ -258,7 +257,7 @@ namespace ReklamacjeBRALEFEN
             filtrDokumentySQL = "(";
             for (int i = 0; i < typyDokumentowSklepowychLista.Length; i++)
             {
-                filtrDokumentySQL += typyDokumentowSklepowychLista[i].ToString().Trim();
+                filtrDokumentySQL += typyDokumentowSklepowychLista[i].Trim();
                 if (i < typyDokumentowSklepowychLista.Length - 1)
                 {
                     filtrDokumentySQL += ",";
@@ -477,8 +476,7 @@ namespace ReklamacjeBRALEFEN
             {
                 // The second database runs the same query. Its columns are made writable like the
                 // first table's before Merge combines the rows into dtGlowna.
-                DataTable dt2 = new DataTable();
-                dt2 = dbConnection2.wykonajZapytanieDataTable(zrobSql(sqlGr1.Replace("where " + filtrMagazyn, "where " + filtrMagazyn2)));
+                DataTable dt2 = dbConnection2.wykonajZapytanieDataTable(zrobSql(sqlGr1.Replace("where " + filtrMagazyn, "where " + filtrMagazyn2)));
                 dt2.Columns["tw_nazwa"].ReadOnly = false;
                 dt2.Columns["tw_symbol"].ReadOnly = false;
                 dt2.Columns["rekl_wyslano_kurierem_id"].ReadOnly = false;

@@ -116,7 +116,7 @@ namespace ReklamacjeBRALEFEN
                 {
                     if (MessageBox.Show("Wysłano paczkę. Jej numer to " + ci.zworcNrPrzesylki() + "\nPokazać etykietę?", "zapyatnie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        try { Process p1 = System.Diagnostics.Process.Start(ci.plikEtykiety); }
+                        try { System.Diagnostics.Process.Start(ci.plikEtykiety); }
                         catch (Exception ex) { MessageBox.Show("Nie udało się otworzyć etykiety " + ci.plikEtykiety + "\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     }
                 }

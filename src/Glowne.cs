@@ -428,8 +428,7 @@ namespace ReklamacjeBRALEFEN
                     fm.zaladujDaneZRejestru();
 
                     fm.ShowDialog();
-                    var rr = fm.DialogResult;
-                    if (rr == DialogResult.OK)
+                    if (fm.DialogResult == DialogResult.OK)
                     {
                         MessageBox.Show("Dane zapisano. Aplikacja zostanie zamknięta. Uruchom ją ponownie", "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
