@@ -1,6 +1,6 @@
 // Stands in for the AegisImplicitMail library (MimeMailer, MimeMailMessage, MimeMailAddress,
 // AuthenticationType, SslMode), which is not available here. Written from its only caller,
-// fmFunkcjeSpec.2.cs:702-819 (the test e-mail): the mailer hands the message on to
+// fmFunkcjeSpec.StatusyKategorie.cs (the test e-mail): the mailer hands the message on to
 // System.Net.Mail.SmtpClient with its host, port, credentials and EnableSsl, and raises
 // SendCompleted (System.Net.Mail.SendCompletedEventHandler) when SmtpClient has finished.
 // SmtpClient chooses the AUTH mechanism itself, so PlainText and Base64 both just give it the
