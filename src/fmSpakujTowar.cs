@@ -493,12 +493,12 @@ namespace ReklamacjeBRALEFEN
                 string sql = @"update pelromex_rekl_nag set 
                                rekl_wyslano_kurierem_id=" + cmKurier.SelectedValue.ToString()+ @",
                                rekl_wyslano_kurierem_data='" + DateTime.Now.ToString() + @"',
-                               rekl_wyslano_kurierem_nrnadania='" + ci.zworcNrPrzesylki().Replace("'", "''") + @"'
+                               rekl_wyslano_kurierem_nrnadania='" + ci.zwrocNrPrzesylki().Replace("'", "''") + @"'
                                where rekl_nag_id=" + reklNag.Rows[0]["rekl_nag_id"].ToString();
                 this.ob.wykonajNonQuery(sql);
                 if (ob.czyBlad)
                 {
-                    MessageBox.Show("Błąd zapisu numeru nadania " + ci.zworcNrPrzesylki() + " w reklamacji.\n" + ob.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Błąd zapisu numeru nadania " + ci.zwrocNrPrzesylki() + " w reklamacji.\n" + ob.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 //historia
@@ -508,7 +508,7 @@ namespace ReklamacjeBRALEFEN
                                                         " + reklNag.Rows[0]["rekl_nag_id"].ToString() + @",
                                                         (convert(varchar(25),'" + DateTime.Now.ToString() + @"' , 120)),
                                                         " + Glowne._zalogowanyUserId.ToString() + @",
-                                                        'wysłano paczkę " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zworcNrPrzesylki().Replace("'", "''") + "')";
+                                                        'wysłano paczkę " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zwrocNrPrzesylki().Replace("'", "''") + "')";
                 }
                 else if(typOdbiorcy == odbiorcaPaczki.dostawca)
                 {
@@ -516,7 +516,7 @@ namespace ReklamacjeBRALEFEN
                                                         " + reklNag.Rows[0]["rekl_nag_id"].ToString() + @",
                                                         (convert(varchar(25),'" + DateTime.Now.ToString() + @"' , 120)),
                                                         " + Glowne._zalogowanyUserId.ToString() + @",
-                                                        'wysłano paczkę do dostawcy " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zworcNrPrzesylki().Replace("'", "''") + "')";
+                                                        'wysłano paczkę do dostawcy " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zwrocNrPrzesylki().Replace("'", "''") + "')";
                 }
                 ob.wykonajNonQuery(sql);
                 if (ob.czyBlad)

@@ -114,7 +114,7 @@ namespace ReklamacjeBRALEFEN
                 string wynik = ci.spakujPaczke("elektronika", carrierInterface.typPrzesylki.package, listaPaczek, carrierInterface.typZadania.utworzeniePrzesyliWezwanieKuriera, System.DateTime.Now, "14:00", "19:00", odb, carrierInterface.platnoscZaPrzesylke.nadawca, "to jest zupełny brak uwag!!, wszystko jest OK");
                 if (wynik.Length == 0)
                 {
-                    if (MessageBox.Show("Wysłano paczkę. Jej numer to " + ci.zworcNrPrzesylki() + "\nPokazać etykietę?", "zapyatnie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show("Wysłano paczkę. Jej numer to " + ci.zwrocNrPrzesylki() + "\nPokazać etykietę?", "zapyatnie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         try { Process p1 = System.Diagnostics.Process.Start(ci.plikEtykiety); }
                         catch (Exception ex) { MessageBox.Show("Nie udało się otworzyć etykiety " + ci.plikEtykiety + "\n" + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }

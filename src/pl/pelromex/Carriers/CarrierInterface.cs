@@ -215,7 +215,7 @@ namespace pl.pelromex.Carriers
 
         /// <summary>
         /// Returns an empty string on success and the exception message on failure; the tracking
-        /// number and label path are read afterwards through zworcNrPrzesylki and plikEtykiety. Any
+        /// number and label path are read afterwards through zwrocNrPrzesylki and plikEtykiety. Any
         /// carrier other than DHL returns an empty string without doing anything.
         /// </summary>
         public string spakujPaczke(string zawartosc, typPrzesylki tp, List<paczka> elementy, typZadania t, 
@@ -410,7 +410,7 @@ namespace pl.pelromex.Carriers
 
         }
 
-        public string zworcNrPrzesylki()
+        public string zwrocNrPrzesylki()
         {
             return nadanyNumerPrzesylki;
         }
