@@ -11,7 +11,7 @@ namespace ReklamacjeBRALEFEN
 
     public class PurchaseRecord
     {
-        public double cenaNettto = 0;
+        public double cenaNetto = 0;
         public string nrDokumentu = "";
         public string dostawca = "";
         public string dataZakupu = "";

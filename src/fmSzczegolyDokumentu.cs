@@ -67,7 +67,7 @@ namespace ReklamacjeBRALEFEN
                 // the record goes back with its default values.
                 if (outTable.Rows.Count == 1)
                 {
-                    tmp.cenaNettto = double.Parse(outTable.Rows[0]["ob_cenaNetto"].ToString());
+                    tmp.cenaNetto = double.Parse(outTable.Rows[0]["ob_cenaNetto"].ToString());
                     tmp.nrDokumentu = outTable.Rows[0]["dok_nrPelny"].ToString();
                     tmp.dostawca = outTable.Rows[0]["adr_nazwa"].ToString();
                     tmp.dataZakupu = outTable.Rows[0]["dok_dataWyst"].ToString();
@@ -194,7 +194,7 @@ namespace ReklamacjeBRALEFEN
                                 PurchaseRecord tmpPoz = ostatniZakupNaFa(tw_id);
                                 if (tmpPoz != null)
                                 {
-                                    srodekDokumentu.Rows[k]["cena"] = tmpPoz.cenaNettto;
+                                    srodekDokumentu.Rows[k]["cena"] = tmpPoz.cenaNetto;
                                     srodekDokumentu.Rows[k]["dst"] = tmpPoz.dostawca;
                                     srodekDokumentu.Rows[k]["dataZakupu"] = tmpPoz.dataZakupu;
                                     srodekDokumentu.Rows[k]["nrDokumentu"] = tmpPoz.nrDokumentu;
