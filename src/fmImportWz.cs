@@ -43,8 +43,8 @@ namespace ReklamacjeBRALEFEN
             cmKategoria.ValueMember = "kat_id";
             cmKategoria.DisplayMember = "kat_nazwa";
             selectKat = "select mag_id,mag_nazwa from sl_magazyn where mag_status=1 order by mag_nazwa";
-            DataTable dtMAg = ob.wykonajZapytanieDataTable(selectKat);
-            cmMagazyn.DataSource = dtMAg;
+            DataTable dtMag = ob.wykonajZapytanieDataTable(selectKat);
+            cmMagazyn.DataSource = dtMag;
             cmMagazyn.ValueMember = "mag_id";
             cmMagazyn.DisplayMember = "mag_nazwa";
             dataOd.Value = DateTime.Now;
@@ -160,10 +160,10 @@ namespace ReklamacjeBRALEFEN
 
         private void toolStripStatusLabel1_Click(object sender, EventArgs e)
         {
-            odzazancz();
+            odznaczWszystkie();
         }
 
-        void zazancz()
+        void zaznaczWszystkie()
         {
             for (int i = 0; i < dg1.Rows.Count; i++)
             {
@@ -171,7 +171,7 @@ namespace ReklamacjeBRALEFEN
             }
         }
 
-        void odzazancz()
+        void odznaczWszystkie()
         {
             for (int i = 0; i < dg1.Rows.Count; i++)
             {
@@ -185,18 +185,18 @@ namespace ReklamacjeBRALEFEN
             // unticks every row. These are the shortcuts shown in the status strip.
             if (e.Control && e.KeyCode==Keys.Add)
             {
-                zazancz();
+                zaznaczWszystkie();
             }
 
             if (e.Control && e.KeyCode==Keys.Subtract)
             {
-                odzazancz();
+                odznaczWszystkie();
             }
         }
 
         private void toolStripStatusLabel2_Click(object sender, EventArgs e)
         {
-            zazancz();
+            zaznaczWszystkie();
         }
 
         private void fmImportWz_Shown(object sender, EventArgs e)
@@ -266,17 +266,17 @@ namespace ReklamacjeBRALEFEN
             double licznik = 0;
             double procent = 0;
 
-            int _int = 0;
+            int nrWiersza = 0;
             string selectSql = "";
             // Walks grid rows in order until as many ticked rows as were counted have been
             // handled, or the rows run out (ticks may change while the worker runs).
-            while (licznik < ileDoZrobienia && _int < dg1.Rows.Count)
+            while (licznik < ileDoZrobienia && nrWiersza < dg1.Rows.Count)
             {
-                if ((bool)dg1.Rows[_int].Cells["z"].Value)
+                if ((bool)dg1.Rows[nrWiersza].Cells["z"].Value)
                 {
-                    int dok_id = int.Parse(dg1.Rows[_int].Cells["dok_id"].Value.ToString());
-                    int dok_odbiorca_id = int.Parse(dg1.Rows[_int].Cells["dok_odbiorcaId"].Value.ToString());
-                    int dok_odberorca_opiekun_id = ob.wykonajZapytanieSkalarInt("select isnull(kh_IdOpiekun,-1) from kh__Kontrahent where kh_id=" + dok_odbiorca_id.ToString());
+                    int dok_id = int.Parse(dg1.Rows[nrWiersza].Cells["dok_id"].Value.ToString());
+                    int dok_odbiorca_id = int.Parse(dg1.Rows[nrWiersza].Cells["dok_odbiorcaId"].Value.ToString());
+                    int dok_odbiorca_opiekun_id = ob.wykonajZapytanieSkalarInt("select isnull(kh_IdOpiekun,-1) from kh__Kontrahent where kh_id=" + dok_odbiorca_id.ToString());
 
 
                     DataTable dtNag = ob.wykonajZapytanieDataTable("select * from dok__Dokument where dok_id=" + dok_id.ToString());
@@ -343,7 +343,7 @@ namespace ReklamacjeBRALEFEN
                                 // The account-manager id found here overwrites the value read
                                 // before the loop. That earlier value is only replaced when a new
                                 // client record is made.
-                                dok_odberorca_opiekun_id = int.Parse(dtKo.Rows[0]["kh_idOpiekun"].ToString());
+                                dok_odbiorca_opiekun_id = int.Parse(dtKo.Rows[0]["kh_idOpiekun"].ToString());
 
                                 reklamacjeKontroler rkon = new reklamacjeKontroler(ob);
                                 reklKlId = rkon.dodajKontrahenta(rk);
@@ -433,7 +433,7 @@ namespace ReklamacjeBRALEFEN
                     });
                     Invoke(methodA);
                 }
-                _int++;
+                nrWiersza++;
             }
         }
 
