@@ -73,7 +73,7 @@ namespace ReklamacjeBRALEFEN
             {
                 // The tick column is added after loading. Every row starts unticked, so the (bool)
                 // casts in the worker never meet a DBNull.
-                DataColumn cl = dt.Columns.Add("z", typeof(bool));
+                dt.Columns.Add("z", typeof(bool));
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dt.Rows[i]["z"] = false;
@@ -113,7 +113,7 @@ namespace ReklamacjeBRALEFEN
             DataTable dt = ob.wykonajZapytanieDataTable(selectWZ);
             if (!ob.czyBlad)
             {
-                DataColumn cl = dt.Columns.Add("z", typeof(bool));
+                dt.Columns.Add("z", typeof(bool));
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dt.Rows[i]["z"] = false;
@@ -373,7 +373,6 @@ namespace ReklamacjeBRALEFEN
                                         if (!dtPoz.Rows[i]["tw_nazwa"].ToString().ToUpper().Contains("KOREKTA KOSZTÓW") && !dtPoz.Rows[i]["tw_nazwa"].ToString().ToUpper().Contains("USŁUGA KURIERSKA") && !dtPoz.Rows[i]["tw_nazwa"].ToString().ToUpper().Contains("USŁUGA ODBIORU"))
                                         {
 
-                                            MethodInvoker methodB=null;
                                             rn.rekl_klientId = reklKlId;
                                             reklamacjeKontroler rk = new reklamacjeKontroler(ob);
                                             int reklNagId = rk.dodajNaglowekReklamacji(rn);
@@ -408,11 +407,10 @@ namespace ReklamacjeBRALEFEN
                                                 // The error box is marshalled to the UI thread
                                                 // because this code runs on the worker. Invoke
                                                 // blocks the worker until the box is closed.
-                                                methodB = new MethodInvoker(() =>
+                                                Invoke(new MethodInvoker(() =>
                                                 {
                                                     MessageBox.Show("Nie udało się założyć dokumentu reklamacji.\n" + rk.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                                });
-                                                Invoke(methodB);
+                                                }));
                                             }
                                         }
                                     }
@@ -425,13 +423,11 @@ namespace ReklamacjeBRALEFEN
                     // 25.
                     licznik++;
                     procent = (licznik / ileDoZrobienia) * 100;
-                    MethodInvoker methodA = null;
-                    methodA = new MethodInvoker(() =>
+                    Invoke(new MethodInvoker(() =>
                     {
                         pg1.Increment(1);
                         lbProcent.Text = ((int)procent).ToString();
-                    });
-                    Invoke(methodA);
+                    }));
                 }
                 nrWiersza++;
             }
