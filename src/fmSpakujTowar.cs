@@ -551,7 +551,6 @@ namespace ReklamacjeBRALEFEN
                 }
 
                
-                string ffi=(string)ci.plikEtykiety;
                 // After this flag is set, the send button only closes the dialog with
                 // DialogResult.OK. Cancel is hidden and the input groups are disabled, so the
                 // shipment cannot be booked twice.
