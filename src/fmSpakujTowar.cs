@@ -17,7 +17,7 @@ namespace ReklamacjeBRALEFEN
         private long reklamacjaId = -1;
         private bool paczkaWyslana = false;
         private bool juz = false;
-        private bool juz2=false;
+        private bool pokazano=false;
         private DataTable reklNag;
         private DataTable reklDol;
         private int iloscPaczek = 0;
@@ -289,7 +289,7 @@ namespace ReklamacjeBRALEFEN
         private void fmSpakujTowar_Shown(object sender, EventArgs e)
         {
             sprawdzZaznaczenie();
-            juz2 = true;
+            pokazano = true;
         }
 
         /// <summary>
@@ -746,7 +746,7 @@ namespace ReklamacjeBRALEFEN
         /// </summary>
         private void dg1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (juz2)
+            if (pokazano)
             {
                 if (dg1.CurrentCell != null)
                 {
