@@ -202,9 +202,6 @@ namespace ReklamacjeBRALEFEN
                     break;
                 case 2:
                     CultureInfo ci = new System.Globalization.CultureInfo("pl-PL");
-                    System.Globalization.Calendar cal = ci.Calendar;
-                    System.Globalization.CalendarWeekRule cwr =
-                     ci.DateTimeFormat.CalendarWeekRule;
                     DayOfWeek shift = ci.DateTimeFormat.FirstDayOfWeek;
                     // The week runs from the culture's first day (Monday) for seven days; it is given
                     // as dates, since the server's datepart(ww) counts weeks from 1 January.
