@@ -36,7 +36,7 @@ namespace ReklamacjeBRALEFEN
         }
         private void rysuj()
         {
-            List<string> nieWidoczne = new List<string>();
+            List<string> widoczneKolumny = new List<string>();
             for (int q = 0; q < dg1.Columns.Count; q++)
             {
                 // Only columns with a null Tag are considered. The list collects the names of
@@ -44,13 +44,13 @@ namespace ReklamacjeBRALEFEN
                 if (dg1.Columns[q].Tag == null) // ma null, jak jest naszą zwykłą kolumną
                 {
                     if (dg1.Columns[q].Visible)
-                        nieWidoczne.Add(dg1.Columns[q].Name);
+                        widoczneKolumny.Add(dg1.Columns[q].Name);
                 }
             }
             // Items follow the key order of Glowne.kolumnyGlowne and show the values as text.
             for (int q = 0; q < Glowne.kolumnyGlowne.Keys.Count; q++)
             {
-                if (Array.IndexOf(nieWidoczne.ToArray(), Glowne.kolumnyGlowne.Keys.ToList()[q]) != -1)
+                if (Array.IndexOf(widoczneKolumny.ToArray(), Glowne.kolumnyGlowne.Keys.ToList()[q]) != -1)
                     chkLb1.Items.Add(Glowne.kolumnyGlowne.Values.ToList()[q], true);
                 else
                     chkLb1.Items.Add(Glowne.kolumnyGlowne.Values.ToList()[q], false);
