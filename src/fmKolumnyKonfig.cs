@@ -91,17 +91,17 @@ namespace ReklamacjeBRALEFEN
         /// </summary>
         int dajSzerokoscKolumny(string nazwa)
         {
-            int o = 20;
+            int szerokosc = 20;
             for (int q = 0; q < dg1.Columns.Count; q++)
             {
-                if (dg1.Columns[q].Name.ToString().ToUpper().Equals(nazwa.ToUpper()))
+                if (dg1.Columns[q].Name.ToUpper().Equals(nazwa.ToUpper()))
                 {
-                    o = dg1.Columns[q].Width;
+                    szerokosc = dg1.Columns[q].Width;
                     break;
                 }
 
             }
-            return o;
+            return szerokosc;
         
         }
 
