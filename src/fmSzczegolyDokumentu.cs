@@ -18,7 +18,7 @@ namespace ReklamacjeBRALEFEN
         public double wartoscNettoDokumentu = 0;
         public double wartoscBruttoDokumentu = 0;
         public DateTime dataSprzedazy;
-        private double wrtNettoWybranych = (double)0;
+        private double wrtNettoWybranych = 0;
         /// <summary>
         /// The rows read from the grid on confirm are collected here for the caller.
         /// </summary>
