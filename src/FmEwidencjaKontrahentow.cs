@@ -109,7 +109,7 @@ namespace ReklamacjeBRALEFEN
         {
             if (e.KeyCode == Keys.F7)
             {
-                pobierzzSubiekta();
+                pobierzZSubiekta();
             }
 
             fmEwidencjaKontrahentowSzczegoly f;
@@ -181,7 +181,7 @@ namespace ReklamacjeBRALEFEN
         /// Imports a contractor from the accounting register as a new complaint customer, linked by
         /// rekl_kl_sgt_id.
         /// </summary>
-        private void pobierzzSubiekta()
+        private void pobierzZSubiekta()
         {
             InsKontrahentEwidencja fm = new InsKontrahentEwidencja(ob);
             fm.ShowDialog();
