@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ReklamacjeBRALEFEN
 {
     /// <summary>
-    /// The stock transfer of a status with rekl_status_robic_mm (Glowne.4.cs menu_ItemClicked): the
+    /// The stock transfer of a status with rekl_status_robic_mm (Glowne.menu_ItemClicked): the
     /// complained goods of one complaint (pelromex_rekl_dol, products only) go by an MM document,
     /// made through Sfera, between the two warehouses chosen here. The choice starts from the
     /// registry values magMM1 and magMM2, and a written MM keeps it there for the next one.

@@ -8,11 +8,11 @@ using AegisImplicitMail;
 namespace ReklamacjeBRALEFEN
 {
     /// <summary>
-    /// The e-mail of a status change (Glowne.4.cs menu_ItemClicked, a status with
+    /// The e-mail of a status change (Glowne.menu_ItemClicked, a status with
     /// rekl_status_wysylac_smtp): shows the message to emailTo made of html (the header, body and
     /// footer templates, or the status's own text) with the complaint's values in place of
     /// [STATUS], [NR_REKLAMACJI], [DATA_PRZYJECIA], [DOK_SUBIEKTA_NR] and [DOK_SUBIEKTA_DATAWYST],
-    /// and sends it with the SMTP settings (Glowne.6.cs:150-184) through AegisImplicitMail, as
+    /// and sends it with the SMTP settings (Glowne's SMTP fields) through AegisImplicitMail, as
     /// fmFunkcjeSpec's test mail does. Without an address nothing is sent.
     /// </summary>
     public partial class fmWysylaniePowiadomienia : Form
