@@ -380,8 +380,7 @@ namespace pl.pelromex.Carriers
                     try
                     {
                         CreateShipmentResponse resp = serviceDHL.createShipment(auth, csreq);
-                        string num = resp.shipmentNotificationNumber;
-                        nadanyNumerPrzesylki = num;
+                        nadanyNumerPrzesylki = resp.shipmentNotificationNumber;
                         // The label arrives base64-encoded; a malformed string throws and is
                         // reported through the catch like a service error.
                         byte[] file = Convert.FromBase64String(resp.label.labelContent);
