@@ -43,8 +43,8 @@ namespace ReklamacjeBRALEFEN
             cmKategoria.ValueMember = "kat_id";
             cmKategoria.DisplayMember = "kat_nazwa";
             selectKat = "select mag_id,mag_nazwa from sl_magazyn where mag_status=1 order by mag_nazwa";
-            DataTable dtMAg = ob.wykonajZapytanieDataTable(selectKat);
-            cmMagazyn.DataSource = dtMAg;
+            DataTable dtMag = ob.wykonajZapytanieDataTable(selectKat);
+            cmMagazyn.DataSource = dtMag;
             cmMagazyn.ValueMember = "mag_id";
             cmMagazyn.DisplayMember = "mag_nazwa";
             dataOd.Value = DateTime.Now;
@@ -73,7 +73,7 @@ namespace ReklamacjeBRALEFEN
             {
                 // The tick column is added after loading. Every row starts unticked, so the (bool)
                 // casts in the worker never meet a DBNull.
-                DataColumn cl = dt.Columns.Add("z", typeof(bool));
+                dt.Columns.Add("z", typeof(bool));
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dt.Rows[i]["z"] = false;
@@ -113,7 +113,7 @@ namespace ReklamacjeBRALEFEN
             DataTable dt = ob.wykonajZapytanieDataTable(selectWZ);
             if (!ob.czyBlad)
             {
-                DataColumn cl = dt.Columns.Add("z", typeof(bool));
+                dt.Columns.Add("z", typeof(bool));
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dt.Rows[i]["z"] = false;
@@ -160,10 +160,10 @@ namespace ReklamacjeBRALEFEN
 
         private void toolStripStatusLabel1_Click(object sender, EventArgs e)
         {
-            odzazancz();
+            odznaczWszystkie();
         }
 
-        void zazancz()
+        void zaznaczWszystkie()
         {
             for (int i = 0; i < dg1.Rows.Count; i++)
             {
@@ -171,7 +171,7 @@ namespace ReklamacjeBRALEFEN
             }
         }
 
-        void odzazancz()
+        void odznaczWszystkie()
         {
             for (int i = 0; i < dg1.Rows.Count; i++)
             {
@@ -185,18 +185,18 @@ namespace ReklamacjeBRALEFEN
             // unticks every row. These are the shortcuts shown in the status strip.
             if (e.Control && e.KeyCode==Keys.Add)
             {
-                zazancz();
+                zaznaczWszystkie();
             }
 
             if (e.Control && e.KeyCode==Keys.Subtract)
             {
-                odzazancz();
+                odznaczWszystkie();
             }
         }
 
         private void toolStripStatusLabel2_Click(object sender, EventArgs e)
         {
-            zazancz();
+            zaznaczWszystkie();
         }
 
         private void fmImportWz_Shown(object sender, EventArgs e)
@@ -266,17 +266,17 @@ namespace ReklamacjeBRALEFEN
             double licznik = 0;
             double procent = 0;
 
-            int _int = 0;
+            int nrWiersza = 0;
             string selectSql = "";
             // Walks grid rows in order until as many ticked rows as were counted have been
             // handled, or the rows run out (ticks may change while the worker runs).
-            while (licznik < ileDoZrobienia && _int < dg1.Rows.Count)
+            while (licznik < ileDoZrobienia && nrWiersza < dg1.Rows.Count)
             {
-                if ((bool)dg1.Rows[_int].Cells["z"].Value)
+                if ((bool)dg1.Rows[nrWiersza].Cells["z"].Value)
                 {
-                    int dok_id = int.Parse(dg1.Rows[_int].Cells["dok_id"].Value.ToString());
-                    int dok_odbiorca_id = int.Parse(dg1.Rows[_int].Cells["dok_odbiorcaId"].Value.ToString());
-                    int dok_odberorca_opiekun_id = ob.wykonajZapytanieSkalarInt("select isnull(kh_IdOpiekun,-1) from kh__Kontrahent where kh_id=" + dok_odbiorca_id.ToString());
+                    int dok_id = int.Parse(dg1.Rows[nrWiersza].Cells["dok_id"].Value.ToString());
+                    int dok_odbiorca_id = int.Parse(dg1.Rows[nrWiersza].Cells["dok_odbiorcaId"].Value.ToString());
+                    int dok_odbiorca_opiekun_id = ob.wykonajZapytanieSkalarInt("select isnull(kh_IdOpiekun,-1) from kh__Kontrahent where kh_id=" + dok_odbiorca_id.ToString());
 
 
                     DataTable dtNag = ob.wykonajZapytanieDataTable("select * from dok__Dokument where dok_id=" + dok_id.ToString());
@@ -343,7 +343,7 @@ namespace ReklamacjeBRALEFEN
                                 // The account-manager id found here overwrites the value read
                                 // before the loop. That earlier value is only replaced when a new
                                 // client record is made.
-                                dok_odberorca_opiekun_id = int.Parse(dtKo.Rows[0]["kh_idOpiekun"].ToString());
+                                dok_odbiorca_opiekun_id = int.Parse(dtKo.Rows[0]["kh_idOpiekun"].ToString());
 
                                 reklamacjeKontroler rkon = new reklamacjeKontroler(ob);
                                 reklKlId = rkon.dodajKontrahenta(rk);
@@ -373,7 +373,6 @@ namespace ReklamacjeBRALEFEN
                                         if (!dtPoz.Rows[i]["tw_nazwa"].ToString().ToUpper().Contains("KOREKTA KOSZTÓW") && !dtPoz.Rows[i]["tw_nazwa"].ToString().ToUpper().Contains("USŁUGA KURIERSKA") && !dtPoz.Rows[i]["tw_nazwa"].ToString().ToUpper().Contains("USŁUGA ODBIORU"))
                                         {
 
-                                            MethodInvoker methodB=null;
                                             rn.rekl_klientId = reklKlId;
                                             reklamacjeKontroler rk = new reklamacjeKontroler(ob);
                                             int reklNagId = rk.dodajNaglowekReklamacji(rn);
@@ -408,11 +407,10 @@ namespace ReklamacjeBRALEFEN
                                                 // The error box is marshalled to the UI thread
                                                 // because this code runs on the worker. Invoke
                                                 // blocks the worker until the box is closed.
-                                                methodB = new MethodInvoker(() =>
+                                                Invoke(new MethodInvoker(() =>
                                                 {
                                                     MessageBox.Show("Nie udało się założyć dokumentu reklamacji.\n" + rk.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                                });
-                                                Invoke(methodB);
+                                                }));
                                             }
                                         }
                                     }
@@ -425,15 +423,13 @@ namespace ReklamacjeBRALEFEN
                     // 25.
                     licznik++;
                     procent = (licznik / ileDoZrobienia) * 100;
-                    MethodInvoker methodA = null;
-                    methodA = new MethodInvoker(() =>
+                    Invoke(new MethodInvoker(() =>
                     {
                         pg1.Increment(1);
                         lbProcent.Text = ((int)procent).ToString();
-                    });
-                    Invoke(methodA);
+                    }));
                 }
-                _int++;
+                nrWiersza++;
             }
         }
 

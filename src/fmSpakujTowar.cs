@@ -17,7 +17,7 @@ namespace ReklamacjeBRALEFEN
         private long reklamacjaId = -1;
         private bool paczkaWyslana = false;
         private bool juz = false;
-        private bool juz2=false;
+        private bool pokazano=false;
         private DataTable reklNag;
         private DataTable reklDol;
         private int iloscPaczek = 0;
@@ -289,7 +289,7 @@ namespace ReklamacjeBRALEFEN
         private void fmSpakujTowar_Shown(object sender, EventArgs e)
         {
             sprawdzZaznaczenie();
-            juz2 = true;
+            pokazano = true;
         }
 
         /// <summary>
@@ -493,12 +493,12 @@ namespace ReklamacjeBRALEFEN
                 string sql = @"update pelromex_rekl_nag set 
                                rekl_wyslano_kurierem_id=" + cmKurier.SelectedValue.ToString()+ @",
                                rekl_wyslano_kurierem_data='" + DateTime.Now.ToString() + @"',
-                               rekl_wyslano_kurierem_nrnadania='" + ci.zworcNrPrzesylki().Replace("'", "''") + @"'
+                               rekl_wyslano_kurierem_nrnadania='" + ci.zwrocNrPrzesylki().Replace("'", "''") + @"'
                                where rekl_nag_id=" + reklNag.Rows[0]["rekl_nag_id"].ToString();
                 this.ob.wykonajNonQuery(sql);
                 if (ob.czyBlad)
                 {
-                    MessageBox.Show("Błąd zapisu numeru nadania " + ci.zworcNrPrzesylki() + " w reklamacji.\n" + ob.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Błąd zapisu numeru nadania " + ci.zwrocNrPrzesylki() + " w reklamacji.\n" + ob.ostatniBladText, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
                 //historia
@@ -508,7 +508,7 @@ namespace ReklamacjeBRALEFEN
                                                         " + reklNag.Rows[0]["rekl_nag_id"].ToString() + @",
                                                         (convert(varchar(25),'" + DateTime.Now.ToString() + @"' , 120)),
                                                         " + Glowne._zalogowanyUserId.ToString() + @",
-                                                        'wysłano paczkę " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zworcNrPrzesylki().Replace("'", "''") + "')";
+                                                        'wysłano paczkę " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zwrocNrPrzesylki().Replace("'", "''") + "')";
                 }
                 else if(typOdbiorcy == odbiorcaPaczki.dostawca)
                 {
@@ -516,7 +516,7 @@ namespace ReklamacjeBRALEFEN
                                                         " + reklNag.Rows[0]["rekl_nag_id"].ToString() + @",
                                                         (convert(varchar(25),'" + DateTime.Now.ToString() + @"' , 120)),
                                                         " + Glowne._zalogowanyUserId.ToString() + @",
-                                                        'wysłano paczkę do dostawcy " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zworcNrPrzesylki().Replace("'", "''") + "')";
+                                                        'wysłano paczkę do dostawcy " + ci.wybranyKurierSlownieNarzednik + @", nr nadania : " + ci.zwrocNrPrzesylki().Replace("'", "''") + "')";
                 }
                 ob.wykonajNonQuery(sql);
                 if (ob.czyBlad)
@@ -551,7 +551,6 @@ namespace ReklamacjeBRALEFEN
                 }
 
                
-                string ffi=(string)ci.plikEtykiety;
                 // After this flag is set, the send button only closes the dialog with
                 // DialogResult.OK. Cancel is hidden and the input groups are disabled, so the
                 // shipment cannot be booked twice.
@@ -747,7 +746,7 @@ namespace ReklamacjeBRALEFEN
         /// </summary>
         private void dg1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (juz2)
+            if (pokazano)
             {
                 if (dg1.CurrentCell != null)
                 {

@@ -215,7 +215,7 @@ namespace pl.pelromex.Carriers
 
         /// <summary>
         /// Returns an empty string on success and the exception message on failure; the tracking
-        /// number and label path are read afterwards through zworcNrPrzesylki and plikEtykiety. Any
+        /// number and label path are read afterwards through zwrocNrPrzesylki and plikEtykiety. Any
         /// carrier other than DHL returns an empty string without doing anything.
         /// </summary>
         public string spakujPaczke(string zawartosc, typPrzesylki tp, List<paczka> elementy, typZadania t, 
@@ -380,8 +380,7 @@ namespace pl.pelromex.Carriers
                     try
                     {
                         CreateShipmentResponse resp = serviceDHL.createShipment(auth, csreq);
-                        string num = resp.shipmentNotificationNumber;
-                        nadanyNumerPrzesylki = num;
+                        nadanyNumerPrzesylki = resp.shipmentNotificationNumber;
                         // The label arrives base64-encoded; a malformed string throws and is
                         // reported through the catch like a service error.
                         byte[] file = Convert.FromBase64String(resp.label.labelContent);
@@ -410,7 +409,7 @@ namespace pl.pelromex.Carriers
 
         }
 
-        public string zworcNrPrzesylki()
+        public string zwrocNrPrzesylki()
         {
             return nadanyNumerPrzesylki;
         }
